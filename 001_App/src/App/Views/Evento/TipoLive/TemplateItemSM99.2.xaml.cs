@@ -1,0 +1,25 @@
+using App.Models;
+using App.Services;
+using App.Services.CoreTagManager;
+using App.Settings;
+using App.ViewModels;
+using App.Views.Utility.Component;
+using SharedLayer.Models;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace App.Views.Evento.TipoLive
+
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+
+    public partial class TemplateItemSM99 : ViewCell
+
+    {
+
+
+
+
+    }
+
+}

@@ -1,0 +1,86 @@
+using System;
+
+namespace SharedLayer.Xml.GetManifestazioniPreferite
+{
+	
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+	[System.SerializableAttribute()]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+	[System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
+	public partial class xmlanswer {
+		
+		private string esitoField;
+		
+		private string descrizioneField;
+		
+		private string data_modificaField;
+		
+		private string manif_prefField;
+		
+		private string dataorarispostaField;
+		
+		private string firmamacField;
+		
+		[System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+		public string esito {
+			get {
+				return this.esitoField;
+			}
+			set {
+				this.esitoField = value;
+			}
+		}
+		
+		[System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+		public string descrizione {
+			get {
+				return this.descrizioneField;
+			}
+			set {
+				this.descrizioneField = value;
+			}
+		}
+		
+		[System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+		public string data_modifica {
+			get {
+				return this.data_modificaField;
+			}
+			set {
+				this.data_modificaField = value;
+			}
+		}
+		
+		[System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+		public string manif_pref {
+			get {
+				return this.manif_prefField;
+			}
+			set {
+				this.manif_prefField = value;
+			}
+		}
+		
+		[System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+		public string dataorarisposta {
+			get {
+				return this.dataorarispostaField;
+			}
+			set {
+				this.dataorarispostaField = value;
+			}
+		}
+		
+		[System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+		public string firmamac {
+			get {
+				return this.firmamacField;
+			}
+			set {
+				this.firmamacField = value;
+			}
+		}
+	}
+}

@@ -1,0 +1,133 @@
+namespace SharedLayer.Xml.SetManifestazioniPreferite
+{
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
+    public partial class xmldata
+    {
+        private string funzioneField;
+
+        private string tipo_frontendField;
+
+        private string num_cartaField;
+
+        private string tokenField;
+
+        private string cod_disciplinaField;
+
+        private string cod_manifField;
+
+        private string operazioneField;
+
+        private string firmamacField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string funzione
+        {
+            get
+            {
+                return this.funzioneField;
+            }
+            set
+            {
+                this.funzioneField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string tipo_frontend
+        {
+            get
+            {
+                return this.tipo_frontendField;
+            }
+            set
+            {
+                this.tipo_frontendField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string num_carta
+        {
+            get
+            {
+                return this.num_cartaField;
+            }
+            set
+            {
+                this.num_cartaField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string token
+        {
+            get
+            {
+                return this.tokenField;
+            }
+            set
+            {
+                this.tokenField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string cod_disciplina
+        {
+            get
+            {
+                return this.cod_disciplinaField;
+            }
+            set
+            {
+                this.cod_disciplinaField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string cod_manif
+        {
+            get
+            {
+                return this.cod_manifField;
+            }
+            set
+            {
+                this.cod_manifField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string operazione
+        {
+            get
+            {
+                return this.operazioneField;
+            }
+            set
+            {
+                this.operazioneField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string firmamac
+        {
+            get
+            {
+                return this.firmamacField;
+            }
+            set
+            {
+                this.firmamacField = value;
+            }
+        }
+    }
+}
