@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Android;
-using QuabeDor.GCPermissionInterface;
+using static QuabeDor.GCPermissionInterface;
 using Xamarin.Essentials;
 using Api = Android.OS.Build.VERSION;
 

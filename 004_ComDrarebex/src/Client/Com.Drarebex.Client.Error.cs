@@ -7,7 +7,7 @@ namespace Com.Drarebex.Client
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.drarebex.client']/class[@name='Error']"
 	[global::Android.Runtime.Register ("com/drarebex/client/Error", DoNotGenerateAcw=true)]
-	public sealed class Error : global::Java.Lang.Enum {
+	public sealed unsafe class Error : global::Java.Lang.Enum {
 		/// <summary>
 		/// Every field and method lookup in this class goes through these members, keyed by the JNI
 		/// class name. That name must match the Java class exactly, or no lookup can resolve.

@@ -7,7 +7,7 @@ namespace Com.Drarebex.Internal
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.drarebex.internal']/class[@name='GeolocationInProgressException']"
 	[global::Android.Runtime.Register("com/drarebex/internal/GeolocationInProgressException", DoNotGenerateAcw=true)]
-	public sealed class GeolocationInProgressException : global::Java.Lang.Object
+	public sealed unsafe class GeolocationInProgressException : global::Java.Lang.Object
 	{
 		/// <summary>
 		/// The JNI class name here must match the Register attribute. Every member lookup below

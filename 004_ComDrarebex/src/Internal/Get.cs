@@ -6,7 +6,7 @@ namespace Com.Drarebex.Internal
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.drarebex.internal']/class[@name='get']"
 	[global::Android.Runtime.Register("com/drarebex/internal/get", DoNotGenerateAcw=true)]
-	public sealed class Get : global::Com.Drarebex.Internal.Remove
+	public sealed unsafe class Get : global::Com.Drarebex.Internal.Remove
 	{
 		/// <summary>
 		/// Overloads in this class are told apart only by their JNI signature strings, such as

@@ -7,7 +7,7 @@ namespace Com.Drarebex.Internal
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.drarebex.internal']/class[@name='getCode']"
 	[global::Android.Runtime.Register("com/drarebex/internal/getCode", DoNotGenerateAcw=true)]
-	public sealed class GetCode : global::Java.Lang.Object
+	public sealed unsafe class GetCode : global::Java.Lang.Object
 	{
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/drarebex/internal/getCode", typeof (GetCode));
 

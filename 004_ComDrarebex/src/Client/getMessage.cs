@@ -1,0 +1,39 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Drarebex.Client {
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.drarebex.client']/class[@name='getMessage']"
+	[global::Android.Runtime.Register ("com/drarebex/client/getMessage", DoNotGenerateAcw=true)]
+	public sealed partial class GetMessage : global::Java.Lang.Object {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/drarebex/client/getMessage", typeof (GetMessage));
+
+		internal static IntPtr class_ref {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		internal GetMessage (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+
+	}
+}
