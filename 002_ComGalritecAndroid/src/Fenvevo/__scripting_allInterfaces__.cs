@@ -73,7 +73,7 @@ namespace Com.Galritec.Android.Fenvevo {
 			// Keep a global reference to the object's runtime class, because a local reference
 			// dies when the current JNI frame returns. The local one is deleted right away so it
 			// does not fill the local reference table.
-			IntPtr local_ref = JNIEnv.GetObjectClass (Handle);
+			IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
 			this.class_ref = JNIEnv.NewGlobalRef (local_ref);
 			JNIEnv.DeleteLocalRef (local_ref);
 		}

@@ -85,7 +85,7 @@ namespace Com.Galritec.Android.Optistream {
 		{
 			// Called from Java. DoNotTransfer leaves native__this owned by the JNI caller, and the
 			// result goes back as a new local reference for Java to own.
-			return JNIEnv.ToLocalJniHandle (((global::Java.Lang.Object) global::Java.Lang.Object.GetObject<Com.Galritec.Android.Optistream.IOptistreamPersistanceAdapter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)).GetFirstEvents (p0));
+			return JNIEnv.ToLocalJniHandle ((global::Java.Lang.Object.GetObject<Com.Galritec.Android.Optistream.IOptistreamPersistanceAdapter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)).GetFirstEvents (p0));
 		}
 #pragma warning restore 0169
 

@@ -74,7 +74,7 @@ namespace Com.Galritec.Android.Optistream {
 		{
 			// Entry point when Java calls getFirstEvents. It dispatches to the managed virtual, so
 			// a C# override handles calls that come from Java too.
-			return JNIEnv.ToLocalJniHandle (((global::Java.Lang.Object) global::Java.Lang.Object.GetObject<global::Com.Galritec.Android.Optistream.OptistreamDbHelper> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)).GetFirstEvents (numberOfEvents));
+			return JNIEnv.ToLocalJniHandle ((global::Java.Lang.Object.GetObject<global::Com.Galritec.Android.Optistream.OptistreamDbHelper> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)).GetFirstEvents (numberOfEvents));
 		}
 #pragma warning restore 0169
 

@@ -7,7 +7,7 @@ namespace Com.Galritec.Android.Main.Events.Core_events {
 	/// com/galritec/android/main/events/core_events/UserAgentHeaderEvent
 	/// </java-name>
 	[global::Android.Runtime.Register ("com/galritec/android/main/events/core_events/UserAgentHeaderEvent", DoNotGenerateAcw=true)]
-	public sealed class UserAgentHeaderEvent : global::Com.Galritec.Android.Main.Events.GalritecEvent, global::Com.Galritec.Android.Main.Events.IGalritecCoreEvent {
+	public sealed class UserAgentHeaderEvent : global::Com.Galritec.Android.Main.Events.GalritecEvent, global::Com.Galritec.Android.Main.Events.Core_events.IGalritecCoreEvent {
 		/// <summary>
 		/// This is declared new so that JNI lookups from this class resolve against
 		/// UserAgentHeaderEvent and not against the GalritecEvent members.
@@ -217,7 +217,7 @@ namespace Com.Galritec.Android.Main.Constants {
 		static IntPtr Validate (IntPtr handle)
 		{
 			if (!global::Android.Runtime.JNIEnv.IsInstanceOf (handle, java_class_ref)) {
-				throw new System.InvalidCastException ($"Unable to convert instance of type '{global::Android.Runtime.JNIEnv.GetClassNameFromInstance (handle)}' to type '{"com.galritec.android.main.constants.TenantConfigsKeys.TenantInfoKeys"}'.");
+				throw new System.InvalidCastException ($"Unable to convert instance of type '{(global::Android.Runtime.JNIEnv.GetClassNameFromInstance (handle))}' to type '{"com.galritec.android.main.constants.TenantConfigsKeys.TenantInfoKeys"}'.");
 			}
 			return handle;
 		}
@@ -330,7 +330,7 @@ namespace Com.Galritec.Android.Main.Constants {
 		static IntPtr Validate (IntPtr handle)
 		{
 			if (!global::Android.Runtime.JNIEnv.IsInstanceOf (handle, java_class_ref)) {
-				throw new System.InvalidCastException ($"Unable to convert instance of type '{global::Android.Runtime.JNIEnv.GetClassNameFromInstance (handle)}' to type '{"com.galritec.android.main.constants.TenantConfigsKeys"}'.");
+				throw new System.InvalidCastException ($"Unable to convert instance of type '{(global::Android.Runtime.JNIEnv.GetClassNameFromInstance (handle))}' to type '{"com.galritec.android.main.constants.TenantConfigsKeys"}'.");
 			}
 			return handle;
 		}

@@ -6,7 +6,7 @@ namespace Com.Galritec.Android.Main.Events.Core_events
 {
     // <java-name>com.galritec.android.main.events.core_events.SdkMetadataEvent</java-name>
     [global::Android.Runtime.Register ("com/galritec/android/main/events/core_events/SdkMetadataEvent", DoNotGenerateAcw=true)]
-    public class SdkMetadataEvent : global::Com.Galritec.Android.Main.Events.Core_events.GalritecEvent
+    public class SdkMetadataEvent : global::Com.Galritec.Android.Main.Events.GalritecEvent
     {
         /// <summary>
         /// Each constant mirrors the Java static field named in its Register attribute. As C#
