@@ -11,7 +11,7 @@ namespace SharedLayer.Helpers
 		/// Returns defaultValue for null, blank, non-numeric or out-of-range input. Parsing uses
 		/// the current culture.
 		/// </summary>
-		public static int SafeParseInt(string input, int defaultValue = 0)
+		public static int SafeParseInt(this string input, int defaultValue = 0)
 		{
 			if (string.IsNullOrWhiteSpace(input))
 				return defaultValue;
@@ -22,7 +22,7 @@ namespace SharedLayer.Helpers
 			return defaultValue;
 		}
 
-		public static long SafeParseLong(string input, long defaultValue = 0)
+		public static long SafeParseLong(this string input, long defaultValue = 0)
 		{
 			if (string.IsNullOrWhiteSpace(input))
 				return defaultValue;

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using SharedLayer.Marcatori.Extensions;
-using SharedLayer.Marcatori.Model;
 using System;
 
 namespace SharedLayer.Models

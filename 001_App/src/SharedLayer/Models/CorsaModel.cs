@@ -1,4 +1,4 @@
-using SharedLayer.BusinessLogic.Enumeration.Stato;
+using static SharedLayer.BusinessLogic.Enumeration.Stato;
 using System;
 
 namespace SharedLayer.Models

@@ -13,6 +13,10 @@ namespace SharedLayer.Models
     public class CashingOutModel : ResponseModel
     {
         public string CashoutAmount { get; set; }
+        /// <summary>
+        /// The cashout offer in hundredths of a euro.
+        /// </summary>
+        public int? ImportoCashout { get; set; }
     }
 
     public class CashoutModel : ResponseModel

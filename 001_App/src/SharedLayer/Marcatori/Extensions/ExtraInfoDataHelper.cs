@@ -10,7 +10,7 @@ namespace SharedLayer.Marcatori.Extensions
         /// Returns the value for the extra-info type as a decimal string, or an empty string for
         /// types that extract nothing, including unknown types.
         /// </summary>
-        public static string GetExtraInfoDataValue(int tipo_info_aggiuntiva, string info_aggiuntiva)
+        public static string GetExtraInfoDataValue(this int tipo_info_aggiuntiva, string info_aggiuntiva)
         {
             int tipoInfoAggiuntiva = tipo_info_aggiuntiva;
             // Null for codes absent from the table. Every case that reads the configuration uses a

@@ -1,5 +1,5 @@
 using System;
-using SharedLayer.Models.Casino.CatalogoGiochi;
+using static SharedLayer.Models.Casino.CatalogoGiochi;
 using SharedLayer.Factory;
 
 namespace SharedLayer.Cache.Models.Casino

@@ -1,5 +1,5 @@
 using System;
-using SharedLayer.Models.Casino.GetReelApp;
+using static SharedLayer.Models.Casino.GetReelApp;
 using SharedLayer.Factory;
 
 namespace SharedLayer.Cache.Models.Casino

@@ -31,8 +31,8 @@ namespace SharedLayer.Cache.Models.Marcatori
 				sport.Codice,
 				gruppo.Codice,
 				manifestazione.Codice,
-				manifestazione?.IsSubManif == true ? manifestazione.BrSportId : (int?)null,
-				manifestazione?.IsSubManif == true ? manifestazione.TournamentId : (int?)null
+				manifestazione?.IsSubManif == true ? manifestazione.BrSportId : (string)null,
+				manifestazione?.IsSubManif == true ? manifestazione.TournamentId : (string)null
 				);
 	}
 }

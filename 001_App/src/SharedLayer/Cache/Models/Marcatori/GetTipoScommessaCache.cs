@@ -35,8 +35,8 @@ namespace SharedLayer.Cache.Models.Marcatori
 				gruppo.Codice, 
 				manifestazione.Codice,
 				gruppoTipoScommessa.Codice,
-                manifestazione?.IsSubManif == true ? manifestazione.BrSportId : (int?)null,
-                manifestazione?.IsSubManif == true ? manifestazione.TournamentId : (int?)null
+                manifestazione?.IsSubManif == true ? manifestazione.BrSportId : (string)null,
+                manifestazione?.IsSubManif == true ? manifestazione.TournamentId : (string)null
                 );
     }
 }

@@ -1,3 +1,4 @@
+using Events = SharedLayer.Models;
 namespace SharedLayer.Models.AndataRitorno.Extensions
 {
     public static class AndataRitornoExtensions

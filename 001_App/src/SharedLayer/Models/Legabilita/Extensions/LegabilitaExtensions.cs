@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Events = SharedLayer.Models;
 
 namespace SharedLayer.Models.Legabilita.Extensions
 {

@@ -1,0 +1,231 @@
+namespace SharedLayer.Xml.Scommessa.Virtuale.Sistema {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    public partial class xmlanswerAeIdNorlerexBigl {
+        private string len_idField;
+        private string id_norlerexField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string len_id {
+            get {
+                return this.len_idField;
+            }
+            set {
+                this.len_idField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string id_norlerex {
+            get {
+                return this.id_norlerexField;
+            }
+            set {
+                this.id_norlerexField = value;
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    public partial class xmlanswerTag_mov {
+        private string id_tktField;
+        private string t_gioField;
+        private string causField;
+        private string impField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string id_tkt {
+            get {
+                return this.id_tktField;
+            }
+            set {
+                this.id_tktField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string t_gio {
+            get {
+                return this.t_gioField;
+            }
+            set {
+                this.t_gioField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string caus {
+            get {
+                return this.causField;
+            }
+            set {
+                this.causField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string imp {
+            get {
+                return this.impField;
+            }
+            set {
+                this.impField = value;
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    public partial class xmlanswerTag_cassa {
+        private string s_cassField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string s_cass {
+            get {
+                return this.s_cassField;
+            }
+            set {
+                this.s_cassField = value;
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    public partial class xmlanswerScom {
+        private string palinsestoField;
+        private string avvenimentiField;
+        private string cod_tipo_scoField;
+        private string info_aggField;
+        private string num_eventiField;
+        private xmlanswerScomEventi[] eventiField;
+        private string idField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string palinsesto {
+            get {
+                return this.palinsestoField;
+            }
+            set {
+                this.palinsestoField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string avvenimenti {
+            get {
+                return this.avvenimentiField;
+            }
+            set {
+                this.avvenimentiField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string cod_tipo_sco {
+            get {
+                return this.cod_tipo_scoField;
+            }
+            set {
+                this.cod_tipo_scoField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string info_agg {
+            get {
+                return this.info_aggField;
+            }
+            set {
+                this.info_aggField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string num_eventi {
+            get {
+                return this.num_eventiField;
+            }
+            set {
+                this.num_eventiField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute("eventi", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public xmlanswerScomEventi[] eventi {
+            get {
+                return this.eventiField;
+            }
+            set {
+                this.eventiField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string id {
+            get {
+                return this.idField;
+            }
+            set {
+                this.idField = value;
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    public partial class xmlanswerScomEventi {
+        private string num_eventoField;
+        private string quotacentField;
+        private string idField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string num_evento {
+            get {
+                return this.num_eventoField;
+            }
+            set {
+                this.num_eventoField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string quotacent {
+            get {
+                return this.quotacentField;
+            }
+            set {
+                this.quotacentField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string id {
+            get {
+                return this.idField;
+            }
+            set {
+                this.idField = value;
+            }
+        }
+    }
+}
