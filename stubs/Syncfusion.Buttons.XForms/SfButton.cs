@@ -27,7 +27,7 @@ namespace Syncfusion.XForms.Buttons
         public static readonly BindableProperty CommandProperty = BindableProperty.Create(nameof(Command), typeof(ICommand), typeof(SfButton), null);
         public static readonly BindableProperty CommandParameterProperty = BindableProperty.Create(nameof(CommandParameter), typeof(object), typeof(SfButton), null);
 
-        public event EventHandler Clicked;
+        public event EventHandler<EventArgs> Clicked;
 
         // What the button shows when no Content is set: its icon and its text, side by side.
         private readonly Label label = new Label();

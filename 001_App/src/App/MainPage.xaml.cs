@@ -16,7 +16,6 @@ using Plugin.DeviceOrientation.Abstractions;
 using App.Views;
 using App.Views.AvvenimentoDetail;
 using App.Views.CorsaDetail;
-using App.Views.Registration;
 using SharedLayer.Models;
 using System.Diagnostics;
 using Plugin.Permissions;

@@ -1,7 +1,7 @@
 // Stands for android.content, android.app and android.content.pm/res of Mono.Android (the Android
 // runtime, which these machines lack). Objects keep the state the callers set (an Intent keeps its
-// action, type, flags, categories and extras); what needs the Android system (starting an
-// activity, resolving an intent) refuses with Java.Interop.NoJavaVMException.
+// action, type, flags, categories and extras); what needs the Android system (creating or
+// starting an activity, resolving an intent) refuses with Java.Interop.NoJavaVMException.
 using System;
 using System.Collections.Generic;
 using Android.Runtime;
@@ -142,6 +142,22 @@ namespace Android.Content.PM
         protected PackageManager(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 
+    public enum Permission
+    {
+        Denied = -1,
+        Granted = 0,
+    }
+
+    [Flags]
+    public enum ConfigChanges
+    {
+        Orientation = 128,
+        ScreenLayout = 256,
+        UiMode = 512,
+        ScreenSize = 1024,
+        SmallestScreenSize = 2048,
+    }
+
     [Register("android/content/pm/PackageInfo", DoNotGenerateAcw = true)]
     public partial class PackageInfo : Java.Lang.Object
     {
@@ -203,12 +219,39 @@ namespace Android.App
         public Activity() : base((Android.Content.Context)null) { }
         protected Activity(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
+        /// <summary>The intent that started the activity, as the system (or a caller) set it.</summary>
+        public virtual Android.Content.Intent Intent { get; set; }
+
+        /// <summary>The process's application: the first Application created.</summary>
+        public Application Application => global::Android.App.Application.Context as Application;
+
+        /// <summary>Only the Android system creates and starts an activity.</summary>
+        protected virtual void OnCreate(Android.OS.Bundle savedInstanceState) => throw NoJavaVM.Fail("android.app.Activity.onCreate");
+
+        /// <summary>As Android's own, the base does nothing: the result is for the subclass that asked.</summary>
+        protected virtual void OnActivityResult(int requestCode, Result resultCode, Android.Content.Intent data)
+        {
+        }
+
+        /// <summary>As Android's own, the base does nothing: the answer is for the subclass that asked.</summary>
+        public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Android.Content.PM.Permission[] grantResults)
+        {
+        }
+
         /// <summary>Runs the action now: without a looper the calling thread is the only one.</summary>
         public void RunOnUiThread(Action action) => action();
 
         public virtual void StartActivity(Android.Content.Intent intent) => throw NoJavaVM.Fail("android.app.Activity.startActivity");
 
         public virtual void StartActivityForResult(Android.Content.Intent intent, int requestCode) => throw NoJavaVM.Fail("android.app.Activity.startActivityForResult");
+    }
+
+    [AttributeUsage(AttributeTargets.Class, AllowMultiple = false, Inherited = false)]
+    public sealed partial class ActivityAttribute : Attribute
+    {
+        public Android.Content.PM.ConfigChanges ConfigurationChanges { get; set; }
+        public bool MainLauncher { get; set; }
+        public string Theme { get; set; }
     }
 
     [Register("android/app/Notification", DoNotGenerateAcw = true)]

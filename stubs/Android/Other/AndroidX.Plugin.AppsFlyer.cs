@@ -21,6 +21,8 @@ namespace Plugin.CurrentActivity
     public partial interface ICurrentActivity
     {
         Android.App.Activity Activity { get; set; }
+
+        void Init(Android.App.Activity activity, Android.OS.Bundle bundle);
     }
 
     public static partial class CrossCurrentActivity
@@ -32,6 +34,12 @@ namespace Plugin.CurrentActivity
         partial class CurrentActivityImplementation : ICurrentActivity
         {
             public Android.App.Activity Activity { get; set; }
+
+            /// <summary>Makes the starting activity the current one.</summary>
+            public void Init(Android.App.Activity activity, Android.OS.Bundle bundle)
+            {
+                Activity = activity;
+            }
         }
     }
 }

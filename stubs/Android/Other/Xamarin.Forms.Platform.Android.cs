@@ -1,7 +1,9 @@
 // Stands for Xamarin.Forms.Platform.Android (the Android platform of Xamarin.Forms, built on the
 // Android runtime, which these machines lack): the renderer bases and helpers that 003 derives
-// from and calls, over the real Xamarin.Forms core. Renderers keep their element and native view
-// and register themselves per element; image decoding needs Android and refuses.
+// from and calls, over the real Xamarin.Forms core, and the activity base, Forms.Init and
+// ExportRenderer that the app's MainActivity uses. Renderers keep their element and native view
+// and register themselves per element; image decoding, Forms.Init and loading the app into an
+// activity need Android and refuse.
 using System;
 using System.Runtime.CompilerServices;
 using System.Threading;
@@ -9,8 +11,34 @@ using System.Threading.Tasks;
 using Java.Interop;
 using Xamarin.Forms;
 
+namespace Xamarin.Forms
+{
+    /// <summary>Names the renderer of an element type; Forms.Init reads them to build the registrar.</summary>
+    [AttributeUsage(AttributeTargets.Assembly, AllowMultiple = true)]
+    public sealed partial class ExportRendererAttribute : HandlerAttribute
+    {
+        public ExportRendererAttribute(Type handler, Type target) : base(handler, target)
+        {
+        }
+    }
+
+    public static partial class Forms
+    {
+        /// <summary>Installs the Android platform services (main looper, display, resources).</summary>
+        public static void Init(global::Android.Content.Context activity, global::Android.OS.Bundle bundle)
+            => throw NoJavaVM.Fail("Xamarin.Forms.Forms.Init");
+    }
+}
+
 namespace Xamarin.Forms.Platform.Android
 {
+    public partial class FormsAppCompatActivity : global::Android.App.Activity
+    {
+        /// <summary>Shows the application's MainPage in the activity's Android view tree.</summary>
+        protected void LoadApplication(Application application)
+            => throw NoJavaVM.Fail("Xamarin.Forms.Platform.Android.FormsAppCompatActivity.LoadApplication");
+    }
+
     public partial class ElementChangedEventArgs<TElement> : EventArgs where TElement : Element
     {
         public ElementChangedEventArgs(TElement oldElement, TElement newElement)

@@ -1,6 +1,4 @@
-using App.Configuration;
 using App.Models;
-using App.Models.Table;
 using SharedLayer.Models;
 using System;
 using System.Globalization;
@@ -155,7 +153,7 @@ namespace App.Services
         {
             try
             {
-                if (System.Drawing.Color.FromName(value).IsKnownColor)
+                if (typeof(System.Drawing.Color).GetProperty(value, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.IgnoreCase) != null)
                 {
                     return true;
                 }

@@ -1,4 +1,3 @@
-using App.ModelView;
 using SharedLayer.Models;
 using System;
 using System.Collections.Generic;
@@ -9,7 +8,7 @@ using Xamarin.Forms;
 
 namespace App.Services
 {
-    public static class IppicaSCService
+    public static partial class IppicaSCService
     {
         /// <summary>
         /// Returns the horse combinations that the bet type covers now but no longer covers once

@@ -5,7 +5,7 @@ using System.Linq;
 using SharedLayer.Models;
 
 namespace App.Services {
-	public static class IppicaSCService {
+	public static partial class IppicaSCService {
 		public static List<int[]> GetCombinazioniToAdd(int codiceTipoScommessa) {
 			IList<EventoIppicaModel> result;
 			List<EventoIppicaModel> eventiNonNuliFiltrati;

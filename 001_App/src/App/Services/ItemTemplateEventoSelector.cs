@@ -2,12 +2,11 @@ using App.Models;
 using App.Interfaces;
 using FFImageLoading.Svg.Forms;
 using SharedLayer.BusinessLogic;
-using SharedLayer.BusinessLogic.Enumeration.Tipo;
+using static SharedLayer.BusinessLogic.Enumeration.Tipo;
 using SharedLayer.Models;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Xamarin.CommunityToolkit.UI.Views;
 using Xamarin.Forms;
 
 namespace App.Services

@@ -1,17 +1,10 @@
 using App.Models;
 using Plugin.DeviceOrientation;
 using Plugin.DeviceOrientation.Abstractions;
-using Plugin.Fingerprint;
-using Plugin.Fingerprint.Abstractions;
 using Plugin.StoreReview;
-using RestSharp;
 using SharedLayer;
 using SharedLayer.BusinessLogic;
-using SharedLayer.BusinessLogic.Enumeration.Tipo;
-using SharedLayer.Core;
-using SharedLayer.Core.HttpGenericClient;
-using SharedLayer.DataProviders.BKOffice;
-using SharedLayer.HttpRequestModel.BKOffice;
+using static SharedLayer.BusinessLogic.Enumeration.Tipo;
 using SharedLayer.Models;
 using Syncfusion.XForms.TabView;
 using System;

@@ -1,4 +1,3 @@
-using App.Extensions;
 using App.Interfaces;
 using App.Models;
 

@@ -1,19 +1,11 @@
 using Plugin.StoreReview;
 using SharedLayer.BusinessLogic;
 using SharedLayer.BusinessLogic.Enumeration;
-using SharedLayer.Management;
 using SharedLayer.Models;
 using SharedLayer.Models.CaptainUp;
-using SharedLayer.Service.CustomerService;
-using SharedLayer.Service.CustomerService.Http;
-using SharedLayer.Service.CustomerService.Models.Sport;
-using SharedLayer.NorlerexPay.Bynet;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using TicketAppNORLEREX.Service.Firebase;
-using Xamarin.CommunityToolkit.Views;
-using Xamarin.CommunityToolkit.Mobile.Views;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -21,33 +13,13 @@ using App.Interfaces;
 using App.Models;
 using App.ViewModels;
 using App.Views;
-using App.CommonLogic;
-using App.Models.Dto;
-using App.Services.ManageLink;
-using App.Management.Paypal;
-using App.CommonLogic.Bonus;
 using System.Collections.ObjectModel;
 using System.Collections;
-using App.Security;
-using TicketAppNORLEREX;
-using TicketAppNORLEREX.Service;
-using TicketAppNORLEREX.Service.Logging;
-using App.Management.ScanAndPay;
-using App.Homepage.Management;
-using App.Views.Qr.HomePage;
-using App.Views.CasinoLive;
-using SharedLayer.BusinessLogic.HttpRest.Services;
-using App.Views.TicketView;
-using MonkeyCache.SQLite;
 using Syncfusion.SfNumericUpDown.XForms;
-using DeviceOrientationService = TicketAppNORLEREX.Service.DeviceOrientationService;
 using App.Views.Carrello;
 using Newtonsoft.Json;
 using Microsoft.AspNetCore.SignalR.Client;
 using App.Views.TipoScommessa;
-using Syncfusion.XForms.PopupLayout;
-using Syncfusion.LicenseManager;
-using ConnectivityModel = App.Models.ConnectivityModel;
 using Syncfusion.XForms.Buttons;
 using App.Views.Filtro;
 
@@ -629,7 +601,7 @@ namespace App.Services
             {"home", ShowHome},
             {"preferite", ShowManifestazioniPreferite},
             {"tickets", ShowUltimeScommesse},
-            {"close", HideTemplateImageTitleTextActionPage},
+            {"close", () => HideTemplateImageTitleTextActionPage()},
             {"totocalcio", ShowTotocalcio},
         };
 

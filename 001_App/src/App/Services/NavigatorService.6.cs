@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 using SharedLayer.Models;
-using SharedLayer.Manager;
 using App.Models;
 using App.Interfaces;
 using SharedLayer.BusinessLogic.Enumeration;
@@ -348,7 +347,7 @@ namespace App.Services
                                 // Suggested selections are cleared from the events before the slip
                                 // and views are cleaned. This keeps them from being shown again as
                                 // selected.
-                                IppicaSCService.DeselectSuggestedFromEventi(corsa, tipoScommessa.Codice, eventoItem);
+                                IppicaSCService.DeselectSuggestedFromEventi(eventoItem);
                                 IppicaSCService.CleanCarrelloAndView(corsa, tipoScommessa, eventoItem, true);
                                 UpdateCarrello(false, true, false, "SelectQuota");
                             }

@@ -1,9 +1,4 @@
-using App.Extensions;
 using App.Models;
-using App.Services.Localize;
-using App.Services.Preferences;
-using App.Utils;
-using App.Utils.Collections.ObjectModel;
 using App.Views;
 using App.Views.AvvenimentoDetail;
 using App.Views.AvvenimentoLive;
@@ -20,7 +15,6 @@ using App.Views.GruppoTipoScommessa;
 using App.Views.Ippodromo;
 using App.Views.Manifestazione;
 using App.Views.ManifestazionePreferita;
-using App.Views.Menu;
 using App.Views.MenuBottom;
 using App.Views.Movimento;
 using App.Views.Prenotazione;
@@ -33,14 +27,11 @@ using FFImageLoading.Svg.Forms;
 using QuabeDor;
 using Microsoft.AspNetCore.SignalR.Client;
 using Newtonsoft.Json;
-using RestSharp;
 using SharedLayer.BusinessLogic;
+using Enumeration = SharedLayer.BusinessLogic.Enumeration;
 using SharedLayer.BusinessLogic.Enumeration;
-using SharedLayer.BusinessLogic.Enumeration.Tipo;
+using static SharedLayer.BusinessLogic.Enumeration.Tipo;
 using SharedLayer.Models;
-using SharedLayer.Models.Metadati;
-using SharedLayer.Utils;
-using SharedLayer.Utils.Collections.Generic;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -48,17 +39,13 @@ using System.Linq;
 using System.Timers;
 using Xamarin.Essentials;
 using Xamarin.Forms;
-using SharedLayer.BusinessLogic.Enumeration.Database;
 using SharedLayer.Services;
-using SharedLayer.Services.AssetService;
 using SharedLayer.Extensions;
 using App.Controls;
-using SharedLayer.Services.AssetService.Extensions;
 using App.Views.Avvenimento;
 using System.Security.Cryptography;
 using System.ComponentModel;
 using System.Net.NetworkInformation;
-using SharedLayer.Handler;
 
 namespace App.Services
 {
@@ -204,7 +191,7 @@ namespace App.Services
         /// <summary>
         /// The tab starts on the Evento group until another group is chosen.
         /// </summary>
-        public static TipoTabGruppiTipiScommesse TabGruppiTipiScommesse { get; set; } = new TipoTabGruppiTipiScommesse(TipoTabGruppiTipiScommesse.Evento);
+        public static TipoTabGruppiTipiScommesse TabGruppiTipiScommesse { get; set; } = TipoTabGruppiTipiScommesse.Evento;
 
         public static StackLayout ViewMainContainer { get; set; }
         public static StackLayout ViewMenuBottomContainer { get; set; }
@@ -225,7 +212,7 @@ namespace App.Services
         public static HomeViewAdvanced ViewHome { get; set; }
         public static GruppoManifestazioneView ViewGruppiManifestazioni { get; set; }
         public static LiveView ViewLive { get; set; }
-        public static VirtualView ViewVirtual { get; set; }
+        public static HomeVirtualView ViewVirtual { get; set; }
         public static IppicaView ViewIppica { get; set; }
 
         public static SoftKeyboard ViewSoftKeyboard { get; set; }

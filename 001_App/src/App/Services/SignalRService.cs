@@ -2,7 +2,7 @@ using App.Models;
 using Microsoft.AspNetCore.SignalR.Client;
 using Newtonsoft.Json;
 using SharedLayer.Models;
-using SharedLayer.Models.DataSignalRModel;
+using static SharedLayer.Models.DataSignalRModel;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,7 +1,6 @@
 using App.Models;
 using Microsoft.AspNetCore.SignalR.Client;
 using Newtonsoft.Json;
-using RestSharp;
 using SharedLayer.LiveTickets;
 using SharedLayer.LiveTickets.EventHub;
 using SharedLayer.Models;

@@ -1,7 +1,6 @@
 using App.Models;
 using App.Resources;
 using App.Services;
-using App.ViewModels.AvvenimentoSub;
 using Plugin.Connectivity.Abstractions;
 using SharedLayer.BusinessLogic;
 using SharedLayer.Models;

@@ -7,7 +7,6 @@ using SharedLayer.Models;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Xamarin.CommunityToolkit.Extensions;
 
 
 namespace App.ViewModels

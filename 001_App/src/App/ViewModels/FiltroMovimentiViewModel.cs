@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Net.Http;
 using Xamarin.Essentials;
 using Newtonsoft.Json;
-using SharedLayer.BusinessLogic.DataGenerator;
 
 namespace App.ViewModels
 {

@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using System.Net.Http;
 using Xamarin.Essentials;
 using Newtonsoft.Json;
-using SharedLayer.BusinessLogic.DataGenerator;
 
 namespace App.ViewModels
 {

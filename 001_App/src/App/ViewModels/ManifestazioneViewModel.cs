@@ -15,7 +15,7 @@ namespace App.ViewModels
     /// </summary>
     public class ManifestazioneViewModel
     {
-        public IList<App.Models.ManifestazioneItemModel> Models { get; set; }
+        public IList<global::App.Models.ManifestazioneItemModel> Models { get; set; }
 
         public async Task Load(int? codiceDisciplina, int? codiceGruppoManifestazione, string tipoGruppoManifestazione, bool synchronize = false)
         {

@@ -4,7 +4,6 @@ using Xamarin.Forms;
 using App.Services;
 using App.Views.MenuBottom;
 using SharedLayer.Models;
-using SharedLayer.ServiziNORLEREX.Parameters;
 
 namespace App.ViewModels
 {

@@ -73,7 +73,7 @@ namespace App.ViewModels
             try
             {
                 var ultimeRicerche = StorageService.GetValue<string>(ParameterService.UltimeRicerche);
-                var ultimeRicercheArray = ultimeRicerche?.Split(",")?.ToList();
+                var ultimeRicercheArray = ultimeRicerche?.Split(',')?.ToList();
                 return ultimeRicercheArray;
             }
             catch (Exception ex)

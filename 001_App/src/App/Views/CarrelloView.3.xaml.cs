@@ -1,9 +1,7 @@
 using App.Interfaces;
 using App.Services;
-using App.Views.Base;
 using SharedLayer.BusinessLogic.Enumeration;
 using SharedLayer.Models;
-using SharedLayer.Models.Nazionali;
 using Syncfusion.SfNumericUpDown.XForms;
 using System;
 using System.Collections.Generic;

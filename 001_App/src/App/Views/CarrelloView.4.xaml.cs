@@ -1,19 +1,14 @@
 using App.Controls;
 using App.Interfaces;
 using App.Models;
-using App.Resources.i18n;
 using App.Services;
-using App.Statics;
 using Plugin.StoreReview;
 using App.Views.Carrello;
 using System;
 using SharedLayer;
-using SharedLayer.Enums;
 using SharedLayer.Extensions;
 using SharedLayer.Models;
-using SharedLayer.ViewModels;
 using Syncfusion.SfNumericUpDown.XForms;
-using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -75,7 +70,7 @@ namespace App.Views
             panelCarrelloSPORT = Xamarin.Forms.NameScopeExtensions.FindByName<StackLayout>(this, "panelCarrelloSPORT");
             // The stake entry uses the app's own EntryKeyboard control, not a plain Entry, so the
             // type argument must stay in step with the element type declared in the XAML.
-            txtImportoMultipla = Xamarin.Forms.NameScopeExtensions.FindByName<App.Controls.EntryKeyboard>(this, "txtImportoMultipla");
+            txtImportoMultipla = Xamarin.Forms.NameScopeExtensions.FindByName<global::App.Controls.EntryKeyboard>(this, "txtImportoMultipla");
             lblQuotaTotale = Xamarin.Forms.NameScopeExtensions.FindByName<Label>(this, "lblQuotaTotale");
             // lblVincitaPotenzialeGrid is looked up as a Grid even though its name starts with
             // "lbl". The type argument, not the name, has to match the XAML element.
@@ -90,7 +85,7 @@ namespace App.Views
             panelCarrelloTOTNAZ = Xamarin.Forms.NameScopeExtensions.FindByName<StackLayout>(this, "panelCarrelloTOTNAZ");
             // pickerMoltiplicatore is the app's PickerAdvanced control, so its type argument must
             // match that control.
-            pickerMoltiplicatore = Xamarin.Forms.NameScopeExtensions.FindByName<App.Controls.PickerAdvanced>(this, "pickerMoltiplicatore");
+            pickerMoltiplicatore = Xamarin.Forms.NameScopeExtensions.FindByName<global::App.Controls.PickerAdvanced>(this, "pickerMoltiplicatore");
             lblNumeroCombinazioniIppicaTitle = Xamarin.Forms.NameScopeExtensions.FindByName<Label>(this, "lblNumeroCombinazioniIppicaTitle");
             lblNumeroCombinazioniIppica = Xamarin.Forms.NameScopeExtensions.FindByName<Label>(this, "lblNumeroCombinazioniIppica");
             lblBaseScommessaTitle = Xamarin.Forms.NameScopeExtensions.FindByName<Label>(this, "lblBaseScommessaTitle");
@@ -127,10 +122,10 @@ namespace App.Views
             // The four quote options are the app's own RadioButton control, not the one in
             // Xamarin.Forms. Their fully qualified type name avoids any clash with the
             // Xamarin.Forms type of the same name.
-            optQuotaSmartSi = Xamarin.Forms.NameScopeExtensions.FindByName<App.Controls.RadioButton>(this, "optQuotaSmartSi");
-            optQuotaSmartMaggiore = Xamarin.Forms.NameScopeExtensions.FindByName<App.Controls.RadioButton>(this, "optQuotaSmartMaggiore");
-            optQuotaSmart20 = Xamarin.Forms.NameScopeExtensions.FindByName<App.Controls.RadioButton>(this, "optQuotaSmart20");
-            optQuotaSmartNo = Xamarin.Forms.NameScopeExtensions.FindByName<App.Controls.RadioButton>(this, "optQuotaSmartNo");
+            optQuotaSmartSi = Xamarin.Forms.NameScopeExtensions.FindByName<global::App.Controls.RadioButton>(this, "optQuotaSmartSi");
+            optQuotaSmartMaggiore = Xamarin.Forms.NameScopeExtensions.FindByName<global::App.Controls.RadioButton>(this, "optQuotaSmartMaggiore");
+            optQuotaSmart20 = Xamarin.Forms.NameScopeExtensions.FindByName<global::App.Controls.RadioButton>(this, "optQuotaSmart20");
+            optQuotaSmartNo = Xamarin.Forms.NameScopeExtensions.FindByName<global::App.Controls.RadioButton>(this, "optQuotaSmartNo");
             lblDescrizioneQuotaSmart = Xamarin.Forms.NameScopeExtensions.FindByName<Label>(this, "lblDescrizioneQuotaSmart");
             loghiadm = Xamarin.Forms.NameScopeExtensions.FindByName<Image>(this, "loghiadm");
             panelSoftKeyboard = Xamarin.Forms.NameScopeExtensions.FindByName<StackLayout>(this, "panelSoftKeyboard");

@@ -9,7 +9,6 @@ using System.Runtime.CompilerServices;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Tipo = SharedLayer.BusinessLogic.Enumeration.Tipo;
-using Alignment = SharedLayer.BusinessLogic.Enumeration.Alignment;
 using App.Interfaces;
 using App.Models;
 using System.Threading.Tasks;

@@ -2,23 +2,45 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using App.Controls;
-using App.Dialog;
 using App.Interfaces;
 using App.Models;
 using App.Services;
-using App.Validations;
 using App.ViewModels;
 using SharedLayer.BusinessLogic.Enumeration;
-using SharedLayer.DAL.Models;
 using SharedLayer.Models;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Tipo = SharedLayer.BusinessLogic.Enumeration.Tipo;
+using Enumeration = SharedLayer.BusinessLogic.Enumeration;
 
 namespace App.Views
 {
     public partial class CarrelloView : ContentView, IView
     {
+        /// <summary>
+        /// Builds the cart's layout from CarrelloView.xaml; MainPage makes the one instance that
+        /// the bottom sheet, frameset and popup share.
+        /// </summary>
+        /// <summary>
+        /// The system totals of the slip, which the popup writes into.
+        /// </summary>
+        public Label LblImportoTotaleSistema => lblImportoTotaleSistema;
+
+        public Label LblNumeroCombinazioni => lblNumeroCombinazioni;
+
+        public CarrelloView()
+        {
+            try
+            {
+                InitializeComponent();
+                InitView();
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
         #region ViewSettings (true o false)
 
         /// <summary>
@@ -351,7 +373,7 @@ namespace App.Views
         /// so every position must lie in 1..eventos.Count, or the exception is caught and null is
         /// returned.
         /// </summary>
-        private IList<CombinazioneModel> GetCombinazioni(List<List<int>> combinazioniPosizionali, IList<EventoModel> eventos)
+        internal IList<CombinazioneModel> GetCombinazioni(List<List<int>> combinazioniPosizionali, IList<EventoModel> eventos)
         {
             try
             {
@@ -391,7 +413,7 @@ namespace App.Views
         /// size. A size is dropped when no combination of it survives the filters, or when more
         /// survive than the cart's maximum combination count.
         /// </summary>
-        private List<List<List<int>>> GetSistemiPosizionali(IList<ScommessaGroupModel> scommessas, IList<EventoModel> eventos)
+        internal List<List<List<int>>> GetSistemiPosizionali(IList<ScommessaGroupModel> scommessas, IList<EventoModel> eventos)
         {
             try
             {

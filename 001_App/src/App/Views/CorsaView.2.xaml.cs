@@ -1,11 +1,8 @@
-using App.Components.Cells;
 using App.Interfaces;
 using App.Models;
 using App.Services;
 using Newtonsoft.Json;
 using SharedLayer.BusinessLogic.Enumeration;
-using SharedLayer.Entity;
-using SharedLayer.EntityManagement.Ippica;
 using System;
 using System.Linq;
 using Xamarin.Forms;
@@ -14,25 +11,9 @@ using Xamarin.Forms.Xaml;
 namespace App.Views
 {
 #pragma warning disable XAMLC // XamlC non è in grado di compilare creando un'istanza di XamlC.Views.CorsaView
-    [XamlCompilation(XamlCompilationOptions.Compile)]
 #pragma warning restore XAMLC // XamlC non è in grado di compilare creando un'istanza di XamlC.Views.CorsaView
     public partial class CorsaView : ContentView, IView
     {
-        public CorsaView()
-        {
-            try
-            {
-                // A failure while building the layout is reported through App.ManageException
-                // instead of crashing the host page, leaving the view possibly without its named
-                // controls.
-                InitializeComponent();
-            }
-            catch (Exception ex)
-            {
-                App.ManageException(ex);
-            }
-        }
-
         private void ShowTomorrow(object sender, EventArgs e)
         {
             try

@@ -1,4 +1,3 @@
-using App.Models.Response.Banner;
 using App.Services;
 using App.Views.News;
 using App.Views.Video;

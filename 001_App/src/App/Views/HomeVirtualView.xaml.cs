@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using MonkeyCache;
 using App.Controls;
 using App.Views.VideoVirtual;
 using App.Interfaces;

@@ -14,7 +14,8 @@ using App.Views.Ippodromo;
 
 using SharedLayer.Services;
 
-using App.Views.Common;
+using Xamarin.Essentials;
+
 
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -27,6 +27,9 @@ namespace SharedLayer.Models
         [JsonProperty(PropertyName = "cod_manif")]
         public int CodiceManifestazione { get; set; }
 
+        [JsonProperty(PropertyName = "cod_tipo_sco")]
+        public int CodiceTipoScommessa { get; set; }
+
         [JsonProperty(PropertyName = "des_avvenimento")]
         public string Descrizione { get; set; }
 

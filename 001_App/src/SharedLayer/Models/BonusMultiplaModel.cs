@@ -30,6 +30,12 @@ namespace SharedLayer.Models
         [JsonProperty(PropertyName = "id_sport")]
         public IList<int> CodiciDisciplina { get; set; }
 
+        /// <summary>
+        /// Rule 11 only: the most days ahead the slip's latest event may be.
+        /// </summary>
+        [JsonProperty(PropertyName = "distanza")]
+        public int Distanza { get; set; }
+
         [JsonProperty(PropertyName = "fasce")]
         public List<FasciaModel> Fasce { get; set; }
     }

@@ -38,6 +38,12 @@ namespace SharedLayer.Models
         [JsonProperty(PropertyName = "saldo_wagering")]
         public decimal SaldoWagering { get; set; }
 
+        [JsonProperty(PropertyName = "saldo_limbo")]
+        public decimal? SaldoLimbo { get; set; }
+
+        [JsonProperty(PropertyName = "punti_bonus_gold")]
+        public int PuntiBonusGold { get; set; }
+
         [JsonProperty(PropertyName = "bonus_sport")]
         public decimal BonusSport { get; set; }
 

@@ -51,6 +51,13 @@ namespace SharedLayer.Models
         [JsonProperty(PropertyName = "accetta_riduzione_importo")]
         public int? AccettaRiduzioneImporto { get; set; }
 
+        /// <summary>
+        /// The ticket a placed bet became, and the booking session a booking was made in.
+        /// </summary>
+        [JsonProperty(PropertyName = "idticket")]
+        public string IdTicket { get; set; }
+        [JsonProperty(PropertyName = "InizializzazionePrenotazione")]
+        public PrenotazioneModel.Inizializzazione.Response InizializzazionePrenotazione { get; set; }
         public ResponseModel()
         {
         }

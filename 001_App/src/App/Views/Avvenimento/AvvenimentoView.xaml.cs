@@ -1,12 +1,849 @@
+using App.Models;
+using App.Services;
+using App.ViewModels;
+using App.Views.Filtro;
+using App.Views.GruppoTipoScommessa;
+using App.Views.Ricerca;
+using App.Views.TabGruppoTipoScommessa;
+using App.Views.TipoScommessa;
+using SharedLayer.BusinessLogic;
+using SharedLayer.BusinessLogic.Enumeration;
+using SharedLayer.Models;
 using Syncfusion.XForms.Buttons;
 using Syncfusion.XForms.EffectsView;
 using Syncfusion.XForms.Graphics;
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Threading.Tasks;
 using Xamarin.Forms;
 
 namespace App.Views.Avvenimento
 {
     public partial class AvvenimentoView : ContentView, global::App.Interfaces.IView
     {
+        private SfButton btnManifestazionePreferita;
+        private SfButton btnMegafono;
+        private SfButton btnStatistics;
+        private Grid gridData;
+        private Grid gridListMarcatore;
+        private Grid gridTipiScommessa;
+        private global::App.Controls.ToggleImageButton iconTopTeam;
+        private Image imgFilter;
+        private Image imgManifestazionePreferita;
+        private Image imgMegafono;
+        private Image imgSport;
+        private Image imgStatistics;
+        private Label lblManifestazione;
+        private Label lblSport;
+        private ListView listAvvenimenti;
+        private CarouselView listAvvenimentiMarcatore;
+        private StackLayout panelDataEmpty;
+        private StackLayout panelFiltroGlobale;
+        private StackLayout panelGruppiTipiScommesse;
+        private StackLayout panelGruppiTipiScommesseContainer;
+        private StackLayout panelTabGruppiTipiScommesse;
+        private StackLayout panelTipiScommesse;
+        private StackLayout stackListView;
+
+        #region Properties
+
+        public SportModel Sport { get; set; }
+        public GruppoManifestazioneModel GruppoManifestazione { get; set; }
+        public ManifestazioneModel Manifestazione { get; set; }
+        public GruppoTipoScommessaModel GruppoTipoScommessa { get; set; }
+        public TipoScommessaModel TipoScommessa { get; set; }
+        public AvvenimentoViewModel ViewModel { get; set; }
+
+        public TabGruppoTipoScommessaView TabGruppoTipoScommessaView { get; set; }
+        public GruppoTipoScommessaView GruppoTipoScommessaView { get; set; }
+        public TipoScommessaView TipoScommessaView { get; set; }
+
+        /// <summary>
+        /// The rows of the events list (also on the scorers tab, where they are the scorer bets of
+        /// the event chosen in the carousel).
+        /// </summary>
+        public ObservableCollection<DataItemModel> ItemsSource
+        {
+            get
+            {
+                return listAvvenimenti?.ItemsSource as ObservableCollection<DataItemModel>;
+            }
+        }
+
+        /// <summary>
+        /// The events of the carousel on the scorers tab.
+        /// </summary>
+        public ObservableCollection<DataItemModel> ItemsSourceMarcatore
+        {
+            get
+            {
+                return listAvvenimentiMarcatore?.ItemsSource as ObservableCollection<DataItemModel>;
+            }
+        }
+
+        private AvvenimentoModel avvenimentoMarcatore;
+        private SquadraModel squadraMarcatore;
+
+        #endregion
+
+        #region Constructors
+
+        public AvvenimentoView()
+        {
+            try
+            {
+                InitializeComponent();
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
+        public AvvenimentoView(SportModel sport, GruppoManifestazioneModel gruppoManifestazione, ManifestazioneModel manifestazione)
+        {
+            try
+            {
+                InitializeComponent();
+
+                Sport = sport;
+                GruppoManifestazione = gruppoManifestazione;
+                Manifestazione = manifestazione;
+
+                InitView();
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
+        #endregion
+
+        #region Init
+
+        /// <summary>
+        /// The view registers itself before the bet-type strips are built, because the strips call
+        /// back NavigatorService.ViewAvvenimenti once their groups are loaded.
+        /// </summary>
+        private async void InitView()
+        {
+            try
+            {
+                InitViewModel();
+                InitNavigator();
+                InitLayout();
+                InitFiltroGlobale();
+                await BindView();
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
+        private void InitViewModel()
+        {
+            try
+            {
+                ViewModel = new AvvenimentoViewModel();
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
+        private void InitNavigator()
+        {
+            try
+            {
+                NavigatorService.ViewAvvenimenti = this;
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
+        private void InitLayout()
+        {
+            try
+            {
+                listAvvenimenti.ItemTemplate = new ItemTemplateEventoSelector(Manifestazione, this, Tipo.Carrello.Reale, false);
+                listAvvenimentiMarcatore.ItemTemplate = new ItemTemplateEventoSelector(Manifestazione, this, Tipo.Carrello.Reale, false);
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
+        private void InitFiltroGlobale()
+        {
+            try
+            {
+                var filtroGlobaleView = new FiltroGlobaleView(this, true);
+
+                panelFiltroGlobale.Children.Clear();
+                panelFiltroGlobale.Children.Add(filtroGlobaleView);
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
+        #endregion
+
+        #region Bind
+
+        /// <summary>
+        /// Header, filter and favourite star, then the tabs and groups of bet types; the groups,
+        /// once loaded, call ShowTipiScommesse and the events follow from there.
+        /// </summary>
+        public async Task BindView()
+        {
+            try
+            {
+                // The events list is drawn with this competition, also when the view is reused
+                // for another one.
+                if (listAvvenimenti.ItemTemplate is ItemTemplateEventoSelector selector)
+                    selector.Manifestazione = Manifestazione;
+                if (listAvvenimentiMarcatore.ItemTemplate is ItemTemplateEventoSelector selectorMarcatore)
+                    selectorMarcatore.Manifestazione = Manifestazione;
+
+                RegisterGalritecPageVisitReportEvent();
+
+                BindViewHeader();
+                BindViewFiltri();
+                BindViewPreferita();
+
+                await BindViewGruppiTipiScommesse();
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
+        private void RegisterGalritecPageVisitReportEvent()
+        {
+            try
+            {
+                var parameters = $"cod_disciplina={Sport?.Codice}&cod_gruppo={GruppoManifestazione?.Codice}&cod_manifestazione={Manifestazione?.Codice}";
+
+                var pageTitle = $"Avvenimenti?{parameters}";
+
+                global::App.Interfaces.GalritecService.Shared.PageVisitReportEvent(pageTitle, string.Empty);
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
+        private void BindViewHeader()
+        {
+            try
+            {
+                imgSport.Source = "sports_" + Sport?.Codice + "_orange";
+                lblSport.Text = Sport?.Descrizione;
+                lblManifestazione.Text = Manifestazione?.Descrizione;
+
+                // The megaphone opens the news page, when the application has one.
+                btnMegafono.IsVisible = ParameterService.LogoNewsVisible && !string.IsNullOrEmpty(ParameterService.InfoApplicazione?.UrlLogoNews);
+
+                // Statistics exist only for a competition known to the statistics provider.
+                btnStatistics.IsVisible = !string.IsNullOrEmpty(Manifestazione?.TournamentId);
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
+        private void BindViewFiltri()
+        {
+            try
+            {
+                var active = NavigatorService.FiltroGlobale?.Active ?? false;
+                imgFilter.Source = active ? "icon_filter_orange" : "icon_filter_white";
+
+                var filtroGlobaleView = (panelFiltroGlobale.Children?.Cast<FiltroGlobaleView>())?.FirstOrDefault();
+                filtroGlobaleView?.BindView();
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
+        /// <summary>
+        /// The star is shown only for a real competition; it is full when the competition is among
+        /// the favourites.
+        /// </summary>
+        private void BindViewPreferita()
+        {
+            try
+            {
+                btnManifestazionePreferita.IsVisible = Manifestazione?.Tipo == Tipo.Manifestazione.Reale.ToString();
+
+                var preferita = NavigatorService.GetManifestazioniPreferite()?.Any(q => q.Codice == Manifestazione?.Codice) ?? false;
+                imgManifestazionePreferita.Source = preferita ? "icon_preferiti_on_white" : "icon_preferiti_off_white";
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
+        private async Task BindViewGruppiTipiScommesse()
+        {
+            try
+            {
+                var tabGruppoTipoScommessaView = new TabGruppoTipoScommessaView(Sport, GruppoManifestazione, Manifestazione);
+                panelTabGruppiTipiScommesse.Children.Clear();
+                panelTabGruppiTipiScommesse.Children.Add(tabGruppoTipoScommessaView);
+                TabGruppoTipoScommessaView = tabGruppoTipoScommessaView;
+                await tabGruppoTipoScommessaView.InitView();
+
+                // The groups strip loads itself and then calls ShowTipiScommesse on this view.
+                var gruppoTipoScommessaView = new GruppoTipoScommessaView(Sport, GruppoManifestazione, Manifestazione);
+                panelGruppiTipiScommesse.Children.Clear();
+                panelGruppiTipiScommesse.Children.Add(gruppoTipoScommessaView);
+                GruppoTipoScommessaView = gruppoTipoScommessaView;
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
+        /// <summary>
+        /// The bet types of a group; fromChangedTab drops the bet type chosen before. Once the
+        /// strip is bound, the events of the selected type are shown.
+        /// </summary>
+        public async void ShowTipiScommesse(GruppoTipoScommessaModel model, bool fromChangedTab = false)
+        {
+            try
+            {
+                GruppoTipoScommessa = model;
+                if (fromChangedTab)
+                    TipoScommessa = null;
+
+                bool marcatori = NavigatorService.TabGruppiTipiScommesse == TipoTabGruppiTipiScommesse.Marcatori;
+                gridListMarcatore.IsVisible = marcatori;
+                gridTipiScommessa.IsVisible = !marcatori;
+
+                if (model == null)
+                {
+                    panelTipiScommesse.Children.Clear();
+                    TipoScommessaView = null;
+                    ShowAvvenimenti(null, null);
+                    return;
+                }
+
+                var tipoScommessaView = new TipoScommessaView(Sport, GruppoManifestazione, Manifestazione, model, TipoScommessa);
+                panelTipiScommesse.Children.Clear();
+                panelTipiScommesse.Children.Add(tipoScommessaView);
+                TipoScommessaView = tipoScommessaView;
+
+                // Without a type chosen before, the strip selects its first type and calls
+                // ShowAvvenimenti itself.
+                await tipoScommessaView.BindView();
+
+                if (TipoScommessa != null)
+                {
+                    SelectTipoScommessa(TipoScommessa);
+                    ShowAvvenimenti(model, TipoScommessa);
+                }
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
+        /// <summary>
+        /// Marks the bet type in the strip (same Codice and InfoAggiuntiva).
+        /// </summary>
+        public void SelectTipoScommessa(TipoScommessaModel model)
+        {
+            try
+            {
+                var view = TipoScommessaView;
+                var item = view?.Items?.FirstOrDefault(q => q.Model?.Codice == model?.Codice && q.Model?.InfoAggiuntiva?.ToLower() == model?.InfoAggiuntiva?.ToLower());
+                if (item != null)
+                    view.Select(item);
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
+        /// <summary>
+        /// The events of the competition for one bet type; on the scorers tab, the carousel of
+        /// events and then the scorer bets of the event shown in it.
+        /// </summary>
+        public async void ShowAvvenimenti(GruppoTipoScommessaModel gruppoTipoScommessa, TipoScommessaModel tipoScommessa)
+        {
+            try
+            {
+                GruppoTipoScommessa = gruppoTipoScommessa;
+                TipoScommessa = tipoScommessa;
+
+                if (NavigatorService.TabGruppiTipiScommesse == TipoTabGruppiTipiScommesse.Marcatori)
+                    await BindViewAvvenimentiMarcatore();
+                else
+                    await LoadAvvenimenti();
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
+        /// <summary>
+        /// Loads the events again for the group and type already chosen (after a filter or a
+        /// change of the favourites).
+        /// </summary>
+        public async void BindViewAvvenimenti(bool synchronize)
+        {
+            try
+            {
+                BindViewFiltri();
+                BindViewPreferita();
+
+                if (NavigatorService.TabGruppiTipiScommesse == TipoTabGruppiTipiScommesse.Marcatori)
+                    await BindViewAvvenimentiMarcatore();
+                else
+                    await LoadAvvenimenti(synchronize);
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
+        private async Task LoadAvvenimenti(bool synchronize = false)
+        {
+            try
+            {
+                if (ViewModel != null)
+                {
+                    NavigatorService.ShowWaiting(false, 30d);
+
+                    IList<DataItemModel> models = null;
+                    if (GruppoTipoScommessa != null)
+                        models = await ViewModel.Load(Sport, GruppoManifestazione, Manifestazione, GruppoTipoScommessa, TipoScommessa, synchronize);
+
+                    await BindItemsSource(models);
+
+                    NavigatorService.HideWaiting(true);
+                }
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
+        private async Task BindItemsSource(IList<DataItemModel> models)
+        {
+            try
+            {
+                ObservableCollection<DataItemModel> itemsSource;
+                if (models != null && models.Count >= 1)
+                {
+                    itemsSource = new ObservableCollection<DataItemModel>(models);
+                }
+                else
+                {
+                    itemsSource = ItemsSource;
+                    itemsSource?.Clear();
+                }
+
+                //Scommesse
+                await NavigatorService.CheckExistScommessa(itemsSource);
+
+                //Events
+                RegisterEventi(itemsSource);
+
+                //Bind
+                BindingContext = itemsSource;
+                listAvvenimenti.ItemsSource = itemsSource;
+
+                BindViewEmptyData();
+
+                NavigatorService.SetScrollTop(itemsSource?.FirstOrDefault(), null, listAvvenimenti);
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
+        /// <summary>
+        /// A tap on a match line opens its markets; the handler is removed first so a reload that
+        /// hands back the same rows never opens the detail twice.
+        /// </summary>
+        private void RegisterEventi(ObservableCollection<DataItemModel> dataItems)
+        {
+            try
+            {
+                if (dataItems == null) return;
+
+                foreach (var item in dataItems)
+                {
+                    if (item.TemplateName == "TemplateItemAvvenimento")
+                    {
+                        item.ItemTapped -= ShowDettaglioAvvenimento;
+                        item.ItemTapped += ShowDettaglioAvvenimento;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
+        private void ShowDettaglioAvvenimento(object sender)
+        {
+            try
+            {
+                if (sender is DataItemModel item && item.Avvenimento != null)
+                {
+                    // Kept so that UpdateView scrolls back to this match on return.
+                    NavigatorService.AvvenimentoItemSelected = item;
+
+                    // A highlighted (PrimoPiano) list mixes competitions: the row's own ones are
+                    // used when it carries them.
+                    NavigatorService.ShowDettaglioAvvenimento(Sport, item.GruppoManifestazione ?? GruppoManifestazione, item.Manifestazione ?? Manifestazione,
+                                                              item.Avvenimento, GruppoTipoScommessa, true, false);
+                }
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
+        private void BindViewEmptyData()
+        {
+            try
+            {
+                bool empty = !(ItemsSource?.Count >= 1);
+                panelDataEmpty.IsVisible = empty;
+                gridData.IsVisible = !empty || gridListMarcatore.IsVisible;
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
+        /// <summary>
+        /// The carousel of the scorers tab: the event shown before stays shown when it is still
+        /// there, otherwise the first one.
+        /// </summary>
+        private async Task BindViewAvvenimentiMarcatore()
+        {
+            try
+            {
+                if (ViewModel != null)
+                {
+                    NavigatorService.ShowWaiting(false, 30d);
+
+                    IList<DataItemModel> models = await ViewModel.LoadAvvenimentiMarcatore(Sport, GruppoManifestazione, Manifestazione, GruppoTipoScommessa, TipoScommessa);
+
+                    var itemsSource = models != null ? new ObservableCollection<DataItemModel>(models) : new ObservableCollection<DataItemModel>();
+                    foreach (var item in itemsSource)
+                    {
+                        item.ItemTapped -= SelectSquadraMarcatore;
+                        item.ItemTapped += SelectSquadraMarcatore;
+                    }
+
+                    var current = itemsSource.FirstOrDefault(q => q.Avvenimento != null && q.Avvenimento.CodiceProgramma == avvenimentoMarcatore?.CodiceProgramma && q.Avvenimento.NumeroAvvenimento == avvenimentoMarcatore?.NumeroAvvenimento)
+                                  ?? itemsSource.FirstOrDefault();
+
+                    listAvvenimentiMarcatore.CurrentItemChanged -= AvvenimentoMarcatoreChange;
+                    listAvvenimentiMarcatore.ItemsSource = itemsSource;
+                    listAvvenimentiMarcatore.CurrentItem = current;
+                    listAvvenimentiMarcatore.CurrentItemChanged += AvvenimentoMarcatoreChange;
+
+                    if (current?.Avvenimento != avvenimentoMarcatore)
+                        squadraMarcatore = null;
+                    avvenimentoMarcatore = current?.Avvenimento;
+
+                    await BindViewEventiMarcatori();
+
+                    NavigatorService.HideWaiting(true);
+                }
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
+        /// <summary>
+        /// The scorer bets of the carousel's event, of one team when a team was tapped, and only of
+        /// the top players while the top-team toggle is on.
+        /// </summary>
+        private async Task BindViewEventiMarcatori()
+        {
+            try
+            {
+                IList<DataItemModel> models = null;
+                if (avvenimentoMarcatore != null)
+                    models = await ViewModel.LoadEventiMarcatori(Sport, GruppoManifestazione, Manifestazione, GruppoTipoScommessa, TipoScommessa, avvenimentoMarcatore, squadraMarcatore, iconTopTeam.IsToggled);
+
+                await BindItemsSource(models);
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
+        private async void SelectSquadraMarcatore(object model)
+        {
+            try
+            {
+                if (model is SquadraModel squadra)
+                {
+                    // A second tap on the same team shows both teams again.
+                    squadraMarcatore = squadraMarcatore == squadra ? null : squadra;
+                    await BindViewEventiMarcatori();
+                }
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
+        #endregion
+
+        #region Events
+
+        private void GoBack(object sender, EventArgs e)
+        {
+            try
+            {
+                NavigatorService.GoBack();
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
+        /// <summary>
+        /// Adds the competition to the favourites, or removes it when it is one already; a login
+        /// is asked first.
+        /// </summary>
+        private void SetManifestazionePreferita(object sender, EventArgs e)
+        {
+            try
+            {
+                NavigatorService.ExecuteWithLoginCheck(async () =>
+                {
+                    try
+                    {
+                        var preferita = NavigatorService.GetManifestazioniPreferite()?.Any(q => q.Codice == Manifestazione?.Codice) ?? false;
+                        await NavigatorService.SetManifestazionePreferita(Manifestazione, !preferita);
+                        BindViewPreferita();
+                    }
+                    catch (Exception ex)
+                    {
+                        App.ManageException(ex);
+                    }
+                }, true);
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
+        private void ShowMegafono(object sender, EventArgs e)
+        {
+            try
+            {
+                var info = ParameterService.InfoApplicazione;
+                bool requireLogin = info?.LogoNewsRequireLogin ?? false;
+                NavigatorService.ExecuteWithLoginCheck(() =>
+                {
+                    var url = NavigatorService.Logged() && !string.IsNullOrEmpty(info?.UrlLogoNewsLogged) ? NavigatorService.GetUrlLogged(info.UrlLogoNewsLogged) : info?.UrlLogoNews;
+                    if (!string.IsNullOrEmpty(url))
+                        NavigatorService.OpenUrl(url, true);
+                }, requireLogin);
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
+        /// <summary>
+        /// The statistics page of the competition, by its provider ids.
+        /// </summary>
+        private void ShowStatistics(object sender, EventArgs e)
+        {
+            try
+            {
+                if (!string.IsNullOrEmpty(Manifestazione?.TournamentId))
+                    NavigatorService.OpenUrl(ParameterService.UrlService + "/mobile/tournament.php?brtournament=" + Manifestazione.TournamentId + "&id_disc=" + Manifestazione.CodiceDisciplina, true, false, null, false);
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
+        public void ShowHideFilter(object sender, EventArgs e)
+        {
+            try
+            {
+                var filtroGlobaleView = (panelFiltroGlobale.Children?.Cast<FiltroGlobaleView>())?.FirstOrDefault();
+                filtroGlobaleView?.ShowHide();
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
+        private void ShowSearch(object sender, EventArgs e)
+        {
+            try
+            {
+                NavigatorService.ShowViewMain(new RicercaView());
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
+        /// <summary>
+        /// "TUTTE": the full list of bet types of the group, with its filters.
+        /// </summary>
+        private void ShowListaScommesse(object sender, EventArgs e)
+        {
+            try
+            {
+                var filtri = new FiltroTipoScommessaView(Sport, GruppoManifestazione, Manifestazione, GruppoTipoScommessa);
+                NavigatorService.ShowTipoScommessaListaView(GruppoTipoScommessa, filtri, TipoScommessaView?.ItemsModel, TipoScommessa);
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
+        private async void iconTopTeam_Toggled(object sender, ToggledEventArgs e)
+        {
+            try
+            {
+                await BindViewEventiMarcatori();
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
+        private async void AvvenimentoMarcatoreChange(object sender, CurrentItemChangedEventArgs e)
+        {
+            try
+            {
+                if (e.CurrentItem is DataItemModel item && item.Avvenimento != avvenimentoMarcatore)
+                {
+                    avvenimentoMarcatore = item.Avvenimento;
+                    squadraMarcatore = null;
+                    await BindViewEventiMarcatori();
+                }
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
+        private void RefreshView(object sender, EventArgs e)
+        {
+            try
+            {
+                Device.BeginInvokeOnMainThread(async () =>
+                {
+                    if (NavigatorService.TabGruppiTipiScommesse == TipoTabGruppiTipiScommesse.Marcatori)
+                        await BindViewAvvenimentiMarcatore();
+                    else
+                        await LoadAvvenimenti(true);
+                    listAvvenimenti.IsRefreshing = false;
+                });
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
+        #endregion
+
+        #region IView
+
+        public void Select()
+        {
+            try
+            {
+                NavigatorService.Select("SPORT");
+                NavigatorService.SetTipoCarrello(Tipo.Carrello.Reale, false);
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
+        /// <summary>
+        /// Back on the list: the odds in the slip are marked again and the list returns to the
+        /// event opened last.
+        /// </summary>
+        public void UpdateView()
+        {
+            try
+            {
+                Device.BeginInvokeOnMainThread(async () =>
+                {
+                    await NavigatorService.CheckExistScommessa(ItemsSource);
+
+                    var selected = NavigatorService.AvvenimentoItemSelected;
+                    if (selected != null)
+                    {
+                        var itemToScroll = ItemsSource?.FirstOrDefault(q => q == selected || (q.Avvenimento != null && q.Avvenimento.CodiceProgramma == selected.Avvenimento?.CodiceProgramma && q.Avvenimento.NumeroAvvenimento == selected.Avvenimento?.NumeroAvvenimento));
+                        if (itemToScroll != null)
+                            NavigatorService.SetScrollTop(itemToScroll, null, listAvvenimenti);
+                        NavigatorService.AvvenimentoItemSelected = null;
+                    }
+                });
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
+        #endregion
+
+
         /// <summary>
         /// Builds the view tree in code; resource keys must exist in Application resources or casts
         /// fail.

@@ -1,7 +1,6 @@
 using System;
 using App.Models;
 using App.Services;
-using Xamarin.CommunityToolkit.UI.Views;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -1,8 +1,4 @@
 using App.Interfaces;
-using App.Models.AvvenimentoDetail;
-using App.Views.AvvenimentoDetail.AvvenimentoDettagli;
-using App.Views.AvvenimentoDetail.AvvenimentoFollowByDay;
-using App.Views.AvvenimentoDetail.AvvenimentoLigaProprieta;
 using App.Views.Movimento;
 using FFImageLoading.Forms;
 using FFImageLoading.Svg.Forms;

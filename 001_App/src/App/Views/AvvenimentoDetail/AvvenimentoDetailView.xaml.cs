@@ -1,20 +1,15 @@
 using App.Controls;
-using App.firebase;
 using App.Helpers;
 using App.Interfaces;
 using App.Models;
 using App.Resources;
 using App.Services;
 using App.ViewModels;
-using DataContracts.BIZ.Base;
-using DataContracts.BIZ.Sport;
 using Newtonsoft.Json;
 using SharedLayer;
 using SharedLayer.BusinessLogic;
-using SharedLayer.Configuration;
 using SharedLayer.Models;
-using SharedLayer.Models.BetProgram;
-using SharedLayer.Models.MovimentoModel;
+using static SharedLayer.Models.MovimentoModel;
 using Syncfusion.XForms.Expander;
 using System;
 using System.Collections.ObjectModel;
@@ -27,6 +22,7 @@ using Xamarin.Forms.Xaml;
 
 namespace App.Views.AvvenimentoDetail
 {
+    using Movimento = SharedLayer.Models.MovimentoModel.Movimento;
     public partial class AvvenimentoDetailView : ContentView, IView
     {
         public async Task BindViewChatNotify()

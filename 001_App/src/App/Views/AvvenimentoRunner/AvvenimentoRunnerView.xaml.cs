@@ -16,6 +16,7 @@ using static SharedLayer.BusinessLogic.Enumeration.Tipo;
 
 namespace App.Views.AvvenimentoRunner
 {
+    using Carrello = SharedLayer.BusinessLogic.Enumeration.Tipo.Carrello;
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class AvvenimentoRunnerView : ContentView, IView
     {

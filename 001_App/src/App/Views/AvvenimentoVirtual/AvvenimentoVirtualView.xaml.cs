@@ -4,7 +4,6 @@ using App.Services;
 using App.ViewModels;
 using Newtonsoft.Json;
 using SharedLayer.BusinessLogic.Enumeration;
-using SharedLayer.BusinessLogic.MultiLanguage;
 using SharedLayer.Models;
 using System;
 using System.Collections.ObjectModel;

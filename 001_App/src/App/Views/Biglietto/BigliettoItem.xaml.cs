@@ -1,6 +1,5 @@
-using App.Resources.Values;
 using App.Services;
-using SharedLayer.Models.MovimentoModel;
+using static SharedLayer.Models.MovimentoModel;
 using Syncfusion.SfNumericUpDown.XForms;
 using System;
 using System.Collections.Generic;
@@ -9,6 +8,8 @@ using Xamarin.Forms.Xaml;
 
 namespace App.Views.Biglietto
 {
+    using Evento = SharedLayer.Models.MovimentoModel.Evento;
+    using Movimento = SharedLayer.Models.MovimentoModel.Movimento;
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class BigliettoItem : ViewCell
     {

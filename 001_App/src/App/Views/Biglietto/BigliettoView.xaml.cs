@@ -2,8 +2,7 @@ using System;
 using System.Collections.ObjectModel;
 using System.Threading.Tasks;
 using App.Interfaces;
-using App.Resources;
-using SharedLayer.Models.MovimentoModel;
+using static SharedLayer.Models.MovimentoModel;
 using App.ViewModels;
 using App.Services;
 using Xamarin.Essentials;
@@ -12,6 +11,7 @@ using Xamarin.Forms.Xaml;
 
 namespace App.Views.Biglietto
 {
+    using Movimento = SharedLayer.Models.MovimentoModel.Movimento;
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class BigliettoView : ContentView, IView
     {

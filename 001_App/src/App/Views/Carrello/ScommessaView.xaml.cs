@@ -5,9 +5,9 @@ namespace App.Views.Carrello
     using System.Linq;
     using System.Runtime.CompilerServices;
 
-    using App.Models;
-    using App.Services;
-    using App.ViewModels;
+    using global::App.Models;
+    using global::App.Services;
+    using global::App.ViewModels;
     using Newtonsoft.Json;
     using Xamarin.Forms.Xaml;
 

@@ -1,5 +1,4 @@
 using App.Controls;
-using App.Managers;
 using App.Services;
 using SharedLayer.Models;
 using System;
@@ -213,10 +212,19 @@ namespace App.Views.Carrello
 
         private void UpdatePreviewSistema(object sender, EventArgs e)
         {
+            // The stake typed becomes the system's stake, and the slip's totals follow it.
+            if (Model != null)
+            {
+                Model.Importo = Importo;
+                NavigatorService.MainPage?.UpdateCarrelloSistemaPopup();
+            }
         }
 
         private void SetSelection(object sender, CheckedChangedEventArgs e)
         {
+            // The tick chooses the system, and the slip's totals follow it.
+            SetSelectionInternal();
+            NavigatorService.MainPage?.UpdateCarrelloSistemaPopup();
         }
 
         private void ShowSoftKeyboard(object sender, EventArgs e)

@@ -1,15 +1,9 @@
 using App.Controls;
 using App.Services;
-using App.Services.Bet;
-using App.Services.Localizer;
-using App.Services.Payload;
 using App.ViewModels;
-using App.ViewModels.Base;
-using App.ViewModels.ScommessaTifosi;
 using FFImageLoading.Forms;
 using Syncfusion.XForms.Border;
 using Syncfusion.XForms.Buttons;
-using Syncfusion.XForms.Popup;
 using Xamarin.Forms;
 namespace App.Views.CarrelloBottomsheet;
 

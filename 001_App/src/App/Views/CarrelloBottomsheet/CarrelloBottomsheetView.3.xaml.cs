@@ -3,10 +3,8 @@ using App.Resources;
 using App.Services;
 using SharedLayer;
 using SharedLayer.BusinessLogic;
-using SharedLayer.BusinessLogic.Enumeration.Tipo;
+using static SharedLayer.BusinessLogic.Enumeration.Tipo;
 using SharedLayer.Models;
-using SharedLayer.Models.Web.Bonus;
-using SharedLayer.Models.Web.Ippica;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -17,6 +15,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace App.Views.CarrelloBottomsheet;
+using Carrello = SharedLayer.BusinessLogic.Enumeration.Tipo.Carrello;
 
 [XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class CarrelloBottomsheetView : ContentView

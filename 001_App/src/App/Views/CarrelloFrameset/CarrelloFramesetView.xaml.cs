@@ -1,5 +1,5 @@
 using SharedLayer.BusinessLogic.Enumeration;
-using SharedLayer.BusinessLogic.Enumeration.Tipo;
+using static SharedLayer.BusinessLogic.Enumeration.Tipo;
 using SharedLayer.Models;
 using System;
 using System.Linq;

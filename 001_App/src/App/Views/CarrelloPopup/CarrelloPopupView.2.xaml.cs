@@ -7,7 +7,6 @@ using App.Models;
 using App.Services;
 using App.Views.Carrello;
 using App.Views.Movimento;
-using MonkeyCache.SQLite;
 using SharedLayer.Models;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

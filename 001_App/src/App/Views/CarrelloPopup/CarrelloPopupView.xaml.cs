@@ -16,6 +16,36 @@ namespace App.Views.CarrelloPopup
     public partial class CarrelloPopupView : ContentView
     {
         /// <summary>
+        /// Builds the popup's layout from CarrelloPopupView.xaml; MainPage gives it the shared cart.
+        /// </summary>
+        /// <summary>
+        /// The cart shared with the bottom sheet and frameset (set by MainPage.InitCarrello).
+        /// </summary>
+        public CarrelloView Carrello { get; set; }
+
+        /// <summary>
+        /// The cart type shown before the popup opened; restored when the popup closes.
+        /// </summary>
+        public Tipo.Carrello TipoCarrelloPrevious { get; set; }
+
+        /// <summary>
+        /// Set back to 1 whenever the layout or the systems of the slip change.
+        /// </summary>
+        private int currentPosition;
+
+        public CarrelloPopupView()
+        {
+            try
+            {
+                InitializeComponent();
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
+        /// <summary>
         /// Recomputes the calculation type and which calculation tabs are enabled, then writes both
         /// back to NavigatorService. The styling in the next lines uses the value read here, before
         /// the overrides below. If the type changes further down, the labels and boxes keep showing

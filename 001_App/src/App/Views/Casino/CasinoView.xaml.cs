@@ -1,9 +1,7 @@
 using App.Controls;
 using App.Interfaces;
-using App.Managers;
 using App.Services;
 using App.Views.Casino.ViewModels;
-using SharedLayer.Managers;
 using SharedLayer.Models.Casino;
 using System;
 using System.Threading.Tasks;

@@ -1,8 +1,8 @@
 using App.Helpers;
 using App.Interfaces;
 using App.Models;
+using App.Resources.Strings;
 using App.ViewModels.Conto;
-using SharedLayer.Models.Profile;
 using SharedLayer.Models.Shared;
 using Syncfusion.XForms.Expander;
 using System;

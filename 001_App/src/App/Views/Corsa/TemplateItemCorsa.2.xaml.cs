@@ -5,17 +5,11 @@ using Syncfusion.XForms.Buttons;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using static App.ViewModels.Base.Navigator;
 
 namespace App.Views.Corsa
 {
     public partial class TemplateItemCorsa : ViewCell
     {
-        public TemplateItemCorsa()
-        {
-            InitializeComponent();
-        }
-
         /// <summary>
         /// Builds the whole cell in code. All bindings resolve against the cell's BindingContext,
         /// so the property names must match the item type.

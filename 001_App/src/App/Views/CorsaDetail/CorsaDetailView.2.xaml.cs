@@ -1,15 +1,7 @@
 namespace App.Views.CorsaDetail
 {
-    using App.CacheHandlers;
-    using App.Enums;
-    using App.Events;
-    using App.Events.Args;
-    using App.Extensions;
-    using App.Global;
-    using App.Interfaces;
-    using App.Models;
-    using App.Models.Enums;
-    using App.Utils;
+    using global::App.Interfaces;
+    using global::App.Models;
     using Xamarin.Essentials;
     using Xamarin.Forms;
     using Xamarin.Forms.Xaml;

@@ -1,10 +1,7 @@
 using System;
-using App.Resources;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using SharedLayer.API;
 using App.ViewModels;
-using static SharedLayer.Enums;
 using Syncfusion.XForms.Buttons;
 using SharedLayer.Helpers;
 using SharedLayer.Models;

@@ -5,6 +5,33 @@ namespace App.Views.Filtro
 {
     public partial class FiltroGlobaleView : ContentView
     {
+        private Button btnFiltroOrariDomani;
+        private Button btnFiltroOrariDomenica;
+        private Button btnFiltroOrariOggi;
+        private Button btnFiltroOrario4Ore;
+        private Button btnOrario;
+        private Button btnQuota;
+        private Switch chkAntepost;
+        private Label lblAntepostItem;
+        private Label lblOrario;
+        private Label lblOrarioItem;
+        private Label lblQuotaItem;
+        private Label lblQuotaMax;
+        private Label lblQuotaMin;
+        private Label lblResetItem;
+        private BoxView lineSeparator;
+        private StackLayout panelAntepostItem;
+        private StackLayout panelCommands;
+        private StackLayout panelItems;
+        private StackLayout panelOrario;
+        private StackLayout panelOrarioItem;
+        private StackLayout panelQuota;
+        private StackLayout panelQuotaItem;
+        private StackLayout panelResetItem;
+        private Slider sliderOrario;
+        private Slider sliderQuotaMaximum;
+        private Slider sliderQuotaMinimum;
+
         /// <summary>
         /// Builds the filter panel in code; panels start hidden except the active-filter strip.
         /// </summary>

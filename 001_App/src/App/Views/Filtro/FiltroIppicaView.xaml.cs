@@ -1,5 +1,4 @@
 using App.ViewModels;
-using App.Views.Common;
 using Microsoft.AspNetCore.Http.Connections.Client;
 using SharedLayer.Models;
 using System;

@@ -1,14 +1,9 @@
-using App.Enums;
 using App.Helpers;
 using App.Models;
 using App.Services;
 using App.ViewModels;
 using FFImageLoading.Forms;
-using SharedLayer.Constants;
 using SharedLayer.Models;
-using SharedLayer.Models.CoreMessages.Responses;
-using SharedLayer.Models.Functions;
-using SharedLayer.Models.Ipc;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -358,10 +353,9 @@ namespace App.Views.Filtro
                     // Captures the selected group codes before any slot is replaced. New item
                     // instances arrive without earlier selections, so their IsSelected flags are
                     // set again from this set.
-                    var selectedIds = observableCollection
+                    var selectedIds = new HashSet<int>(observableCollection
                         .Where(x => x.IsSelected)
-                        .Select(x => x.CodiceGruppoManifestazione)
-                        .ToHashSet();
+                        .Select(x => x.CodiceGruppoManifestazione));
 
                     // Updates the list in place instead of assigning a new ItemsSource, so the
                     // CollectionView keeps its scroll position. Example: 5 current items and 3 new

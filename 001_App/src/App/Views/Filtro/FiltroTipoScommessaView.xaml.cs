@@ -8,7 +8,6 @@ using System.Threading.Tasks;
 using SharedLayer.Models;
 using App.ViewModels;
 using App.Services;
-using SharedLayer.Enums;
 using App.Interfaces;
 
 namespace App.Views.Filtro

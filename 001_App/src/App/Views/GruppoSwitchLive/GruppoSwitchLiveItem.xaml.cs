@@ -100,7 +100,7 @@ namespace App.Views.GruppoSwitchLive
                 {
                     liveview.SelectGruppoSwitchLive(this);
                     liveview.BindViewGruppiSwitchLiveHeader();
-                    liveview.BindViewAvvenimentiLive(update: false);
+                    liveview.BindViewAvvenimentiLive(force: false);
 
                 }
 

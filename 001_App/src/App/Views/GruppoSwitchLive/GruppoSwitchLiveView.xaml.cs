@@ -10,7 +10,7 @@ using Xamarin.Forms.Xaml;
 namespace App.Views.GruppoSwitchLive
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
-    public partial class GruppoSwitchLiveView : ContentView, App.Interfaces.IView
+    public partial class GruppoSwitchLiveView : ContentView, global::App.Interfaces.IView
     {
 
 

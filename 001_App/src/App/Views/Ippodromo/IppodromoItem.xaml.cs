@@ -1,4 +1,3 @@
-using App.CommonClasses;
 using App.Services;
 using Newtonsoft.Json;
 using SharedLayer.Models;

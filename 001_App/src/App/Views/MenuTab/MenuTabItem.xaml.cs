@@ -1,4 +1,3 @@
-using Syncfusion.XForms.BadgeView;
 using Syncfusion.XForms.EffectsView;
 using Syncfusion.XForms.TabView;
 using System;

@@ -320,7 +320,7 @@ namespace App.Views.Movimento
         /// events are never merged by match. This returns null if either argument is null or on an
         /// exception, and an empty list when there are no events.
         /// </summary>
-        private IList<MovimentoModel.Avvenimento> GetAvvenimenti(MovimentoModel.Movimento movimento, MovimentoModel.Dettaglio dettaglio)
+        internal static IList<MovimentoModel.Avvenimento> GetAvvenimenti(MovimentoModel.Movimento movimento, MovimentoModel.Dettaglio dettaglio)
         {
             try
             {

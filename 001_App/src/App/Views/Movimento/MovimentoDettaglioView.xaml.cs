@@ -1,28 +1,80 @@
 using System.Threading.Tasks;
 using Syncfusion.XForms.Buttons;
 using App.Services;
-using App.Views.Ticket;
-using App.Extensions;
-using App.Common.Language;
 using App.Controls;
 using App.Interfaces;
 using App.ViewModels;
-using App.Modals;
 using FFImageLoading.Svg.Forms;
 using System;
+using System.Collections.Generic;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using SharedLayer.Models;
 using static SharedLayer.Models.MovimentoModel;
 using Newtonsoft.Json;
-using App.Types;
-using static SharedLayer.Models.GiocoModel;
-using App.ViewModels.RealTime;
 
 namespace App.Views.Movimento
 {
     public partial class MovimentoDettaglioView : ContentView, IView
     {
+        public DettaglioMovimentoViewModel ViewModel { get; set; }
+
+        public MovimentoItemModel Model { get; set; }
+
+        public bool ScommessaAperta { get; set; }
+
+        public bool Share { get; set; }
+
+        public bool Embedded { get; set; }
+
+        /// <summary>
+        /// Raised once the first Load has finished; NavigatorService shows the view only then.
+        /// </summary>
+        public event EventHandler ViewLoadEnd;
+
+        public MovimentoDettaglioView(MovimentoItemModel model, bool scommessaAperta = false, bool share = false, bool embedded = false)
+        {
+            try
+            {
+                InitializeComponent();
+
+                Model = model;
+                ScommessaAperta = scommessaAperta;
+                Share = share;
+                Embedded = embedded;
+                ViewModel = new DettaglioMovimentoViewModel();
+
+                // Posted to the main thread so the caller has subscribed to ViewLoadEnd before
+                // the load (and the event) can run.
+                Device.BeginInvokeOnMainThread(async () =>
+                {
+                    await Load();
+                    ViewLoadEnd?.Invoke(this, EventArgs.Empty);
+                });
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
+        public void UpdateView()
+        {
+            try
+            {
+                Device.BeginInvokeOnMainThread(async () => await Load());
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
+        private IList<MovimentoModel.Avvenimento> GetAvvenimenti(MovimentoModel.Movimento movimento, MovimentoModel.Dettaglio dettaglio)
+        {
+            return MovimentoDettaglioPopup.GetAvvenimenti(movimento, dettaglio);
+        }
+
 
         public async Task Load()
         {

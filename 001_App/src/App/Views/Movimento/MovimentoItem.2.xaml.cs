@@ -1,14 +1,10 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using App.Controls.PopupCashout.PopupCashoutBuilder;
-using App.Controls.PopupCashout;
-using App.Models.Singleton;
 using App.Controls;
 using Syncfusion.XForms.Border;
 
 namespace App.Views.Movimento 
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class MovimentoItem : ContentView
 	{
 		private SfBorder borderContainer;
@@ -20,11 +16,6 @@ namespace App.Views.Movimento
 		private Grid stackCashoutRealTime;
 		private Image eyeRealtime;
 		private CashoutButton cashoutRealTime;
-
-		public MovimentoItem ()
-		{
-			InitializeComponent ();
-		}
 
 		private void InitializeComponent ()
 		{

@@ -1,4 +1,4 @@
-using SharedLayer.Models.MovimentoModel;
+using static SharedLayer.Models.MovimentoModel;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

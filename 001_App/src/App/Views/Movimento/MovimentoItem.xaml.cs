@@ -2,13 +2,13 @@ using System;
 using System.Threading.Tasks;
 using App.Controls;
 using App.Helpers;
-using SharedLayer.Models.MovimentoModel;
-using Xamarin.CommunityToolkit.Extensions;
+using static SharedLayer.Models.MovimentoModel;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace App.Views.Movimento
 {
+    using Movimento = SharedLayer.Models.MovimentoModel.Movimento;
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class MovimentoItem : ContentView
     {

@@ -1,6 +1,6 @@
 using App.Models;
 using App.Services;
-using SharedLayer.Models.MovimentoModel;
+using static SharedLayer.Models.MovimentoModel;
 using System;
 using System.Timers;
 using Xamarin.Forms;

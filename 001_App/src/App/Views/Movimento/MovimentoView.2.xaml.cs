@@ -7,34 +7,21 @@ using System.Collections.ObjectModel;
 using App.Interfaces;
 using App.ViewModels;
 using App.Services;
-using App.Resources;
 using App.Controls;
 using Xamarin.Forms.Xaml;
 using Xamarin.Forms;
 using Syncfusion.SfCalendar.XForms;
 using SharedLayer;
 using SharedLayer.Models;
-using SharedLayer.Models.MovimentoModel;
+using static SharedLayer.Models.MovimentoModel;
 using App.Models;
 
 namespace App.Views.Movimento
 {
     using Movimento = SharedLayer.Models.MovimentoModel.Movimento;
 
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class MovimentoView : ContentView, IView
     {
-        #region PROPERTIES
-
-        public MovimentoViewModel ViewModel { get; set; }
-        public bool ScommesseAperte { get; set; }
-        public bool Share { get; set; }
-        public string Ticket { get; set; }
-        public bool Embedded { get; set; }
-        public ObservableCollection<Movimento> ItemsSource { get; set; }
-
-        #endregion
-
         #region METHODS
 
         private void SetFiltroPeriodoRange(string codice)

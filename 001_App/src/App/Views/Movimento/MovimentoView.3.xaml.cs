@@ -1,13 +1,19 @@
+// MOVIMENTOVIEW_COCKPIT: the members of this piece other than its code-built layout belong to a
+// different, foreign version of MovimentoView (Cockpit/Mercato/AppSettings/HomeViewEmbedded types that
+// no part of this project has; its 12 handlers repeat those of MovimentoView.2). They are left out of
+// the build; the layout (InitializeComponent and the UI fields) is built.
+#if MOVIMENTOVIEW_COCKPIT
 using App.Animations;
 using App.Api;
-using App.Controls;
 using App.Delegates;
 using App.Helpers;
 using App.Helpers.EventArgs;
-using App.Interfaces;
-using App.Models;
 using App.Models.Base;
 using App.Models.CockpitModels;
+#endif
+using App.Controls;
+using App.Interfaces;
+using App.Models;
 using App.Services;
 using Newtonsoft.Json.Linq;
 using Syncfusion.SfCalendar.XForms;
@@ -21,9 +27,9 @@ using Xamarin.Forms.Xaml;
 
 namespace App.Views.Movimento
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class MovimentoView : ContentView, IView
     {
+#if MOVIMENTOVIEW_COCKPIT
         // Stato schermo
         public ScreenState CurrentScreenState { get; set; }
 
@@ -34,6 +40,8 @@ namespace App.Views.Movimento
         bool isDisplayingOfflineData;
         bool isDisplayingOnlineData;
         bool isEmbedded;
+
+#endif
 
         #region COMPONENTI UI
 
@@ -366,7 +374,7 @@ namespace App.Views.Movimento
                 VerticalScrollBarVisibility = ScrollBarVisibility.Never,
                 HorizontalOptions = LayoutOptions.Fill,
                 ItemsLayout = LinearItemsLayout.Vertical,
-                ItemTemplate = new DataTemplate(LoadDataTemplate)
+                ItemTemplate = movimentoItemTemplate
             };
             listMovimenti.SelectionChanged += ShowDettaglioMovimento;
 
@@ -687,6 +695,7 @@ namespace App.Views.Movimento
 
         #endregion
 
+#if MOVIMENTOVIEW_COCKPIT
         #region COSTRUTTORE
 
         public MovimentoView()
@@ -1362,5 +1371,6 @@ namespace App.Views.Movimento
         }
 
         #endregion
+#endif
     }
 }

@@ -1,9 +1,6 @@
-using App.Enums;
-using App.Extensions;
 using App.Interfaces;
 using SharedLayer;
 using SharedLayer.Models;
-using SharedLayer.Repository;
 using Syncfusion.SfNumericUpDown.XForms;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -13,7 +10,6 @@ namespace App.Views.Movimento
     /// <summary>
     /// Visualizza la lista dei movimenti effettuati dall'utente. Ogni movimento è visualizzato come un'istanza di MovimentoItem
     /// </summary>
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class MovimentoView : ContentView, IView
     {
         #region attributi

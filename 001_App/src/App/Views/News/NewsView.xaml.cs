@@ -22,7 +22,7 @@ namespace App.Views.News
         /// <summary>
         /// The race passed in is kept and reused by every later bind and refresh.
         /// </summary>
-        public NewsView(CorsaModel corsa)
+        public NewsView(CorsaModel corsa = null)
         {
             try
             {

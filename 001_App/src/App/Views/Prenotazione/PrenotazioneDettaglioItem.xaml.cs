@@ -1,9 +1,12 @@
-using SharedLayer.Models.PrenotazioneModel;
+using static SharedLayer.Models.PrenotazioneModel;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace App.Views.Prenotazione
 {
+    using Avvenimento = SharedLayer.Models.PrenotazioneModel.Avvenimento;
+    using Evento = SharedLayer.Models.PrenotazioneModel.Evento;
+    using TipoScommessa = SharedLayer.Models.PrenotazioneModel.TipoScommessa;
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class PrenotazioneDettaglioItem : ContentView
     {

@@ -4,12 +4,12 @@ using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using SharedLayer.Helpers;
-using App.Extensions;
-using SharedLayer.Models.PrenotazioneModel;
+using static SharedLayer.Models.PrenotazioneModel;
 using Newtonsoft.Json.Linq;
 
 namespace App.Views.Prenotazione
 {
+    using Avvenimento = SharedLayer.Models.PrenotazioneModel.Avvenimento;
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class PrenotazioneDettaglioItemGroup : ContentView
     {

@@ -1,6 +1,6 @@
 using App.Interfaces;
 using App.Services;
-using SharedLayer.Models.PrenotazioneModel;
+using static SharedLayer.Models.PrenotazioneModel;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -9,6 +9,8 @@ using Xamarin.Forms.Xaml;
 
 namespace App.Views.Prenotazione
 {
+    using Avvenimento = SharedLayer.Models.PrenotazioneModel.Avvenimento;
+    using TipoScommessa = SharedLayer.Models.PrenotazioneModel.TipoScommessa;
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class PrenotazioneDettaglioView : ContentView, IView
     {

@@ -1,4 +1,4 @@
-using SharedLayer.Models.PrenotazioneModel;
+using static SharedLayer.Models.PrenotazioneModel;
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

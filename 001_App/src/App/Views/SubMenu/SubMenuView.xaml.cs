@@ -1,7 +1,7 @@
 using App.Services;
 using App.Views.AvvenimentoRunner;
 using SharedLayer.Models;
-using SharedLayer.Models.RunnerModel;
+using static SharedLayer.Models.RunnerModel;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,6 +1,4 @@
-using App.Objects;
 using App.Services;
-using App.Views.ViewModels;
 using SharedLayer.Models;
 using System;
 using System.Collections.Generic;
@@ -44,6 +42,7 @@ namespace App.Views.TipoScommessa
             {
                 TipoScommessaSelected = tipoScommessaSelected;
                 this.GruppoTipoScommessa = gruppoTipoScommessa;
+                tipiScommesseLista = tipiScommesse;
                 this.ScommesseCollectionView.ItemsSource = tipiScommesse;
                 if (tipoScommessaSelected != null && tipiScommesse != null)
                 {

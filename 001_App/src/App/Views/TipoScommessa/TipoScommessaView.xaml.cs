@@ -1,5 +1,4 @@
 #nullable disable warnings
-using App.Extensions;
 using App.Interfaces;
 using App.Services;
 using App.ViewModels;
@@ -12,7 +11,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using static App.Services.CustomPopup;
 
 namespace App.Views.TipoScommessa
 {

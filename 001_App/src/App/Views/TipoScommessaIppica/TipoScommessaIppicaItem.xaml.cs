@@ -1,6 +1,5 @@
 using System;
 using App.Services;
-using App.Utils;
 using SharedLayer.Models;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

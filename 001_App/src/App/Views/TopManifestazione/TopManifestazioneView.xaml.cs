@@ -2,7 +2,6 @@ using App.Services;
 using App.ViewModels;
 using Newtonsoft.Json;
 using SharedLayer.BusinessLogic;
-using SharedLayer.BusinessLogic.Connection;
 using SharedLayer.Models;
 using Syncfusion.XForms.Buttons;
 using System;
@@ -12,7 +11,7 @@ using System.Threading.Tasks;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using static SharedLayer.BusinessLogic.Enumeration;
+using SharedLayer.BusinessLogic.Enumeration;
 
 namespace App.Views.TopManifestazione
 {

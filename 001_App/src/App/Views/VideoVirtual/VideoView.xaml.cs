@@ -6,7 +6,6 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using App.Services;
 using App.Interfaces;
-using App.Common.Controllers;
 using Plugin.DeviceOrientation;
 using Plugin.DeviceOrientation.Abstractions;
 using Xamarin.Forms.Xaml;

@@ -18,12 +18,14 @@ namespace SharedLayer.BusinessLogic.Enumeration
             IppicaTOT = 4,
             IppicaNAZ = 5,
             IppicaSC = 6,
-            IppicaTS = 7,
 
             Sport = Reale,
             Sportivo = Reale,
             Prepartita = Reale,
-            Scommesse = Reale
+            Scommesse = Reale,
+            // The popup's system totals name the sport slip IppicaTS (checked against the real
+            // slip's minimum system stake), so it is the same slip.
+            IppicaTS = Reale
         }
 
         /// <summary>

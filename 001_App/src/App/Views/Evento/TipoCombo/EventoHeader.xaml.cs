@@ -20,7 +20,7 @@ namespace App.Views.Evento.TipoCombo
         /// The change callback copies the bound value into the plain Model property, which is what
         /// the click handler reads.
         /// </summary>
-        public static readonly BindableProperty ModelProperty = BindableProperty.Create(propertyName: nameof(Model), returnType: typeof(EventoItemModel), declaringType: typeof(EventoHeader), defaultValue: null, bindingMode: BindingMode.TwoWay, propertyChanged: (bindable, oldValue, newValue) =>
+        public static readonly BindableProperty ModelProperty = BindableProperty.Create(propertyName: nameof(Model), returnType: typeof(EventoItemModel), declaringType: typeof(EventoHeader), defaultValue: null, defaultBindingMode: BindingMode.TwoWay, propertyChanged: (bindable, oldValue, newValue) =>
         {
             ((EventoHeader)bindable).Model = (EventoItemModel)newValue;
         });
@@ -28,7 +28,7 @@ namespace App.Views.Evento.TipoCombo
         /// <summary>
         /// On the Marcatori tab the picker is built from ModelItem rather than Model.
         /// </summary>
-        public static readonly BindableProperty ModelItemProperty = BindableProperty.Create(propertyName: nameof(ModelItem), returnType: typeof(DataItemModel), declaringType: typeof(EventoHeader), defaultValue: null, bindingMode: BindingMode.TwoWay, propertyChanged: (bindable, oldValue, newValue) =>
+        public static readonly BindableProperty ModelItemProperty = BindableProperty.Create(propertyName: nameof(ModelItem), returnType: typeof(DataItemModel), declaringType: typeof(EventoHeader), defaultValue: null, defaultBindingMode: BindingMode.TwoWay, propertyChanged: (bindable, oldValue, newValue) =>
         {
             ((EventoHeader)bindable).ModelItem = (DataItemModel)newValue;
         });
@@ -37,7 +37,7 @@ namespace App.Views.Evento.TipoCombo
         /// TipoScommessa supplies the bet-type codes and the Antepost flag for the load on the
         /// non-scorer tabs.
         /// </summary>
-        public static readonly BindableProperty TipoScommessaProperty = BindableProperty.Create(propertyName: nameof(TipoScommessa), returnType: typeof(TipoScommessaModel), declaringType: typeof(EventoHeader), defaultValue: null, bindingMode: BindingMode.TwoWay, propertyChanged: (bindable, oldValue, newValue) =>
+        public static readonly BindableProperty TipoScommessaProperty = BindableProperty.Create(propertyName: nameof(TipoScommessa), returnType: typeof(TipoScommessaModel), declaringType: typeof(EventoHeader), defaultValue: null, defaultBindingMode: BindingMode.TwoWay, propertyChanged: (bindable, oldValue, newValue) =>
         {
             ((EventoHeader)bindable).TipoScommessa = (TipoScommessaModel)newValue;
         });

@@ -1,13 +1,14 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using App.Interfaces;
-using SharedLayer.BusinessLogic.Enumeration.Tipo;
+using static SharedLayer.BusinessLogic.Enumeration.Tipo;
 using SharedLayer.Models;
 using System;
 
 
 namespace App.Views.Evento.TipoCombo
 {
+    using Carrello = SharedLayer.BusinessLogic.Enumeration.Tipo.Carrello;
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class TemplateItemSelezioneQuota : ViewCell
     {

@@ -3,7 +3,7 @@ using App.Interfaces;
 using App.Models;
 using App.Resources;
 using App.Services;
-using SharedLayer.BusinessLogic.Enumeration.Tipo;
+using static SharedLayer.BusinessLogic.Enumeration.Tipo;
 using SharedLayer.Helpers;
 using SharedLayer.Models;
 using System;
@@ -12,6 +12,7 @@ using Xamarin.Forms.Xaml;
 
 namespace App.Views.Evento.TipoInEvidenzaHomePage
 {
+    using Carrello = SharedLayer.BusinessLogic.Enumeration.Tipo.Carrello;
 	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class EventoItem : ContentView, IEventoItem
     {

@@ -1,6 +1,6 @@
 using App.Models;
 using App.Services;
-using SharedLayer.BusinessLogic.Enumeration.Tipo;
+using static SharedLayer.BusinessLogic.Enumeration.Tipo;
 using SharedLayer.Models;
 using System;
 using Xamarin.Forms;
@@ -8,6 +8,7 @@ using Tipo = SharedLayer.BusinessLogic.Enumeration.Tipo;
 
 namespace App.Views.Evento.TipoInEvidenzaHomePage
     {
+    using Carrello = SharedLayer.BusinessLogic.Enumeration.Tipo.Carrello;
     public partial class TemplateItem22InEvidenzaHomePageS : ContentView
         {
         /// <summary>

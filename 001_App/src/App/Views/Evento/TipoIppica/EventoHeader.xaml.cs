@@ -1,9 +1,7 @@
 using App.Interfaces;
 using App.Models;
 using App.Services;
-using App.Services.CoreTagManager;
-using App.Settings;
-using SharedLayer.BusinessLogic.Enumeration.Tipo;
+using static SharedLayer.BusinessLogic.Enumeration.Tipo;
 using SharedLayer.Models;
 using System;
 using Xamarin.Forms;
@@ -12,6 +10,7 @@ using Xamarin.Forms.Xaml;
 namespace App.Views.Evento.TipoIppica
 
 {
+    using Carrello = SharedLayer.BusinessLogic.Enumeration.Tipo.Carrello;
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class EventoHeader : ContentView, IEventoIppicaItem
     {

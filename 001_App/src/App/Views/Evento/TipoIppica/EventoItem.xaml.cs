@@ -1,18 +1,18 @@
 using App.Controls;
-using App.Controls.Common;
 using App.Interfaces;
 using App.Models;
 using App.Resources;
 using App.Services;
-using App.Utilities;
-using SharedLayer.BusinessLogic.Enumeration.Tipo;
+using static SharedLayer.BusinessLogic.Enumeration.Tipo;
 using SharedLayer.Models;
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using SharedLayer.BusinessLogic.Enumeration;
 
 namespace App.Views.Evento.TipoIppica
 {
+    using Carrello = SharedLayer.BusinessLogic.Enumeration.Tipo.Carrello;
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class EventoItem : ContentView, IEventoIppicaItem
     {

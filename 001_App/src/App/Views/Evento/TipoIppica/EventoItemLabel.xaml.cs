@@ -3,7 +3,7 @@ using App.Controls;
 using App.Interfaces;
 using App.Models;
 using App.Services;
-using SharedLayer.BusinessLogic.Enumeration.Tipo;
+using static SharedLayer.BusinessLogic.Enumeration.Tipo;
 using SharedLayer.Models;
 using Xamarin.Essentials;
 using Xamarin.Forms;
@@ -11,6 +11,7 @@ using Xamarin.Forms.Xaml;
 
 namespace App.Views.Evento.TipoIppica
 {
+    using Carrello = SharedLayer.BusinessLogic.Enumeration.Tipo.Carrello;
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class EventoItemLabel : ContentView, IEventoIppicaItem
     {

@@ -1,11 +1,12 @@
 using System;
 using App.Interfaces;
-using SharedLayer.BusinessLogic.Enumeration.Tipo;
+using static SharedLayer.BusinessLogic.Enumeration.Tipo;
 using SharedLayer.Models;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace App.Views.Evento.TipoIppica;
+using Carrello = SharedLayer.BusinessLogic.Enumeration.Tipo.Carrello;
 
 [XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class TemplateItemG1 : ViewCell

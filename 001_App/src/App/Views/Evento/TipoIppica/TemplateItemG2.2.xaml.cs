@@ -1,5 +1,3 @@
-using App.Models.Evento;
-using App.Views.Base;
 using FFImageLoading.Forms;
 using FFImageLoading.Svg.Forms;
 using Microsoft.AspNetCore.SignalR.Client;
@@ -11,6 +9,8 @@ namespace App.Views.Evento.TipoIppica
 {
     public partial class TemplateItemG2 : ViewCell
     {
+        private EventoHeader itemEvento1, itemEvento2;
+
         /// <summary>
         /// Casts the application-level resource; a missing key or a value of another type throws
         /// rather than returning a default.

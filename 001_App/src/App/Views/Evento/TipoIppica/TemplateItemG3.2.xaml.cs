@@ -5,8 +5,9 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace App.Views.Evento.TipoIppica {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class TemplateItemG3 : ViewCell {
+        private EventoHeader itemEvento1, itemEvento2, itemEvento3;
+
         /// <summary>
         /// Throws if the key is missing from application resources or holds a different type.
         /// </summary>

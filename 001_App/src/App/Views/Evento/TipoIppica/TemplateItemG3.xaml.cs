@@ -1,10 +1,11 @@
 using System;
 using SharedLayer.Models;
 using App.Interfaces;
-using SharedLayer.BusinessLogic.Enumeration.Tipo;
+using static SharedLayer.BusinessLogic.Enumeration.Tipo;
 using Xamarin.Forms.Xaml;
 
 namespace App.Views.Evento.TipoIppica {
+    using Carrello = SharedLayer.BusinessLogic.Enumeration.Tipo.Carrello;
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class TemplateItemG3 : Xamarin.Forms.ViewCell {
 

@@ -6,6 +6,8 @@ namespace App.Views.Evento.TipoIppica
 {
     public partial class TemplateItemG4 : ViewCell
     {
+        private EventoHeader itemEvento1, itemEvento2, itemEvento3, itemEvento4;
+
         /// <summary>
         /// Looks up a shared application resource and casts it. A missing key or a value of another
         /// type makes this throw when the cell is built.

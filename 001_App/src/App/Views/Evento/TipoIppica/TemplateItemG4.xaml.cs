@@ -1,21 +1,20 @@
 using System;
 
-using App.UserSpace;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 using SharedLayer;
-using SharedLayer.DbLogic;
 
 using App.Controls;
 using App.Views.Evento.TipoIppica;
 using App.Services;
 using App.Interfaces;
-using SharedLayer.BusinessLogic.Enumeration.Tipo;
+using static SharedLayer.BusinessLogic.Enumeration.Tipo;
 using SharedLayer.Models;
 
 namespace App.Views.Evento.TipoIppica
 {
+    using Carrello = SharedLayer.BusinessLogic.Enumeration.Tipo.Carrello;
 
 	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class TemplateItemG4 : ViewCell

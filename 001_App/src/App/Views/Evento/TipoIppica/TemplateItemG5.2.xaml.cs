@@ -3,7 +3,6 @@ using Xamarin.Forms.Xaml;
 
 namespace App.Views.Evento.TipoIppica
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class TemplateItemG5 : ViewCell
     {
         

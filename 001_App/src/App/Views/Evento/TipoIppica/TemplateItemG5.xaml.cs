@@ -1,13 +1,14 @@
 using System;
 using App.Interfaces;
 using Newtonsoft.Json;
-using SharedLayer.BusinessLogic.Enumeration.Tipo;
+using static SharedLayer.BusinessLogic.Enumeration.Tipo;
 using SharedLayer.Models;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace App.Views.Evento.TipoIppica
 {
+    using Carrello = SharedLayer.BusinessLogic.Enumeration.Tipo.Carrello;
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class TemplateItemG5 : ViewCell
     {

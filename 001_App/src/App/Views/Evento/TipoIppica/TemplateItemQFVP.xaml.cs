@@ -7,6 +7,7 @@ using SharedLayer.BusinessLogic.Enumeration;
 
 namespace App.Views.Evento.TipoIppica
 {
+    using Carrello = SharedLayer.BusinessLogic.Enumeration.Tipo.Carrello;
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class TemplateItemQFVP : ViewCell
     {

@@ -9,6 +9,8 @@ namespace App.Views.Evento.TipoIppica
     
     public partial class TemplateItemSC : global::Xamarin.Forms.ViewCell
     {
+        private EventoItem itemEvento1, itemEvento2, itemEvento3, itemEvento4;
+
         /// <summary>
         /// Lookups cast Application resources directly, so a missing key or wrong type throws while
         /// the cell is built.

@@ -3,10 +3,11 @@ using App.Interfaces;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using SharedLayer.Models;
-using SharedLayer.BusinessLogic.Enumeration.Tipo;
+using static SharedLayer.BusinessLogic.Enumeration.Tipo;
 
 namespace App.Views.Evento.TipoIppica
 {
+    using Carrello = SharedLayer.BusinessLogic.Enumeration.Tipo.Carrello;
 	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class TemplateItemSC : ViewCell
 	{

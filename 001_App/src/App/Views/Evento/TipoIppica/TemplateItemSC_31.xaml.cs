@@ -1,6 +1,5 @@
 using App.Interfaces;
 using App.Models;
-using SharedLayer.BusinessLogic.Common;
 using SharedLayer.Models;
 using Syncfusion.SfCalendar.XForms;
 using System;
@@ -11,6 +10,7 @@ using static SharedLayer.BusinessLogic.Enumeration.Tipo;
 
 namespace App.Views.Evento.TipoIppica
 {
+    using Carrello = SharedLayer.BusinessLogic.Enumeration.Tipo.Carrello;
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class TemplateItemSC_31 : ViewCell
     {

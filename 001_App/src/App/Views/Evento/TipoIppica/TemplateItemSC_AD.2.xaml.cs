@@ -8,6 +8,8 @@ namespace App.Views.Evento.TipoIppica
 {
     public partial class TemplateItemSC_AD : ViewCell
     {
+        private EventoItemLabel itemEvento1;
+
         /// <summary>
         /// Builds the whole row in code. itemEvento1 is registered in the cell's name scope so it
         /// can be found by name, reusing an existing scope when one is already set.

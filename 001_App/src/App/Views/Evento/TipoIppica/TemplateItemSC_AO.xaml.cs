@@ -1,10 +1,6 @@
 using App.Interfaces;
-using App.Service;
-using App.Views.Utility;
-using MonkeyCache.SQLite;
-using RestSharp.Extensions;
 using SharedLayer.BusinessLogic.Enumeration;
-using SharedLayer.BusinessLogic.Enumeration.Tipo;
+using static SharedLayer.BusinessLogic.Enumeration.Tipo;
 using SharedLayer.Models;
 using SharedLayer.Services;
 using System;
@@ -16,6 +12,7 @@ using Xamarin.Forms.Xaml.Diagnostics;
 
 namespace App.Views.Evento.TipoIppica
 {
+    using Carrello = SharedLayer.BusinessLogic.Enumeration.Tipo.Carrello;
     /// <summary>
     /// Grafica preposta alla visualizzazione dell'item composto da due eventi
     /// </summary>

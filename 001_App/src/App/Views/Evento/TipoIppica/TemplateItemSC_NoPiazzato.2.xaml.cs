@@ -6,6 +6,8 @@ namespace App.Views.Evento.TipoIppica
 {
     public partial class TemplateItemSC_NoPiazzato : ViewCell
     {
+        private EventoItem itemEvento1, itemEvento2;
+
         
         [System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Forms.Build.Tasks.XamlG", "2.0.0.0")]
         private void InitializeComponent() {

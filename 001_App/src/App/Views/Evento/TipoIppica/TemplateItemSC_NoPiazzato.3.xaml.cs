@@ -1,6 +1,6 @@
 using App.Interfaces;
 using SharedLayer.Models;
-using SharedLayer.BusinessLogic.Enumeration.Tipo;
+using static SharedLayer.BusinessLogic.Enumeration.Tipo;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

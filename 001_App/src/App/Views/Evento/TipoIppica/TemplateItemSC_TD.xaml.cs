@@ -6,14 +6,8 @@ using Xamarin.Forms.Xaml;
 
 namespace App.Views.Evento.TipoIppica
 {
-	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class TemplateItemSC_TD : ViewCell
 	{
-		public TemplateItemSC_TD ()
-		{
-			InitializeComponent ();
-		}
-
 		/// <summary>
 		/// Throws if the key is absent, and throws an invalid cast if the stored value is not of
 		/// type T; every style value used here depends on the application resources being loaded

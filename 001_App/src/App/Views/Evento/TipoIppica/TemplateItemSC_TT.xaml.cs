@@ -1,5 +1,5 @@
 using App.Interfaces;
-using SharedLayer.BusinessLogic.Enumeration.Tipo;
+using static SharedLayer.BusinessLogic.Enumeration.Tipo;
 using SharedLayer.Models;
 using System;
 using System.CodeDom.Compiler;
@@ -9,6 +9,7 @@ using Xamarin.Forms.Xaml;
 
 namespace App.Views.Evento.TipoIppica
 {
+    using Carrello = SharedLayer.BusinessLogic.Enumeration.Tipo.Carrello;
     [XamlCompilation(XamlCompilationOptions.Compile)]
     [XamlFilePath("Views\\Evento\\TipoIppica\\TemplateItemSC_TT.xaml")]
     public class TemplateItemSC_TT : ViewCell

@@ -5,11 +5,12 @@ using SharedLayer.Models;
 using Xamarin.Forms;
 using App.Interfaces;
 using App.Services;
-using SharedLayer.BusinessLogic.Enumeration.Tipo;
+using static SharedLayer.BusinessLogic.Enumeration.Tipo;
 using App.Controls;
 
 namespace App.Views.Evento.TipoLive
 {
+    using Carrello = SharedLayer.BusinessLogic.Enumeration.Tipo.Carrello;
     public partial class EventoItem : ContentView, IEventoItem
     {
         /// <summary>

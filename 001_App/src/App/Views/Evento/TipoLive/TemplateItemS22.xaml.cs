@@ -8,6 +8,32 @@ namespace App.Views.Evento.TipoLive
     public partial class TemplateItemS22 : ViewCell
     {
         /// <summary>
+        /// Used by ItemTemplateEventoSelector: builds the cell, then gives each event item the
+        /// competition, the hosting view, the streaming flag and the slip type.
+        /// </summary>
+        public TemplateItemS22(SharedLayer.Models.ManifestazioneModel manifestazione, global::App.Interfaces.IView view, bool streaming, SharedLayer.BusinessLogic.Enumeration.Tipo.Carrello tipoCarrello)
+        {
+            try
+            {
+                InitializeComponent();
+
+                // The items exist only once InitializeComponent has run.
+                itemEvento1.Manifestazione = manifestazione;
+                itemEvento1.View = view;
+                itemEvento1.Streaming = streaming;
+                itemEvento1.TipoCarrello = tipoCarrello;
+                itemEvento2.Manifestazione = manifestazione;
+                itemEvento2.View = view;
+                itemEvento2.Streaming = streaming;
+                itemEvento2.TipoCarrello = tipoCarrello;
+            }
+            catch (System.Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
+        /// <summary>
         /// Shared by the card border and the label background, so the label fills the border in one
         /// color.
         /// </summary>

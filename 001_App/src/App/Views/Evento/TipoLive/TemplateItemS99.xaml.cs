@@ -8,6 +8,37 @@ namespace App.Views.Evento.TipoLive
     public partial class TemplateItemS99 : ViewCell
     {
         /// <summary>
+        /// Used by ItemTemplateEventoSelector. This cell shows only the match header, bound to its
+        /// BindingContext, and has no event items, so the arguments are not read.
+        /// </summary>
+        public TemplateItemS99(SharedLayer.Models.ManifestazioneModel manifestazione, global::App.Interfaces.IView view, bool streaming, SharedLayer.BusinessLogic.Enumeration.Tipo.Carrello tipoCarrello)
+        {
+            try
+            {
+                InitializeComponent();
+            }
+            catch (System.Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
+        private BoxView boxServer1;
+        private Image imgChatLive;
+        private Image imgLive;
+        private Label lblCartelliniRossi1;
+        private Label lblCounter;
+        private Label lblDataOraManifestazione;
+        private Label lblPoint1;
+        private Label lblPointHeader;
+        private Label lblRisultati1;
+        private Label lblRisultatiHeader;
+        private Label lblSetScore1;
+        private Label lblSetScoreHeader;
+        private Label lblSquadra1;
+        private Label lblTipoScommessa;
+
+        /// <summary>
         /// Builds the row in code; bindings resolve against the cell's BindingContext.
         /// </summary>
         private void InitializeComponent()

@@ -10,6 +10,49 @@ namespace App.Views.Evento.TipoLive
     public partial class TemplateItemSM22 : ViewCell
     {
         /// <summary>
+        /// Used by ItemTemplateEventoSelector: builds the cell, then gives each event item the
+        /// competition, the hosting view, the streaming flag and the slip type.
+        /// </summary>
+        public TemplateItemSM22(SharedLayer.Models.ManifestazioneModel manifestazione, global::App.Interfaces.IView view, bool streaming, SharedLayer.BusinessLogic.Enumeration.Tipo.Carrello tipoCarrello)
+        {
+            try
+            {
+                InitializeComponent();
+
+                // The items exist only once InitializeComponent has run.
+                itemEvento1.Manifestazione = manifestazione;
+                itemEvento1.View = view;
+                itemEvento1.Streaming = streaming;
+                itemEvento1.TipoCarrello = tipoCarrello;
+                itemEvento2.Manifestazione = manifestazione;
+                itemEvento2.View = view;
+                itemEvento2.Streaming = streaming;
+                itemEvento2.TipoCarrello = tipoCarrello;
+            }
+            catch (System.Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
+        private BoxView boxServer1;
+        private Image imgChatLive;
+        private Image imgLive;
+        private EventoItem itemEvento1;
+        private EventoItem itemEvento2;
+        private Label lblCartelliniRossi1;
+        private Label lblCounter;
+        private Label lblDataOraManifestazione;
+        private Label lblPoint2;
+        private Label lblPointHeader;
+        private Label lblRisultati2;
+        private Label lblRisultatiHeader;
+        private Label lblSetScore2;
+        private Label lblSetScoreHeader;
+        private Label lblSquadra2;
+        private Label lblTipoScommessa;
+
+        /// <summary>
         /// Builds the whole cell in code, so every binding path is resolved against the row's
         /// binding context at runtime.
         /// </summary>

@@ -1,9 +1,6 @@
 using App.Models;
 using App.Services;
-using App.Services.CoreTagManager;
-using App.Settings;
 using App.ViewModels;
-using App.Views.Utility.Component;
 using SharedLayer.Models;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -1,7 +1,7 @@
 using App.Interfaces;
 using App.Models;
 using App.Services;
-using SharedLayer.BusinessLogic.Enumeration.Tipo;
+using static SharedLayer.BusinessLogic.Enumeration.Tipo;
 using SharedLayer.Models;
 using System;
 using Xamarin.Forms;
@@ -9,6 +9,7 @@ using Xamarin.Forms.Xaml;
 
 namespace App.Views.Evento.TipoMarcatore
 {
+    using Carrello = SharedLayer.BusinessLogic.Enumeration.Tipo.Carrello;
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class EventoItem : ContentView, IEventoItem
     {

@@ -5,20 +5,15 @@ using Xamarin.Forms.Xaml;
 
 using SharedLayer.Models;
 
-using App.DataTemplates.Template.Avvenimento;
-using App.DataTemplates.Template.Evento;
 using App.Models;
 using App.Services;
 
-using QuabeDor.Software;
 
 using SharedLayer.BusinessLogic.Enumeration;
-using SharedLayer.BusinessLogic.Module;
 
 using System.Runtime.CompilerServices;
 using App.Interfaces;
 using App.Controls;
-using SharedLayer.ViewModels;
 
 namespace App.Views.Evento.TipoMarcatore
 {

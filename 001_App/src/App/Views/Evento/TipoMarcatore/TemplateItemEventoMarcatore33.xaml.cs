@@ -4,10 +4,11 @@ using Xamarin.Forms.Xaml;
 using App;
 using App.Interfaces;
 using SharedLayer.Models;
-using SharedLayer.BusinessLogic.Enumeration.Tipo;
+using static SharedLayer.BusinessLogic.Enumeration.Tipo;
 
 namespace App.Views.Evento.TipoMarcatore
 {
+    using Carrello = SharedLayer.BusinessLogic.Enumeration.Tipo.Carrello;
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class TemplateItemEventoMarcatore33 : ViewCell
     {

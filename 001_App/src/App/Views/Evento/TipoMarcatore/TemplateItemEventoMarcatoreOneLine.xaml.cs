@@ -3,11 +3,12 @@ using App.Services;
 using App.Interfaces;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using SharedLayer.BusinessLogic.Enumeration.Tipo;
+using static SharedLayer.BusinessLogic.Enumeration.Tipo;
 using SharedLayer.Models;
 
 namespace App.Views.Evento.TipoMarcatore
 {
+    using Carrello = SharedLayer.BusinessLogic.Enumeration.Tipo.Carrello;
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class TemplateItemEventoMarcatoreOneLine : ViewCell
     {

@@ -1,5 +1,5 @@
 using App.Models;
-using SharedLayer.BusinessLogic.Enumeration.Tipo;
+using static SharedLayer.BusinessLogic.Enumeration.Tipo;
 using SharedLayer.Extensions;
 using SharedLayer.Models;
 using System;
@@ -9,6 +9,7 @@ using App.Interfaces;
 
 namespace App.Views.Evento.TipoMarcatore
 {
+    using Carrello = SharedLayer.BusinessLogic.Enumeration.Tipo.Carrello;
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class TemplateItemMarcatorePicker : ViewCell
     {

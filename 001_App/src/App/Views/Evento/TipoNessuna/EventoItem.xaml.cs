@@ -6,21 +6,12 @@ using Xamarin.Forms.Xaml;
 using App.Models;
 using App.Controls;
 using ZXing.Net.Mobile.Forms;
-using App.Views.Slip.Dettaglio;
-using App.Views.SlipAsta.Dettaglio;
-using App.Views.ProntoGara.Dettaglio;
-using SharedLayer.BusinessLogic.Enumeration.Pagamento;
 using SharedLayer.Models;
-using App.BusinessLogic.Logic;
-using SharedLayer.BusinessLogic.Logic;
 using SharedLayer.BusinessLogic.Enumeration;
 using SharedLayer;
-using SharedLayer.ServiceModels;
-using SharedLayer.BusinessLogic.Enumeration.Tipo;
+using static SharedLayer.BusinessLogic.Enumeration.Tipo;
 using Microsoft.AspNetCore.SignalR.Client;
-using App.Extensions;
 using Syncfusion.SfCalendar.XForms;
-using static App.Controls.StreamContentView;
 using App.Interfaces;
 
 namespace App.Views.Evento.TipoNessuna

@@ -1,8 +1,6 @@
 using App.Interfaces;
-using constants = Shared.Model.Constants;
-using HiddenCode;
 using SharedLayer.BusinessLogic.Enumeration;
-using SharedLayer.BusinessLogic.Enumeration.Tipo;
+using static SharedLayer.BusinessLogic.Enumeration.Tipo;
 using SharedLayer.Models;
 using System;
 using System.Diagnostics.CodeAnalysis;
@@ -11,6 +9,7 @@ using Xamarin.Forms.Xaml;
 
 namespace App.Views.Evento.TipoNessuna
 {
+    using Carrello = SharedLayer.BusinessLogic.Enumeration.Tipo.Carrello;
     [XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class TemplateItem21 : ViewCell
 	{

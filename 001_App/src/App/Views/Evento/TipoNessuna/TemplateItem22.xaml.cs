@@ -5,8 +5,6 @@ using Xamarin.Forms.Xaml;
 
 using App.Interfaces;
 using App.Views.Evento.TipoNessuna;
-using App.Resx;
-using App.Helpers.Enumeration;
 using App.Views;
 
 using Xamarin.Essentials;

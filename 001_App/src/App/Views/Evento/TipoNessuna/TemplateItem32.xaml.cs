@@ -1,5 +1,5 @@
 using System;
-using SharedLayer.BusinessLogic.Enumeration.Tipo;
+using static SharedLayer.BusinessLogic.Enumeration.Tipo;
 using App.Interfaces;
 using SharedLayer.Models;
 using Xamarin.Forms;
@@ -7,6 +7,7 @@ using Xamarin.Forms.Xaml;
 
 namespace App.Views.Evento.TipoNessuna
 {
+    using Carrello = SharedLayer.BusinessLogic.Enumeration.Tipo.Carrello;
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class TemplateItem32 : ViewCell
 	{

@@ -7,6 +7,7 @@ using static SharedLayer.BusinessLogic.Enumeration.Tipo;
 
 namespace App.Views.Evento.TipoNessuna
 {
+    using Carrello = SharedLayer.BusinessLogic.Enumeration.Tipo.Carrello;
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class TemplateItem33 : ViewCell
     {

@@ -1,11 +1,6 @@
 using App.Interfaces;
-using App.Templates.CheckOut;
-using App.Templates.Common;
-using SharedLayer.BusinessLogic.Base;
 using SharedLayer.BusinessLogic.Enumeration;
-using SharedLayer.BusinessLogic.Manager;
 using SharedLayer.Models;
-using SharedLayer.Utils;
 using System;
 using Xamarin.Essentials;
 using Xamarin.Forms;

@@ -1,11 +1,12 @@
 using System;
 using SharedLayer.Models;
 using App.Interfaces;
-using SharedLayer.BusinessLogic.Enumeration.Tipo;
+using static SharedLayer.BusinessLogic.Enumeration.Tipo;
 using Xamarin.Forms.Xaml;
 
 namespace App.Views.Evento.TipoPivot
 {
+    using Carrello = SharedLayer.BusinessLogic.Enumeration.Tipo.Carrello;
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class TemplateItemL2 : Xamarin.Forms.ViewCell
     {

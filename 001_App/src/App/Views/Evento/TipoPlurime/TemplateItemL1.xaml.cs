@@ -1,8 +1,5 @@
-using App.Controllers;
 using App.Interfaces;
-using App.ResourcesLocator;
-using SharedLayer.BusinessLogic.Enumeration.Tipo;
-using SharedLayer.Db;
+using static SharedLayer.BusinessLogic.Enumeration.Tipo;
 using SharedLayer.Models;
 using System;
 using Xamarin.Forms;
@@ -10,6 +7,7 @@ using Xamarin.Forms.Xaml;
 
 namespace App.Views.Evento.TipoPlurime
 {
+    using Carrello = SharedLayer.BusinessLogic.Enumeration.Tipo.Carrello;
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class TemplateItemL1 : ViewCell
     {

@@ -1,12 +1,13 @@
 using System;
 using App.Interfaces;
-using SharedLayer.BusinessLogic.Enumeration.Tipo;
+using static SharedLayer.BusinessLogic.Enumeration.Tipo;
 using SharedLayer.Models;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace App.Views.Evento.TipoPlurime
 {
+    using Carrello = SharedLayer.BusinessLogic.Enumeration.Tipo.Carrello;
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class TemplateItemL2 : ViewCell
     {

@@ -1,17 +1,17 @@
 using System;
 using FFImageLoading.Forms;
 using FFImageLoading.Svg.Forms;
-using SharedLayer.BusinessLogic.Enumeration.Tipo;
+using static SharedLayer.BusinessLogic.Enumeration.Tipo;
 using SharedLayer.Models;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using App.Common;
 using App.Interfaces;
 using App.Models;
 using App.Services;
 
 namespace App.Views.Evento.TipoTopHomePage
 {
+    using Carrello = SharedLayer.BusinessLogic.Enumeration.Tipo.Carrello;
 	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class TemplateItem31TopHomePage : ContentView
 	{

@@ -5,12 +5,13 @@ using App.Services;
 using FFImageLoading.Forms;
 using FFImageLoading.Svg.Forms;
 using SharedLayer.Models;
-using SharedLayer.BusinessLogic.Enumeration.Tipo;
+using static SharedLayer.BusinessLogic.Enumeration.Tipo;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace App.Views.Evento.TipoTopHomePage
 {
+    using Carrello = SharedLayer.BusinessLogic.Enumeration.Tipo.Carrello;
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class TemplateItem32TopHomePage : ContentView
     {

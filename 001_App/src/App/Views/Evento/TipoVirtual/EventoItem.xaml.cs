@@ -2,7 +2,7 @@ using App.Controls;
 using App.Interfaces;
 using App.Models;
 using App.Services;
-using SharedLayer.BusinessLogic.Enumeration.Tipo;
+using static SharedLayer.BusinessLogic.Enumeration.Tipo;
 using SharedLayer.Models;
 using System;
 using Xamarin.Forms;
@@ -10,6 +10,7 @@ using Xamarin.Forms.Xaml;
 
 namespace App.Views.Evento.TipoVirtual
 {
+    using Carrello = SharedLayer.BusinessLogic.Enumeration.Tipo.Carrello;
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class EventoItem : ContentView, IEventoItem
     {

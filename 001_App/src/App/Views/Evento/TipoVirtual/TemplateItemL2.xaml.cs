@@ -1,13 +1,13 @@
-using SharedLayer.BusinessLogic.Enumeration.Tipo;
+using static SharedLayer.BusinessLogic.Enumeration.Tipo;
 using App.Interfaces;
 using SharedLayer.Models;
-using SharedLayer.Utils.Localization;
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace App.Views.Evento.TipoVirtual
 {
+    using Carrello = SharedLayer.BusinessLogic.Enumeration.Tipo.Carrello;
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class TemplateItemL2 : ViewCell
     {

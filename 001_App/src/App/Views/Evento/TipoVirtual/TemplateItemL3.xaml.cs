@@ -1,11 +1,12 @@
 using System;
 using App.Interfaces;
 using SharedLayer.Models;
-using SharedLayer.BusinessLogic.Enumeration.Tipo;
+using static SharedLayer.BusinessLogic.Enumeration.Tipo;
 using Xamarin.Forms.Xaml;
 
 namespace App.Views.Evento.TipoVirtual
 {
+    using Carrello = SharedLayer.BusinessLogic.Enumeration.Tipo.Carrello;
 	[XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class TemplateItemL3 : Xamarin.Forms.ViewCell
     {

@@ -1,4 +1,4 @@
-using SharedLayer.BusinessLogic.Enumeration.Tipo;
+using static SharedLayer.BusinessLogic.Enumeration.Tipo;
 using SharedLayer.Models;
 using System;
 using Xamarin.Forms;
@@ -6,6 +6,7 @@ using Xamarin.Forms.Xaml;
 
 namespace App.Views.Evento.TipoVirtual
 {
+    using Carrello = SharedLayer.BusinessLogic.Enumeration.Tipo.Carrello;
     ///<summary>
     /// L4 :[ Template che contiene 4 eventi virtuali]
     ///</summary>

@@ -1,7 +1,7 @@
 namespace App.Views.HomePage.Templates
 {
-    using App.Controls;
-    using App.Services;
+    using global::App.Controls;
+    using global::App.Services;
     using SharedLayer.Models;
     using System;
     using Xamarin.Essentials;

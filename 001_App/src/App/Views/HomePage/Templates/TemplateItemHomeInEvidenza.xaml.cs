@@ -1,10 +1,10 @@
 namespace App.Views.HomePage.Templates
 {
-    using App.Controls;
-    using App.Interfaces;
-    using App.Models;
-    using App.Services;
-    using App.ViewModels;
+    using global::App.Controls;
+    using global::App.Interfaces;
+    using global::App.Models;
+    using global::App.Services;
+    using global::App.ViewModels;
     using Newtonsoft.Json;
     using System;
     using System.Collections.ObjectModel;

@@ -14,7 +14,6 @@ using static App.Interfaces.IView;
 
 namespace App.Views.HomePage.Templates
 {
-    [XamlFilePathAttribute("Views\\HomePage\\Templates\\TemplateItemHomeTopManifestazioni.xaml")]
     public partial class TemplateItemHomeTopManifestazioni : ContentView, Interfaces.IView
     {
         public int RefreshTime { get; set; }

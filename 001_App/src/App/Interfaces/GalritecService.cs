@@ -1,0 +1,32 @@
+using System;
+using System.Threading.Tasks;
+using Xamarin.Forms;
+
+namespace App.Interfaces
+{
+    /// <summary>
+    /// Shared entry point the views use for event tracking. It forwards to the platform's
+    /// IGalritec registered with DependencyService; with none registered, nothing is reported.
+    /// </summary>
+    public class GalritecService
+    {
+        private static GalritecService shared;
+
+        public static GalritecService Shared => shared ?? (shared = new GalritecService());
+
+        private IGalritec Platform => DependencyService.Get<IGalritec>();
+
+        public Task PageVisitReportEvent(string title, string category)
+        {
+            try
+            {
+                Platform?.PageVisitReportEvent(title, category);
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+            return Task.CompletedTask;
+        }
+    }
+}

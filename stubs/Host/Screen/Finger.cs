@@ -1,0 +1,180 @@
+// The host's finger: finds what a command names on the current page and touches it as a phone's
+// platform would (Button.SendClicked, TapGestureRecognizer.SendTapped, toggles, list rows),
+// types into entries, and presses the back button.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using Xamarin.Forms;
+
+namespace Host.Screen
+{
+    public class Finger
+    {
+        private readonly Dialogs dialogs;
+
+        public Finger(Dialogs dialogs)
+        {
+            this.dialogs = dialogs;
+        }
+
+        /// <summary>Taps the element named <paramref name="target"/> (its x:Name, else its text).</summary>
+        public string Tap(Page page, string target)
+        {
+            if (dialogs.Any)
+                return dialogs.Tap(target) ? null : $"the open dialog has no button \"{target}\"";
+            List<Element> found = Find(page, target, out string error);
+            if (found == null)
+                return error;
+            // Of the elements that match, the first that something takes a tap on is touched, and
+            // the touch goes to the innermost element that takes it.
+            foreach (Element element in found)
+            {
+                for (Element hit = element; hit != null && hit != page.Parent; hit = hit.Parent)
+                {
+                    if (!ScreenPrinter.IsTappable(hit))
+                        continue;
+                    if (IsDisabled(hit))
+                        return $"\"{target}\" is disabled";
+                    Touch(hit);
+                    return null;
+                }
+            }
+            return $"nothing takes a tap at \"{target}\"";
+        }
+
+        private static bool IsDisabled(Element element)
+        {
+            for (; element != null; element = element.Parent)
+                if (element is VisualElement visual && !visual.IsEnabled)
+                    return true;
+            return false;
+        }
+
+        private static bool Touch(Element hit)
+        {
+            switch (hit)
+            {
+                case Button button:
+                    button.SendPressed();
+                    button.SendReleased();
+                    button.SendClicked();
+                    return true;
+                case ImageButton imageButton:
+                    imageButton.SendPressed();
+                    imageButton.SendReleased();
+                    imageButton.SendClicked();
+                    return true;
+                case Switch toggle:
+                    toggle.IsToggled = !toggle.IsToggled;
+                    return true;
+                case CheckBox check:
+                    check.IsChecked = !check.IsChecked;
+                    return true;
+                case RadioButton radio:
+                    radio.IsChecked = true;
+                    return true;
+            }
+            if (hit is View view)
+            {
+                var taps = view.GestureRecognizers.OfType<TapGestureRecognizer>().Where(q => q.NumberOfTapsRequired <= 1).ToList();
+                if (taps.Count > 0)
+                {
+                    foreach (TapGestureRecognizer tap in taps)
+                        tap.SendTapped(view);
+                    return true;
+                }
+                if (view.Parent is SelectableItemsView items && items.SelectionMode != SelectionMode.None)
+                {
+                    items.SelectedItem = view.BindingContext;
+                    return true;
+                }
+            }
+            if (hit is Cell cell && cell.Parent is ListView listView)
+            {
+                Tuple<int, int> place = listView.TemplatedItems.GetGroupAndIndexOfItem(cell.BindingContext);
+                listView.NotifyRowTapped(Math.Max(place.Item1, 0), place.Item2, cell);
+                return true;
+            }
+            return false;
+        }
+
+        /// <summary>Types <paramref name="text"/> into the entry named <paramref name="target"/>, then presses its Done key.</summary>
+        public string Type(Page page, string target, string text)
+        {
+            if (dialogs.Any)
+                return target.Equals("prompt", StringComparison.OrdinalIgnoreCase) && dialogs.Type(text) ? null : "a dialog is open";
+            List<Element> found = Find(page, target, out string error);
+            if (found == null)
+                return error;
+            Element element = found.FirstOrDefault(q => q is InputView || q is SearchBar) ?? found[0];
+            switch (element)
+            {
+                case Entry entry:
+                    Focus(entry, true);
+                    entry.Text = text;
+                    entry.SendCompleted();
+                    Focus(entry, false);
+                    return null;
+                case Editor editor:
+                    Focus(editor, true);
+                    editor.Text = text;
+                    editor.SendCompleted();
+                    Focus(editor, false);
+                    return null;
+                case SearchBar searchBar:
+                    searchBar.Text = text;
+                    searchBar.OnSearchButtonPressed();
+                    return null;
+            }
+            return $"\"{target}\" is a {element.GetType().Name}, not a text field";
+        }
+
+        // A phone's keyboard focus, given and taken as a platform renderer does.
+        private static readonly BindablePropertyKey isFocusedKey = (BindablePropertyKey)typeof(VisualElement).GetField("IsFocusedPropertyKey", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)?.GetValue(null);
+
+        private static void Focus(VisualElement element, bool focused)
+        {
+            if (isFocusedKey != null)
+                ((IVisualElementController)element).SetValueFromRenderer(isFocusedKey, focused);
+        }
+
+        /// <summary>The phone's back button: a dialog closes; else the page on top is asked (a modal
+        /// page that does not take it is closed; the main page, a NavigationPage, goes back a page);
+        /// false when the App lets the back button leave it.</summary>
+        public bool Back(Application app)
+        {
+            if (dialogs.Any)
+            {
+                dialogs.Dismiss();
+                return true;
+            }
+            Page modal = app.MainPage?.Navigation.ModalStack.LastOrDefault();
+            if (modal != null)
+            {
+                if (!modal.SendBackButtonPressed())
+                    app.MainPage.Navigation.PopModalAsync();
+                return true;
+            }
+            return app.MainPage != null && app.MainPage.SendBackButtonPressed();
+        }
+
+        /// <summary>The shown elements with this x:Name, else those that read this text (whole, then in part).</summary>
+        private static List<Element> Find(Page page, string target, out string error)
+        {
+            error = null;
+            List<(Element element, string name)> shown = ScreenPrinter.VisibleElements(page);
+            var found = shown.Where(q => string.Equals(q.name, target, StringComparison.Ordinal)).Select(q => q.element).ToList();
+            if (found.Count == 0)
+                found = shown.Where(q => string.Equals(q.name, target, StringComparison.OrdinalIgnoreCase)).Select(q => q.element).ToList();
+            if (found.Count == 0)
+                found = shown.Where(q => string.Equals(ScreenPrinter.TextOf(q.element)?.Trim(), target, StringComparison.OrdinalIgnoreCase)).Select(q => q.element).ToList();
+            if (found.Count == 0)
+                found = shown.Where(q => ScreenPrinter.TextOf(q.element)?.IndexOf(target, StringComparison.OrdinalIgnoreCase) >= 0).Select(q => q.element).ToList();
+            if (found.Count > 0)
+                return found;
+            error = $"no element named or reading \"{target}\" is on the screen";
+            return null;
+        }
+    }
+}
