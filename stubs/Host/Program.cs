@@ -2,9 +2,11 @@
 // creates the real App and starts it, then acts as screen and finger. After each step it prints
 // the current page; it reads commands from standard input:
 //   tap <x:Name or text>     type <x:Name> <text>     back     quit
+//   drag <x:Name or text> <x:Name or text>   (one finger moves the first onto the second)
 //   push [title|]message     (a push notification arrives while the App is open)
 //   rotate portrait|landscape
-// Settings (environment): HOST_DATA, the folder for the App's stored data (default ./.hostdata).
+// Settings (environment): HOST_DATA, the folder for the App's stored data (default ./.hostdata);
+// HOST_LINK, the link the App is opened with (a deep link such as app://live), if any.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -29,6 +31,8 @@ namespace Host
         {
             string dataFolder = Environment.GetEnvironmentVariable("HOST_DATA") ?? Path.Combine(Directory.GetCurrentDirectory(), ".hostdata");
             Directory.CreateDirectory(dataFolder);
+            // The phone's locale: the App writes and reads amounts in the Italian format.
+            System.Globalization.CultureInfo.DefaultThreadCurrentCulture = System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("it-IT");
             MainThread.Attach();
             MainThread.Error += ex => Console.Error.WriteLine($"[exception on the main thread] {ex}");
 
@@ -40,6 +44,9 @@ namespace Host
 
             var dialogs = new Dialogs();
             var finger = new Finger(dialogs);
+            // The link the phone was opened with (on Android, the launch intent's data), before the App starts.
+            if (Uri.TryCreate(Environment.GetEnvironmentVariable("HOST_LINK"), UriKind.Absolute, out var link))
+                global::App.App.DeepLink = link;
             var app = new global::App.App();
             var screen = new HostScreen(app, dialogs);
             app.SendStart();
@@ -84,6 +91,10 @@ namespace Host
                         int space = rest.IndexOf(' ');
                         error = space < 0 ? "type <x:Name> <text>" : finger.Type(page, rest.Substring(0, space), rest.Substring(space + 1));
                         break;
+                    case "drag":
+                        string[] ends = rest.Split(' ', 2, StringSplitOptions.TrimEntries);
+                        error = ends.Length < 2 ? "drag <x:Name or text> <x:Name or text to drop it on>" : finger.Drag(page, ends[0], ends[1]);
+                        break;
                     case "back":
                         if (!finger.Back(app))
                         {
@@ -104,7 +115,7 @@ namespace Host
                         ((DeviceOrientationImplementation)CrossDeviceOrientation.Current).Turn(rest.StartsWith("land") ? DeviceOrientations.Landscape : DeviceOrientations.Portrait);
                         break;
                     default:
-                        error = "commands: tap <name|text>, type <name> <text>, back, push [title|]message, rotate portrait|landscape, quit";
+                        error = "commands: tap <name|text>, type <name> <text>, drag <name> <onto>, back, push [title|]message, rotate portrait|landscape, quit";
                         break;
                 }
                 if (error != null)
@@ -154,6 +165,7 @@ namespace Host
             DependencyService.RegisterSingleton<global::App.Interfaces.IShare>(new HostShare());
             DependencyService.RegisterSingleton<global::App.Interfaces.IImageCapture>(new HostImageCapture());
             DependencyService.RegisterSingleton<global::App.Interfaces.IGalritec>(new HostGalritec());
+            DependencyService.RegisterSingleton<QuabeDor.Form.IGCClient>(new HostGeolocationClient());
         }
 
         /// <summary>Lets the reader take the next command only after the screen was shown.</summary>

@@ -18,12 +18,12 @@ public static class Api
         Descrizione = sp.DesSport, FromVirtual = sp.Virtual
     };
 
-    static object GruppoJson(GruppoManifestazione g, int counter) => new { group_id = g.GroupId, cod_disciplina = g.CodDisciplina, group_desc = g.GroupDesc, counter };
+    static object GruppoJson(GruppoManifestazione g, int counter) => new { group_id = g.GroupId, cod_disciplina = g.CodDisciplina, group_desc = g.GroupDesc, counter, Tipo = "Reale" };
 
     static object ManifJson(Store s, Manifestazione m, int counter) => new
     {
         cod_manif = m.CodManif, cod_disciplina = s.GruppoDi(m).CodDisciplina, group_id = m.GroupId, des_manif = m.DesManif, des_sport = s.SportDi(m).DesSport,
-        group_desc = s.GruppoDi(m).GroupDesc, counter, Tipo = m.PrimoPiano ? "PrimoPiano" : "Reale"
+        group_desc = s.GruppoDi(m).GroupDesc, counter, Tipo = "Reale"
     };
 
     static object TipoJson(Store s, TipoScommessa t) => new
@@ -61,7 +61,7 @@ public static class Api
             des_evento = descrizione, des_sport = sp.DesSport, sigla_sport = sp.SiglaSport, des_avvenimento = a.DesAvvenimento,
             des_gruppo_sco = gts.DesGruppoSco, group_desc = g.GroupDesc, des_tipo_sco = t.DesTipoSco, des_manif = m.DesManif, sigla_manif = m.SiglaManif,
             br_match_id = a.BrMatchId, cod_stato_sco = 1, cod_stato_evento = 1, multipla = 1, minimo_avv = 1, massimo_avv = 30,
-            QuotaSelected = s.Quota(new EventoGiocato(a.CodProgramma, a.NumAvvenimento, t.CodTipoSco, numEvento, 0)), Live = a.Live, Virtual = sp.Virtual
+            quota = s.Quota(new EventoGiocato(a.CodProgramma, a.NumAvvenimento, t.CodTipoSco, numEvento, 0)), Live = a.Live, Virtual = sp.Virtual
         };
     }
 
@@ -75,7 +75,7 @@ public static class Api
         var data = s.Data(a.Giorno, a.Ora);
         return new
         {
-            CodiceDisciplina = sp.CodDisciplina, Tipo = m.PrimoPiano ? "PrimoPiano" : "Reale", TemplateName = template ?? (a.Live ? "TemplateItemLive" : "TemplateItemNessuna") + n + n,
+            CodiceDisciplina = sp.CodDisciplina, Tipo = m.PrimoPiano ? "PrimoPiano" : "Reale", TemplateName = template != null ? string.Format(template, $"{n}{n}") : (a.Live ? "TemplateItemLive" : "TemplateItemNessuna") + n + n,
             Header1 = esiti.ElementAtOrDefault(0).descrizione, Header2 = esiti.ElementAtOrDefault(1).descrizione, Header3 = esiti.ElementAtOrDefault(2).descrizione,
             DescrizioneSearch = a.DesAvvenimento, DescrizioneDisciplina = sp.DesSport, DescrizioneManifestazione = m.DesManif, DescrizioneGruppoManifestazione = g.GroupDesc,
             DataRaggruppamento = data.ToString("dddd d MMMM", It).ToUpper(), DataManifestazione = data, Live = a.Live, FlagListaVirtual = sp.Virtual,
@@ -84,12 +84,42 @@ public static class Api
         };
     }
 
+    /// <summary>A title row of an event list: the day (TemplateItemData) or the match (TemplateItemAvvenimento) above its odds.</summary>
+    static object RigaTitolo(Store s, Avvenimento a, TipoScommessa t, string template)
+    {
+        var m = s.ManifDi(a); var g = s.GruppoDi(m); var sp = s.SportDi(m);
+        var data = s.Data(a.Giorno, a.Ora);
+        return new
+        {
+            CodiceDisciplina = sp.CodDisciplina, Tipo = m.PrimoPiano ? "PrimoPiano" : "Reale", TemplateName = template,
+            DescrizioneSearch = a.DesAvvenimento, DescrizioneDisciplina = sp.DesSport, DescrizioneManifestazione = m.DesManif, DescrizioneGruppoManifestazione = g.GroupDesc,
+            DataRaggruppamento = data.ToString("dddd d MMMM", It).ToUpper(), DataManifestazione = data, Live = a.Live,
+            GruppoManifestazione = GruppoJson(g, 0), Manifestazione = ManifJson(s, m, 0), TipoScommessa = TipoJson(s, t),
+            TipoScommessaLite = new { cod_tipo_sco = t.CodTipoSco, cod_disciplina = sp.CodDisciplina, des_tipo_sco = t.DesTipoSco }, Avvenimento = AvvenimentoJson(s, a)
+        };
+    }
+
+    /// <summary>An event list as the app shows it: a day row when the day changes, then each match's title row and its odds row.</summary>
+    static List<object> RigheGiorni(Store s, IEnumerable<Avvenimento> avvenimenti, JsonNode r)
+    {
+        var righe = new List<object>(); DateTime? giorno = null;
+        foreach (var (a, t) in avvenimenti.Select(a => (a, t: Tipi(s, a, r).FirstOrDefault())).Where(x => x.t != null))
+        {
+            if (s.Data(a.Giorno, a.Ora).Date != giorno) righe.Add(RigaTitolo(s, a, t, "TemplateItemData"));
+            giorno = s.Data(a.Giorno, a.Ora).Date;
+            righe.Add(RigaTitolo(s, a, t, "TemplateItemAvvenimento"));
+            righe.Add(Riga(s, a, t));
+        }
+        return righe;
+    }
+
     // ---- filters ----
 
     /// <summary>The events a request names: by sport, competition group, competition, event and time window.</summary>
     static IEnumerable<Avvenimento> Avvenimenti(Store s, JsonNode r, bool? live = false)
     {
-        int? disc = Req.I(r, "cod_disciplina"), gruppo = Req.I(r, "group_id"), manif = Req.I(r, "cod_manif");
+        // a group code 0 is the app's placeholder for "all" (the live detail sends group "LIVE" with code 0)
+        int? disc = Req.I(r, "cod_disciplina"), gruppo = Req.I(r, "group_id") is int gm && gm != 0 ? gm : null, manif = Req.I(r, "cod_manif");
         int? prog = Req.I(r, "cod_programma"), num = Req.I(r, "num_avvenimento");
         var filtro = Req.N(r, "filtro");
         DateTime? min = Req.D(filtro, "OrarioMin"), max = Req.D(filtro, "OrarioMax");
@@ -103,7 +133,7 @@ public static class Api
     /// <summary>The bet types an event offers, narrowed to the requested type or group.</summary>
     static IEnumerable<TipoScommessa> Tipi(Store s, Avvenimento a, JsonNode r)
     {
-        int? tipo = Req.I(r, "cod_tipo_sco"), gruppo = Req.I(r, "cod_gruppo");
+        int? tipo = Req.I(r, "cod_tipo_sco"), gruppo = Req.I(r, "cod_gruppo") is int gt && gt != 0 ? gt : null;
         return s.Dati.TipiScommesse.Where(t => a.Quote != null && a.Quote.ContainsKey(t.CodTipoSco.ToString())
             && (tipo == null || t.CodTipoSco == tipo) && (gruppo == null || t.CodGruppo == gruppo || tipo != null));
     }
@@ -154,7 +184,7 @@ public static class Api
         cod_programma = i.CodProgramma, num_avvenimento = c.NumAvvenimento, cod_riunione = i.CodRiunione, sigla_riunione = i.SiglaRiunione,
         des_riunione = i.DesRiunione, des_avvenimento = c.DesAvvenimento, data_ora_avv = s.Data(i.Giorno, c.Ora), orario = c.Ora, prog_corsa = c.ProgCorsa,
         pista = c.Pista, distanza = c.Distanza, tipo_gara = i.TipoGara, data_riunione = Store.Oggi.AddDays(i.Giorno), quota_fissa = 1,
-        num_gare = i.Corse.Count, n_cavalli_partenti = c.Cavalli.Count, cod_stato_avv = s.Data(i.Giorno, c.Ora) > DateTime.Now ? 1 : 2
+        num_gare = i.Corse.Count, n_cavalli_partenti = c.Cavalli.Count, tipo_ippica = c.TipoIppica, cod_stato_avv = s.Data(i.Giorno, c.Ora) > DateTime.Now ? 4 : 3
     };
 
     static object CavalloJson(Store s, Ippodromo i, Corsa c, Cavallo h, JsonObject tipo) => new
@@ -389,8 +419,8 @@ public static class Api
             cod_disciplina = s.SportDi(m).CodDisciplina, des_sport = s.SportDi(m).DesSport, cod_manif = m.CodManif, des_manif = m.DesManif,
             group_id = m.GroupId, desc_group = s.GruppoDi(m).GroupDesc, tipo = "Reale"
         }).ToList(),
-        ["GetHomeInEvidenza"] = (r, s, h, n) => Righe(s, Avvenimenti(s, r).Where(a => s.ManifDi(a).PrimoPiano).Take(5), r, "TemplateItemTopAvvenimento"),
-        ["GetAvvenimentiTop"] = (r, s, h, n) => Righe(s, Avvenimenti(s, r).Take(10), r, "TemplateItemTopAvvenimento"),
+        ["GetHomeInEvidenza"] = (r, s, h, n) => Righe(s, Avvenimenti(s, r).Where(a => s.ManifDi(a).PrimoPiano).Take(5), r, "TemplateItemNessuna{0}InEvidenzaHomePage"),
+        ["GetAvvenimentiTop"] = (r, s, h, n) => Righe(s, Avvenimenti(s, r).Take(10), r, "TemplateItemNessuna{0}TopHomePage"),
         ["GetSportsTop"] = (r, s, h, n) => s.Dati.Sports.Where(x => x.Top).Select(x => SportJson(s, x, s.Dati.Avvenimenti.Count(a => s.DisciplinaDi(a) == x.CodDisciplina))).ToList(),
         ["GetSports"] = (r, s, h, n) => s.Dati.Sports.Where(x => !x.Virtual).Select(x => (x, c: Avvenimenti(s, r).Count(a => s.DisciplinaDi(a) == x.CodDisciplina)))
             .Where(x => x.c > 0).Select(x => SportJson(s, x.x, x.c)).ToList(),
@@ -428,7 +458,7 @@ public static class Api
                 : Avvenimenti(s, r, null)).SelectMany(a => Tipi(s, a, r)).Distinct().Select(t => TipoJson(s, t)).ToList(),
         ["GetFiltriTipiScommesse"] = (r, s, h, n) => s.Dati.TipiScommesse.Where(t => (Req.I(r, "cod_gruppo") is not int g || t.CodGruppo == g)
             && (Req.I(r, "cod_disciplina") is not int d || s.Dati.GruppiTipiScommesse.Any(x => x.CodGruppo == t.CodGruppo && x.CodDisciplina == d))).Select(t => TipoJson(s, t)).ToList(),
-        ["GetAvvenimenti"] = (r, s, h, n) => Righe(s, Avvenimenti(s, r).Where(a => !Req.B(r, "marcatori") || a.Marcatori?.Count > 0), r),
+        ["GetAvvenimenti"] = (r, s, h, n) => Req.B(r, "marcatori") ? Righe(s, Avvenimenti(s, r).Where(a => a.Marcatori?.Count > 0), r) : RigheGiorni(s, Avvenimenti(s, r), r),
         ["GetEventi"] = (r, s, h, n) => Avvenimenti(s, r, null).SelectMany(a => Req.S(r, "cod_marcatore") is string m
                 ? (a.Marcatori ?? new()).Where(x => x.Codice == m).Select(x => EventoJson(s, a, s.Dati.TipiScommesse.First(t => t.Esiti.Length == 0), int.Parse(x.Codice), x.Name))
                 : Tipi(s, a, r).SelectMany(t => t.Esiti.Select((e, i) => EventoJson(s, a, t, i + 1, e)))).ToList(),
@@ -437,7 +467,8 @@ public static class Api
         {
             Name = Req.S(q, "squadra"), Squadra = Req.S(q, "squadra"), SquadraExtraInfo = new { cod_squadra = Req.I(q, "cod_squadra") }, Avvenimento = AvvenimentoJson(s, a)
         })).ToList(),
-        ["GetTipiScommesseAvvenimento"] = (r, s, h, n) => Pagina(Avvenimenti(s, r, null).SelectMany(a => Tipi(s, a, r).Where(t => t.Esiti.Length > 0).Select(t => Riga(s, a, t))), r).ToList(),
+        ["GetTipiScommesseAvvenimento"] = (r, s, h, n) => Pagina(Avvenimenti(s, r, null).SelectMany(a => Tipi(s, a, r).Where(t => t.Esiti.Length > 0).Select(t => (a, t))), r)
+            .SelectMany(x => new[] { RigaTitolo(s, x.a, x.t, "TemplateItemDetailTipoScommessa"), Riga(s, x.a, x.t) }).ToList(),
         ["GetEventiPlurime"] = (r, s, h, n) =>
         {
             var scelte = (Req.N(r, "combinazioni") as JsonArray)?.Select(x => x?.GetValue<string>()).ToList();
@@ -477,13 +508,19 @@ public static class Api
         ["GetEventiIppica"] = (r, s, h, n) =>
         {
             var tipo = s.Dati.TipiScommesseIppica.FirstOrDefault(t => Req.I(t, "cod_tipo_sco") == (Req.I(r, "cod_tipo_sco") ?? 1)) ?? s.Dati.TipiScommesseIppica[0];
+            // the race detail draws a runner row by the mode asked (tipo_ippica: 0 fixed odds, 1 totalizator,
+            // 2 combinations): win and place odds in Evento1/Evento2, or the runner in each column of a combination
+            int modo = Req.I(r, "tipo_ippica") ?? 0;
+            var vincente = s.Dati.TipiScommesseIppica[0]; var piazzato = s.Dati.TipiScommesseIppica.ElementAtOrDefault(1) ?? vincente;
             return Corse(s, r).SelectMany(x => x.c.Cavalli.Select(c => new
             {
-                TemplateName = "TemplateItemCorsa", NomeCavallo = c.NomeCavallo, Header1 = c.NumCavallo.ToString(), Header2 = c.FantinoDriver, Eta = c.Eta.ToString(),
-                Corsa = CorsaJson(s, x.ip, x.c), Evento1 = CavalloJson(s, x.ip, x.c, c, tipo)
+                TemplateName = modo switch { 1 => "TemplateItemTOTVP", 2 => "TemplateItemSC_AO", _ => "TemplateItemQFVP" },
+                NomeCavallo = c.NomeCavallo, Header1 = c.NumCavallo.ToString(), Header2 = c.FantinoDriver, Eta = c.Eta.ToString(), Corsa = CorsaJson(s, x.ip, x.c),
+                Evento1 = CavalloJson(s, x.ip, x.c, c, modo == 2 ? tipo : vincente), Evento2 = CavalloJson(s, x.ip, x.c, c, modo == 2 ? tipo : piazzato)
             })).ToList();
         },
-        ["GetTipiScommesseIppica"] = (r, s, h, n) => s.Dati.TipiScommesseIppica,
+        // the combination bet types (tipo_ippica 2) only in combination mode, the others in the other modes
+        ["GetTipiScommesseIppica"] = (r, s, h, n) => s.Dati.TipiScommesseIppica.Where(t => (Req.I(t, "tipo_ippica") == 2) == (Req.I(r, "tipo_ippica") == 2)).ToList(),
         ["GetInfoCavallo"] = (r, s, h, n) => Corse(s, r).SelectMany(x => x.c.Cavalli.Where(c => c.NumCavallo == Req.I(r, "num_cavallo")).Select(c => new
         {
             cod_programma = x.ip.CodProgramma, num_avvenimento = x.c.NumAvvenimento, prog_corsa = x.c.ProgCorsa, tipo_gara = x.ip.TipoGara, sigla_riunione = x.ip.SiglaRiunione,
@@ -587,7 +624,7 @@ public static class Api
 
         ["GetCasinoNavigator"] = (r, s, h, n) => new
         {
-            Items = s.Dati.Casino.Select(p => new { Category = p.Key.Length > 0 ? char.ToUpper(p.Key[0]) + p.Key[1..] : p.Key, Page = p.Key, Visibile = true, Count = (p.Value as JsonArray)?.Count ?? 0,
+            Items = s.Dati.Casino.Select(p => new { Category = p.Key.Length > 0 ? char.ToUpper(p.Key[0]) + p.Key[1..] : p.Key, Page = p.Key, visible = true, Count = (p.Value as JsonArray)?.Count ?? 0,
                 Token = Req.S(r, "token") }).ToList(),
             Count = s.Dati.Casino.Count, CasinoBannerVisible = false
         },
@@ -608,6 +645,6 @@ public static class Api
             return new { stato = 0, descrizione = "OK", response = new { esito = "1024", descrizione = "OK", url_parametrizzato = $"{h.Request.Scheme}://{h.Request.Host}/casino/gioco/{gioco}?carta={carta}" } };
         },
 
-        ["SendLog"] = (r, s, h, n) => { s.Log.Add($"{DateTime.Now:s} {Req.S(r, "livello")} {Req.S(r, "info")}"); return Risposta(true); },
+        ["SendLog"] = (r, s, h, n) => { var riga = $"{DateTime.Now:s} {Req.S(r, "livello")} {Req.S(r, "info")}"; s.Log.Add(riga); Console.WriteLine($"[log] {riga}"); return Risposta(true); },
     };
 }

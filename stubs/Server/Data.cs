@@ -18,7 +18,7 @@ public record GruppoSwitchLive(int SwitchId, int CodDisciplina, string SwitchDes
 public record Runner(int Id, string Titolo, int CodManif);
 public record Cavallo(int NumCavallo, string NomeCavallo, string FantinoDriver, int Eta, string Sesso, string Allenatore, string Proprietario,
     string Peso, int QuotaVincente, int QuotaPiazzato);
-public record Corsa(int NumAvvenimento, int ProgCorsa, string DesAvvenimento, string Ora, string Distanza, string Pista, List<Cavallo> Cavalli);
+public record Corsa(int NumAvvenimento, int ProgCorsa, string DesAvvenimento, string Ora, string Distanza, string Pista, List<Cavallo> Cavalli, int TipoIppica = 0);
 public record Ippodromo(int CodRiunione, string DesRiunione, string SiglaRiunione, int CodProgramma, int Giorno, string TipoGara, List<Corsa> Corse);
 public record News(int IdElem, string Titolo, string Testo, int CodRiunione, int ProgCorsa);
 public record EventoGiocato(int CodProgramma, int NumAvvenimento, int CodTipoSco, int NumEvento, int Quota);

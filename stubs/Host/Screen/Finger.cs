@@ -74,6 +74,10 @@ namespace Host.Screen
                 case RadioButton radio:
                     radio.IsChecked = true;
                     return true;
+                // The app's own frame takes touches through its renderer, which raises Click.
+                case global::App.Controls.FrameAdvanced frame:
+                    frame.Click();
+                    return true;
             }
             if (hit is View view)
             {
@@ -97,6 +101,45 @@ namespace Host.Screen
                 return true;
             }
             return false;
+        }
+
+        /// <summary>Drags the element named <paramref name="target"/> with one finger until it lies over
+        /// <paramref name="onto"/> (shown once the drag has started), as a phone's pan recognizer reports it:
+        /// started, moved by the distance between the two, completed; each after the App's layout has run.</summary>
+        public string Drag(Page page, string target, string onto)
+        {
+            List<Element> found = Find(page, target, out string error);
+            if (found == null)
+                return error;
+            View view = found.OfType<View>().FirstOrDefault(q => q.GestureRecognizers.OfType<PanGestureRecognizer>().Any());
+            if (view == null)
+                return $"\"{target}\" cannot be dragged";
+            IPanGestureController pan = view.GestureRecognizers.OfType<PanGestureRecognizer>().First();
+            pan.SendPanStarted(view, 1);
+            Host.Platform.MainThread.Post(() =>
+            {
+                List<Element> to = Find(page, onto, out string missing);
+                if (to?.FirstOrDefault() is VisualElement end)
+                {
+                    Point from = PlaceOf(view), there = PlaceOf(end);
+                    pan.SendPan(view, there.X - from.X, there.Y - from.Y, 1);
+                }
+                else
+                    Console.WriteLine($"[{missing}]");
+                Host.Platform.MainThread.Post(() => pan.SendPanCompleted(view, 1));
+            });
+            return null;
+        }
+
+        private static Point PlaceOf(VisualElement element)
+        {
+            double x = 0, y = 0;
+            for (Element e = element; e is VisualElement visual; e = e.Parent)
+            {
+                x += visual.X;
+                y += visual.Y;
+            }
+            return new Point(x, y);
         }
 
         /// <summary>Types <paramref name="text"/> into the entry named <paramref name="target"/>, then presses its Done key.</summary>
@@ -159,7 +202,7 @@ namespace Host.Screen
             return app.MainPage != null && app.MainPage.SendBackButtonPressed();
         }
 
-        /// <summary>The shown elements with this x:Name, else those that read this text (whole, then in part).</summary>
+        /// <summary>The shown elements with this x:Name, else those that read this text (whole as written, whole, then in part).</summary>
         private static List<Element> Find(Page page, string target, out string error)
         {
             error = null;
@@ -168,9 +211,13 @@ namespace Host.Screen
             if (found.Count == 0)
                 found = shown.Where(q => string.Equals(q.name, target, StringComparison.OrdinalIgnoreCase)).Select(q => q.element).ToList();
             if (found.Count == 0)
+                found = shown.Where(q => string.Equals(ScreenPrinter.TextOf(q.element)?.Trim(), target, StringComparison.Ordinal)).Select(q => q.element).ToList();
+            if (found.Count == 0)
                 found = shown.Where(q => string.Equals(ScreenPrinter.TextOf(q.element)?.Trim(), target, StringComparison.OrdinalIgnoreCase)).Select(q => q.element).ToList();
             if (found.Count == 0)
                 found = shown.Where(q => ScreenPrinter.TextOf(q.element)?.IndexOf(target, StringComparison.OrdinalIgnoreCase) >= 0).Select(q => q.element).ToList();
+            if (found.Count == 0)
+                found = shown.Where(q => q.element is Button button && string.IsNullOrEmpty(button.Text) && button.ImageSource is FileImageSource icon && icon.File == target).Select(q => q.element).ToList();
             if (found.Count > 0)
                 return found;
             error = $"no element named or reading \"{target}\" is on the screen";

@@ -99,6 +99,9 @@ namespace Host.Screen
                 case TextCell _:
                     string text = TextOf(element);
                     detail = text == null ? null : $"\"{OneLine(text)}\"";
+                    // A button that shows only an icon is known by the icon.
+                    if (element is Button iconButton && string.IsNullOrEmpty(iconButton.Text) && iconButton.ImageSource != null)
+                        detail = $"({SourceOf(iconButton.ImageSource)})";
                     if (element is RadioButton radio)
                         detail += radio.IsChecked ? " (checked)" : "";
                     break;
@@ -165,6 +168,7 @@ namespace Host.Screen
                 case CheckBox _:
                 case RadioButton _:
                 case Cell _:
+                case global::App.Controls.FrameAdvanced _:
                     return true;
             }
             if (element is View view && view.GestureRecognizers.OfType<TapGestureRecognizer>().Any())

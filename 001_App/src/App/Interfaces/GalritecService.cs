@@ -16,6 +16,32 @@ namespace App.Interfaces
 
         private IGalritec Platform => DependencyService.Get<IGalritec>();
 
+        public Task LoginReportEvent(string tipoFrontend, decimal saldo, string contratto, string env)
+        {
+            try
+            {
+                Platform?.LoginReportEvent(tipoFrontend, saldo, contratto, env);
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+            return Task.CompletedTask;
+        }
+
+        public Task BetPlacementReportEvent(string contratto, string prodotto, decimal amount, decimal saldo)
+        {
+            try
+            {
+                Platform?.BetPlacementReportEvent(contratto, prodotto, amount, saldo);
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+            return Task.CompletedTask;
+        }
+
         public Task PageVisitReportEvent(string title, string category)
         {
             try

@@ -15,6 +15,12 @@ namespace App.Models
     {
         public event PropertyChangedEventHandler PropertyChanged;
 
+        /// <summary>
+        /// The number of events of the competition, shown in the row's badge.
+        /// </summary>
+        [JsonProperty(PropertyName = "counter")]
+        public int Counter { get; set; }
+
         [JsonIgnore]
         public string DescrizioneCompleta
         {

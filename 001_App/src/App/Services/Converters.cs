@@ -88,6 +88,39 @@ namespace App.Services
         }
     }
 
+    /// <summary>
+    /// The coloured dot of a race state (Tipo.StatoAvvenimento code), as the race legend names
+    /// them: blue open, red closed, green paying, grey the others (waiting).
+    /// </summary>
+    public class CorsaStatoIconColor : IValueConverter
+    {
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            try
+            {
+                switch (value as int?)
+                {
+                    case (int)SharedLayer.BusinessLogic.Enumeration.Tipo.StatoAvvenimento.APERTO:
+                        return "status_blue";
+                    case (int)SharedLayer.BusinessLogic.Enumeration.Tipo.StatoAvvenimento.CHIUSO:
+                        return "status_red";
+                    case (int)SharedLayer.BusinessLogic.Enumeration.Tipo.StatoAvvenimento.PAGATO:
+                        return "status_green";
+                }
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+            return "status_grey";
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            return 0;
+        }
+    }
+
     public class VideoTitleColor : IValueConverter
     {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)

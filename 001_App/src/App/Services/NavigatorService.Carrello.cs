@@ -299,7 +299,7 @@ namespace App.Services
         }
 
         /// <summary>
-        /// Single with one event, multiple with more; system stays chosen while the slip has more
+        /// A slip is a multiple (a single is a multiple of one event); system stays chosen while the slip has more
         /// than one event.
         /// </summary>
         public static void CheckTipoCalcolo()
@@ -307,9 +307,8 @@ namespace App.Services
             try
             {
                 int avvenimenti = GetScommessas(TipoCarrello)?.Count ?? 0;
-                if (avvenimenti <= 1)
-                    TipoCalcolo = Calcolo.Singola;
-                else if (TipoCalcolo != Calcolo.Sistema)
+                // the slip views know Multipla (a single is a multiple of one event) and Sistema only
+                if (avvenimenti <= 1 || TipoCalcolo != Calcolo.Sistema)
                     TipoCalcolo = Calcolo.Multipla;
             }
             catch (Exception ex)
@@ -329,6 +328,8 @@ namespace App.Services
                 var main = MainPage;
                 if (main == null)
                     return;
+                // the slip view computes the odds, stake and winnings the other slip views read
+                ViewCarrello?.UpdateView();
                 if (updateFrameset)
                     main.BindViewCarrelloFrameset();
                 if (main.IsCarrelloPopupVisible)

@@ -256,7 +256,10 @@ namespace App.Services
         {
             try
             {
-                if (sender != null && listAvvenimenti != null)
+                // The overload with a group throws unless the list is grouped.
+                if (sender != null && listAvvenimenti != null && group == null)
+                    listAvvenimenti.ScrollTo(sender, ScrollToPosition.Start, false);
+                else if (sender != null && listAvvenimenti != null)
                     listAvvenimenti.ScrollTo(sender, group, ScrollToPosition.Start, false);
             }
             catch (Exception ex)

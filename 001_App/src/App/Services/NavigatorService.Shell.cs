@@ -528,13 +528,12 @@ namespace App.Services
             }
         }
 
-        public static async void ShowChiSiamo()
+        public static void ShowChiSiamo()
         {
             try
             {
-                var view = new global::App.Views.Info.ChiSiamoView();
-                await view.BindView();
-                ShowViewMain(view);
+                // The view binds itself when built; its BindView returns no task to await.
+                ShowViewMain(new global::App.Views.Info.ChiSiamoView());
             }
             catch (Exception ex)
             {

@@ -423,6 +423,8 @@ namespace App.Views
 
                 var check = messaggio == null;
                 btnSendScommessaMultipla.IsEnabled = check;
+                if (NavigatorService.TipoCalcolo != Tipo.Calcolo.Sistema)
+                    NavigatorService.MainPage?.UpdateCommandsCarrelloPopup(null, check, null);
 
                 if (!check && showMessage)
                 {

@@ -50,10 +50,40 @@ namespace App.Views
                 await ViewModel.Load();
                 HomePageItemModels = NavigatorService.HomePageMenuItemModels?.ToList();
                 BindableLayout.SetItemsSource(itemsContainer, HomePageItemModels);
+                await BindViewTemplates();
             }
             catch (Exception ex)
             {
                 App.ManageException(ex);
+            }
+        }
+
+        /// <summary>
+        /// Each block keeps the template view drawing it; the templates that load their own data
+        /// are given the block's refresh time and bound.
+        /// </summary>
+        private async Task BindViewTemplates()
+        {
+            var views = itemsContainer.Children.ToList();
+            for (int i = 0; i < views.Count && i < HomePageItemModels?.Count; i++)
+            {
+                var model = HomePageItemModels[i];
+                model.View = views[i] as IView;
+                switch (views[i])
+                {
+                    case global::App.Views.HomePage.Templates.TemplateItemHomeShortcuts shortcuts:
+                        shortcuts.RefreshTime = model.RefreshTime;
+                        await shortcuts.BindView();
+                        break;
+                    case global::App.Views.HomePage.Templates.TemplateItemHomeInEvidenza inEvidenza:
+                        inEvidenza.RefreshTime = model.RefreshTime;
+                        await inEvidenza.BindView();
+                        break;
+                    case global::App.Views.HomePage.Templates.TemplateItemHomeTopManifestazioni topManifestazioni:
+                        topManifestazioni.RefreshTime = model.RefreshTime;
+                        await topManifestazioni.BindView();
+                        break;
+                }
             }
         }
 

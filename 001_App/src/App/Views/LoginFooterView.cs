@@ -11,23 +11,23 @@ namespace App.Views
     /// </summary>
     public class LoginFooterView : ContentView
     {
-        private readonly Button btnLogin;
+        private readonly Button btnFooterLogin;
 
         public LoginFooterView()
         {
-            btnLogin = new Button
+            btnFooterLogin = new Button
             {
                 Text = "ACCEDI",
                 TextColor = Color.White,
                 BackgroundColor = (Color)Application.Current.Resources["EvidenceColor"],
                 HorizontalOptions = LayoutOptions.FillAndExpand
             };
-            btnLogin.Clicked += Login;
+            btnFooterLogin.Clicked += Login;
             Content = new StackLayout
             {
                 Padding = new Thickness(10, 5),
                 BackgroundColor = (Color)Application.Current.Resources["FooterBackgroundColor"],
-                Children = { btnLogin }
+                Children = { btnFooterLogin }
             };
         }
 

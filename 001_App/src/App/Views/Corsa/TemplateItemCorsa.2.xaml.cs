@@ -47,7 +47,7 @@ namespace App.Views.Corsa
                 HorizontalTextAlignment = TextAlignment.End,
                 TranslationX = 5
             };
-            raceDescriptionLabel.SetBinding(Label.TextProperty, "DescrizioneCorsaCompatta");
+            raceDescriptionLabel.SetBinding(Label.TextProperty, "Corsa.DescrizioneCorsaCompatta");
 
             var titleLayout = new StackLayout
             {
@@ -109,7 +109,7 @@ namespace App.Views.Corsa
                 VerticalOptions = LayoutOptions.Start,
                 HorizontalOptions = LayoutOptions.Start
             };
-            meetingLabel.SetBinding(Label.TextProperty, "DescrizioneRiunione");
+            meetingLabel.SetBinding(Label.TextProperty, "Corsa.DescrizioneRiunione");
             meetingLabel.SetBinding(VisualElement.IsVisibleProperty, "IsVisibleIppodromo");
 
             var meetingLayout = new StackLayout
@@ -140,7 +140,7 @@ namespace App.Views.Corsa
                 TranslationX = 2,
                 TranslationY = 1
             };
-            statusIcon.SetBinding(Image.SourceProperty, new Binding("CodiceStatoCorsa", converter: FromResources<IValueConverter>("CorsaStatoIconColorConverter")));
+            statusIcon.SetBinding(Image.SourceProperty, new Binding("Corsa.CodiceStatoAvvenimento", converter: FromResources<IValueConverter>("CorsaStatoIconColorConverter")));
 
             var timeLabel = new Label
             {
@@ -149,7 +149,7 @@ namespace App.Views.Corsa
                 TextColor = Color.White,
                 TranslationX = 5
             };
-            timeLabel.SetBinding(Label.TextProperty, "Orario");
+            timeLabel.SetBinding(Label.TextProperty, "Corsa.Orario");
 
             var statusLayout = new StackLayout
             {
@@ -215,7 +215,7 @@ namespace App.Views.Corsa
                 VerticalOptions = LayoutOptions.Center,
                 HorizontalOptions = LayoutOptions.Start
             };
-            raceKindLabel.SetBinding(Label.TextProperty, "TipoCorsa");
+            raceKindLabel.SetBinding(Label.TextProperty, "Corsa.TipoCorsa");
             raceKindLabel.SetBinding(VisualElement.IsVisibleProperty, "ShowingTipoCorsa");
 
             var separator = new BoxView

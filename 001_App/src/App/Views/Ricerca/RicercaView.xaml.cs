@@ -85,7 +85,7 @@ namespace App.Views.Ricerca
                 }
                 Ricerca = ricerca;
                 NavigatorService.ShowWaiting(false);
-                await ViewModel.Load(ricerca, NavigatorService.UserInfo?.Username, NavigatorService.GetTipoFrontEnd(), Xamarin.Essentials.AppInfo.VersionString);
+                await ViewModel.Load(ricerca, NavigatorService.UserInfo?.Username, NavigatorService.GetTipoFrontEnd(), VersioneApp());
                 ViewModel.SetUltimeRicerche(ricerca);
                 BindViewSports();
                 BindViewRisultati();
@@ -95,6 +95,21 @@ namespace App.Views.Ricerca
             catch (Exception ex)
             {
                 App.ManageException(ex);
+            }
+        }
+
+        /// <summary>
+        /// The app's version sent with a search; without a platform it is the assembly's.
+        /// </summary>
+        private static string VersioneApp()
+        {
+            try
+            {
+                return Xamarin.Essentials.AppInfo.VersionString;
+            }
+            catch (Exception)
+            {
+                return typeof(App).Assembly.GetName().Version?.ToString();
             }
         }
 
