@@ -17,6 +17,7 @@ using static QuabeDor.GCPermissionInterface;
 
 [assembly: ExportRenderer(typeof(WebViewChrome), typeof(WebViewChromeRenderer))]
 [assembly: ExportRenderer(typeof(CasinoWebViewAdvanced), typeof(CasinoWebViewAdvancedRenderer))]
+[assembly: ExportRenderer(typeof(FrameAdvanced), typeof(FrameAdvancedRenderer))]
 
 namespace App.Droid
 {

@@ -2,7 +2,8 @@
 // Xamarin, assembly Syncfusion.SfCalendar.XForms), which no registry here serves. Only C# names it,
 // so it lives in this project. The calendar shows a month of day buttons (in Locale, weeks starting
 // on FirstDayofWeek, days after MaxDate not selectable), keeps the selected range and raises
-// SelectionChanged whenever SelectedRange changes, by a tap or from code.
+// SelectionChanged when a day is tapped (a range set from code raises nothing, so the App's own handler,
+// which sets the range again, does not call itself).
 using System;
 using System.Globalization;
 using Xamarin.Forms;
@@ -56,7 +57,6 @@ namespace Syncfusion.SfCalendar.XForms
             if (newValue is SelectionRange range)
                 calendar.month = new DateTime(range.EndDate.Year, range.EndDate.Month, 1);
             calendar.Draw();
-            calendar.SelectionChanged?.Invoke(calendar, new SelectionChangedEventArgs());
         }
 
         private void OnDayTapped(DateTime day)
@@ -73,6 +73,7 @@ namespace Syncfusion.SfCalendar.XForms
                     rangeStart = day;
                 SelectedRange = new SelectionRange(day, day);
             }
+            SelectionChanged?.Invoke(this, new SelectionChangedEventArgs());
         }
 
         private void Draw()

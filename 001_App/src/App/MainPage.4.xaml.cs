@@ -239,6 +239,7 @@ namespace App
                 panelLogin.IsVisible = false;
                 panelOpacityContainer.IsVisible = false;
                 BindViewUserInfo();
+                _ = global::App.Interfaces.GalritecService.Shared.LoginReportEvent(NavigatorService.GetTipoFrontEnd(), user.Saldo, user.Carta, NavigatorService.GetOS());
                 StartGeolocation(user);
                 await NavigatorService.LoadManifestazioniPreferite();
                 var action = NavigatorService.LoginAction;

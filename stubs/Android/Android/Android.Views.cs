@@ -1,6 +1,7 @@
-// Stands for android.view, android.graphics and android.webkit of Mono.Android (the Android
-// runtime, which these machines lack). Views keep what callers set (size, background, web
-// settings, clients, the loaded url, script interfaces); drawing, pixel encoding and running
+// Stands for android.view, android.graphics, android.widget (FrameLayout) and android.webkit of
+// Mono.Android (the Android runtime, which these machines lack). Views keep what callers set (size,
+// background, touch/click handlers, web settings, clients, the loaded url, script interfaces);
+// drawing, pixel encoding and running
 // JavaScript need Android and refuse with Java.Interop.NoJavaVMException.
 using System;
 using System.Collections.Generic;
@@ -136,6 +137,10 @@ namespace Android.Views
 
         public event EventHandler<TouchEventArgs> Touch;
 
+        public event EventHandler Click;
+
+        public event EventHandler<LongClickEventArgs> LongClick;
+
         public virtual void SetBackgroundColor(Android.Graphics.Color color)
         {
             backgroundColor = color;
@@ -162,12 +167,31 @@ namespace Android.Views
 
             public MotionEvent Event { get; }
         }
+
+        public partial class LongClickEventArgs : EventArgs
+        {
+            public LongClickEventArgs(bool handled)
+            {
+                Handled = handled;
+            }
+
+            public bool Handled { get; set; }
+        }
     }
 
     [Register("android/view/ViewGroup", DoNotGenerateAcw = true)]
     public abstract partial class ViewGroup : View
     {
         protected ViewGroup(Android.Content.Context context) : base(context) { }
+    }
+}
+
+namespace Android.Widget
+{
+    [Register("android/widget/FrameLayout", DoNotGenerateAcw = true)]
+    public partial class FrameLayout : Android.Views.ViewGroup
+    {
+        public FrameLayout(Android.Content.Context context) : base(context) { }
     }
 }
 

@@ -1,4 +1,4 @@
-// Stands for the AndroidX.Core, Plugin.CurrentActivity and AppsFlyer Android bindings (built on the
+// Stands for the AndroidX.Core, AndroidX.CardView, Plugin.CurrentActivity and AppsFlyer Android bindings (built on the
 // Android runtime, which these machines lack). The current activity is kept as set; logged events
 // are kept in order, since no analytics service is reached from here; FileProvider needs the
 // app's manifest and refuses.
@@ -13,6 +13,15 @@ namespace AndroidX.Core.Content
     {
         public static Android.Net.Uri GetUriForFile(Android.Content.Context context, string authority, Java.IO.File file)
             => throw NoJavaVM.Fail("androidx.core.content.FileProvider.getUriForFile");
+    }
+}
+
+namespace AndroidX.CardView.Widget
+{
+    [Android.Runtime.Register("androidx/cardview/widget/CardView", DoNotGenerateAcw = true)]
+    public partial class CardView : Android.Widget.FrameLayout
+    {
+        public CardView(Android.Content.Context context) : base(context) { }
     }
 }
 

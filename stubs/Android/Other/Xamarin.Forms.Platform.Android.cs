@@ -200,3 +200,43 @@ namespace Xamarin.Forms.Platform.Android
             => throw NoJavaVM.Fail("android.graphics.BitmapFactory.decodeStream");
     }
 }
+
+namespace Xamarin.Forms.Platform.Android.FastRenderers
+{
+    public partial class FrameRenderer : global::AndroidX.CardView.Widget.CardView, IVisualElementRenderer
+    {
+        Frame element;
+
+        public FrameRenderer(global::Android.Content.Context context) : base(context) { }
+
+        protected Frame Element
+        {
+            get { return element; }
+            set
+            {
+                if (element == value)
+                    return;
+                var oldElement = element;
+                element = value;
+                if (oldElement != null)
+                    Platform.SetRenderer(oldElement, null);
+                if (element != null)
+                    Platform.SetRenderer(element, this);
+                OnElementChanged(new ElementChangedEventArgs<Frame>(oldElement, element));
+            }
+        }
+
+        VisualElement IVisualElementRenderer.Element => Element;
+
+        global::Android.Views.View IVisualElementRenderer.View => this;
+
+        void IVisualElementRenderer.SetElement(VisualElement element)
+        {
+            Element = element as Frame ?? throw new ArgumentException("Element must be of type Frame");
+        }
+
+        protected virtual void OnElementChanged(ElementChangedEventArgs<Frame> e)
+        {
+        }
+    }
+}

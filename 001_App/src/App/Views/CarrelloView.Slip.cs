@@ -826,6 +826,7 @@ namespace App.Views
                     {
                         NavigatorService.SetDettaglioBonus(response);
                         NavigatorService.MainPage?.BindViewSaldoWagering(response);
+                        _ = global::App.Interfaces.GalritecService.Shared.BetPlacementReportEvent(login.Carta, tipoCarrello.ToString(), importo, NavigatorService.UserInfo?.Saldo ?? 0);
 
                         lblTicketEsitoOKScommessa.Text = response.IdTicket;
                         panelOpacityContainer.IsVisible = true;
