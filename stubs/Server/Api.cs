@@ -187,13 +187,13 @@ public static class Api
         num_gare = i.Corse.Count, n_cavalli_partenti = c.Cavalli.Count, tipo_ippica = c.TipoIppica, cod_stato_avv = s.Data(i.Giorno, c.Ora) > DateTime.Now ? 4 : 3
     };
 
-    static object CavalloJson(Store s, Ippodromo i, Corsa c, Cavallo h, JsonObject tipo) => new
+    static object CavalloJson(Store s, Ippodromo i, Corsa c, Cavallo h, JsonObject tipo, int mappa = 0) => new
     {
         cod_programma = i.CodProgramma, num_avvenimento = c.NumAvvenimento, cod_riunione = i.CodRiunione, sigla_riunione = i.SiglaRiunione, prog_corsa = c.ProgCorsa,
         num_cavallo = h.NumCavallo, nome_cavallo = h.NomeCavallo, fantino_driver = h.FantinoDriver, eta = h.Eta.ToString(), sesso = h.Sesso, allenatore = h.Allenatore,
         proprietario = h.Proprietario, peso = h.Peso, distanza = c.Distanza, quota_vincente_qf = h.QuotaVincente, quota_piazzato_qf = h.QuotaPiazzato,
         cod_tipo_sco = Req.I(tipo, "cod_tipo_sco"), des_tipo_sco = Req.S(tipo, "des_tipo_sco"), num_evento = h.NumCavallo, des_evento = h.NomeCavallo,
-        quota = Req.S(tipo, "esito") == "quota_piazzato" ? h.QuotaPiazzato : h.QuotaVincente, cod_stato_evento = 1, cod_stato_sco = 1
+        quota = Req.S(tipo, "esito") == "quota_piazzato" ? h.QuotaPiazzato : h.QuotaVincente, cod_stato_evento = 1, cod_stato_sco = 1, Mappa = mappa
     };
 
     // ---- tickets ----
@@ -209,7 +209,7 @@ public static class Api
             FlagCashout = b.Stato == 1 && b.Eventi.Count >= 1, Sistema = false, Molteplicita = b.Eventi.Count, VincitaPotenziale = vincita / 100m,
             ImportoEmesso = b.Importo / 100m, Accredito = b.Accredito / 100m, CodiceTipoGioco = "1",
             Descrizione = b.Eventi.Count == 1 ? "Singola" : "Multipla da " + b.Eventi.Count, ImportoGiocato = Euro(b.Importo),
-            ImportoPagato = b.Stato == 11024 ? Euro(b.Accredito) : Euro(vincita), DescrizionePagato = b.Stato == 11024 ? "Cashout" : "Pagabile",
+            ImportoPagato = b.Stato == 11024 ? Euro(b.Accredito) : Euro(vincita), Pagabile = b.Stato == 11024 ? b.Accredito : vincita, DescrizionePagato = b.Stato == 11024 ? "Cashout" : "Pagabile",
             Emissione = b.Emissione, Aggiornamento = b.Aggiornamento,
             Quota = (b.Eventi.Aggregate(1m, (q, e) => q * e.Quota / 100)).ToString("0.00", It), Dettaglio = DettaglioJson(s, b)
         };
@@ -221,12 +221,16 @@ public static class Api
         Eventi = b.Eventi.Select(e =>
         {
             var a = s.Avv(e.CodProgramma, e.NumAvvenimento); var t = s.Tipo(e.CodTipoSco);
+            // a horse-racing event: the race, the runner and the bet type of the racing schedule
+            var k = a == null ? s.Dati.Ippodromi.Where(i => i.CodProgramma == e.CodProgramma).SelectMany(i => i.Corse).FirstOrDefault(c => c.NumAvvenimento == e.NumAvvenimento) : null;
+            var ti = k == null ? null : s.Dati.TipiScommesseIppica.FirstOrDefault(x => Req.I(x, "cod_tipo_sco") == e.CodTipoSco);
             return new
             {
                 CodiceProgramma = e.CodProgramma, NumeroAvvenimento = e.NumAvvenimento, CodiceTipoScommessa = e.CodTipoSco, NumeroEvento = e.NumEvento,
-                Quota = (e.Quota / 100m).ToString("0.00", It), CodiceDisciplina = a == null ? 0 : s.DisciplinaDi(a), DescrizioneAvvenimento = a?.DesAvvenimento,
-                DescrizioneManifestazione = a == null ? null : s.ManifDi(a).DesManif, DescrizioneTipoScommessa = t?.DesTipoSco,
-                DescrizioneEvento = t?.Esiti.ElementAtOrDefault(e.NumEvento - 1) ?? a?.Marcatori?.FirstOrDefault(m => m.Codice == e.NumEvento.ToString())?.Name,
+                Quota = (e.Quota / 100m).ToString("0.00", It), CodiceDisciplina = a == null ? 0 : s.DisciplinaDi(a), DescrizioneAvvenimento = a?.DesAvvenimento ?? k?.DesAvvenimento,
+                DescrizioneManifestazione = a == null ? null : s.ManifDi(a).DesManif, DescrizioneTipoScommessa = t?.DesTipoSco ?? Req.S(ti, "des_tipo_sco"),
+                DescrizioneEvento = t?.Esiti.ElementAtOrDefault(e.NumEvento - 1) ?? a?.Marcatori?.FirstOrDefault(m => m.Codice == e.NumEvento.ToString())?.Name
+                    ?? k?.Cavalli.FirstOrDefault(x => x.NumCavallo == e.NumEvento)?.NomeCavallo,
                 DataAvvenimento = a == null ? default : s.Data(a.Giorno, a.Ora), Stato = b.Stato == 1 ? "APERTO" : "CHIUSO", FlagCashout = b.Stato == 1
             };
         }).ToList()
@@ -411,7 +415,14 @@ public static class Api
         ["GetHomePageData"] = (r, s, h, n) => s.Dati.Home.Select(x => Sezione(s, r, x.DeepClone().AsObject())).ToList(),
         ["GetHomeTopManifestazioni"] = (r, s, h, n) => TopManifestazioni(s, r, true),
         ["GetTopManifestazioni"] = (r, s, h, n) => TopManifestazioni(s, r, false),
-        ["GetInfoApplicazione"] = (r, s, h, n) => s.Dati.InfoApplicazione,
+        ["GetInfoApplicazione"] = (r, s, h, n) =>
+        {
+            // A page address given from the root (UrlAdrenalinik) is answered on this server's own address.
+            var info = s.Dati.InfoApplicazione.DeepClone().AsObject();
+            if (info["UrlAdrenalinik"]?.GetValue<string>() is string url && url.StartsWith("/"))
+                info["UrlAdrenalinik"] = $"{h.Request.Scheme}://{h.Request.Host}{url}";
+            return info;
+        },
         ["GetCasinoPage"] = (r, s, h, n) => s.Dati.Casino?[Req.S(r, "page") ?? ""] ?? new JsonArray(),
         ["GetHamburgerMenu"] = (r, s, h, n) => s.Dati.Menu,
         ["GetHomeShortcuts"] = (r, s, h, n) => s.Dati.Manifestazioni.Where(m => m.PrimoPiano).Select(m => new
@@ -509,14 +520,14 @@ public static class Api
         {
             var tipo = s.Dati.TipiScommesseIppica.FirstOrDefault(t => Req.I(t, "cod_tipo_sco") == (Req.I(r, "cod_tipo_sco") ?? 1)) ?? s.Dati.TipiScommesseIppica[0];
             // the race detail draws a runner row by the mode asked (tipo_ippica: 0 fixed odds, 1 totalizator,
-            // 2 combinations): win and place odds in Evento1/Evento2, or the runner in each column of a combination
+            // 2 combinations): win and place odds in Evento1/Evento2, or the runner in each column of a combination (its map: 1, 2)
             int modo = Req.I(r, "tipo_ippica") ?? 0;
             var vincente = s.Dati.TipiScommesseIppica[0]; var piazzato = s.Dati.TipiScommesseIppica.ElementAtOrDefault(1) ?? vincente;
             return Corse(s, r).SelectMany(x => x.c.Cavalli.Select(c => new
             {
                 TemplateName = modo switch { 1 => "TemplateItemTOTVP", 2 => "TemplateItemSC_AO", _ => "TemplateItemQFVP" },
                 NomeCavallo = c.NomeCavallo, Header1 = c.NumCavallo.ToString(), Header2 = c.FantinoDriver, Eta = c.Eta.ToString(), Corsa = CorsaJson(s, x.ip, x.c),
-                Evento1 = CavalloJson(s, x.ip, x.c, c, modo == 2 ? tipo : vincente), Evento2 = CavalloJson(s, x.ip, x.c, c, modo == 2 ? tipo : piazzato)
+                Evento1 = CavalloJson(s, x.ip, x.c, c, modo == 2 ? tipo : vincente, modo == 2 ? 1 : 0), Evento2 = CavalloJson(s, x.ip, x.c, c, modo == 2 ? tipo : piazzato, modo == 2 ? 2 : 0)
             })).ToList();
         },
         // the combination bet types (tipo_ippica 2) only in combination mode, the others in the other modes
@@ -565,7 +576,9 @@ public static class Api
         ["GetMovimenti"] = (r, s, h, n) => s.Utente(Req.N(r, "utente")) is Conto c
             ? c.Biglietti.Where(b => !Req.B(r, "aperte") || b.Stato == 1).OrderByDescending(b => b.Emissione).Select(b => MovimentoJson(s, b)).ToList() : null,
         ["GetCondivisioni"] = (r, s, h, n) => Biglietto(s, Req.S(r, "idticket"), out _) is Biglietto b ? new List<object> { MovimentoJson(s, b) } : new List<object>(),
-        ["GetDettaglioMovimento"] = (r, s, h, n) => s.Utente(Req.N(r, "utente"))?.Biglietti.FirstOrDefault(b => b.IdBiglietto == Req.S(r, "idticket")) is Biglietto b ? DettaglioJson(s, b) : null,
+        // a guest checking a ticket by its code (verifica ticket) gets it, as a shared ticket is given
+        ["GetDettaglioMovimento"] = (r, s, h, n) => (Req.S(Req.N(r, "utente"), "carta") is null ? Biglietto(s, Req.S(r, "idticket"), out _)
+            : s.Utente(Req.N(r, "utente"))?.Biglietti.FirstOrDefault(b => b.IdBiglietto == Req.S(r, "idticket"))) is Biglietto b ? DettaglioJson(s, b) : null,
         ["GetUltimiMovimentiIppica"] = (r, s, h, n) => s.Utente(Req.N(r, "utente"))?.Biglietti.Where(b => b.IdBiglietto.StartsWith("a")).Select(b => MovimentoJson(s, b)).ToList(),
         ["Negotiate"] = (r, s, h, n) => s.Utente(Req.N(r, "utente")) is Conto c
             ? Risposta(true, null, null, new { Url = $"{h.Request.Scheme}://{h.Request.Host}/signalr/{Req.S(r, "hub") ?? "ticket"}", AccessToken = c.Token }) : Risposta(false, "Sessione non valida"),

@@ -241,6 +241,7 @@ namespace App
                 BindViewUserInfo();
                 _ = global::App.Interfaces.GalritecService.Shared.LoginReportEvent(NavigatorService.GetTipoFrontEnd(), user.Saldo, user.Carta, NavigatorService.GetOS());
                 StartGeolocation(user);
+                _ = TicketLiveManagerService.InitializeAsync();
                 await NavigatorService.LoadManifestazioniPreferite();
                 var action = NavigatorService.LoginAction;
                 NavigatorService.LoginAction = null;

@@ -69,6 +69,7 @@ namespace App
                 panelOpacityContainer.IsVisible = true;
                 panelLogout.IsVisible = true;
                 webViewLogout.Source = new UrlWebViewSource { Url = url };
+                NavigatorService.UserInfo = null;
                 NavigatorService.InvalidateCacheCaptainUp();
                 NavigatorService.InvalidateWebView();
                 NavigatorService.ViewHome?.BindViewBanners();

@@ -132,6 +132,10 @@ namespace Host.Screen
                 case WebView webView:
                     detail = webView.Source is UrlWebViewSource url ? url.Url : webView.Source is HtmlWebViewSource ? "(html)" : null;
                     break;
+                case App.Controls.VideoPlayer.VideoPlayer player:
+                    // The player is the phone's part: the host shows the stream it was given.
+                    detail = player.Source?.Uri ?? "(no source)";
+                    break;
                 default:
                     PropertyInfo source = element.GetType().GetProperty("Source", typeof(ImageSource));
                     if (source != null)

@@ -75,9 +75,9 @@ namespace App.Controls
             {
                 var intValue = cashoutInfo.cashoutValue;
 
-                // Conferma, ExecEsito and CashOutOk are kept across refreshes; only Null, Error
-                // and CashoutError become Pronto when an offer arrives.
-                if (CashoutState == CashoutRealTimeState.Null || CashoutState == CashoutRealTimeState.Error || CashoutState == CashoutRealTimeState.CashoutError)
+                // Conferma, ExecEsito and CashOutOk are kept across refreshes; only Null, the
+                // first Caricamento, Error and CashoutError become Pronto when an offer arrives.
+                if (CashoutState == CashoutRealTimeState.Null || CashoutState == CashoutRealTimeState.Caricamento || CashoutState == CashoutRealTimeState.Error || CashoutState == CashoutRealTimeState.CashoutError)
                     CashoutState = CashoutRealTimeState.Pronto;
 
                 // cashoutValue is in hundredths: 1234 becomes 12.34, shown as "12.34€". It stays 0

@@ -601,8 +601,10 @@ namespace App.Services
             {"home", ShowHome},
             {"preferite", ShowManifestazioniPreferite},
             {"tickets", ShowUltimeScommesse},
+            {"logout", () => MainPage?.Logout()},
             {"close", () => HideTemplateImageTitleTextActionPage()},
             {"totocalcio", ShowTotocalcio},
+            {"adrenalinik", ShowAdrenalinik},
         };
 
         /// <summary>

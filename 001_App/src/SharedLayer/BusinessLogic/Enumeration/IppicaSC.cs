@@ -1,30 +1,7 @@
 namespace SharedLayer.BusinessLogic.Enumeration
 {
-    /// <summary>
-    /// Horse-racing complementary bet types (IppicaSC) whose combinations are removed by the
-    /// horse the bettor clicked: the "toppio" sixth and fourth kind, and the placed finals. The
-    /// values are compared with the bet-type code (cod_tipo_sco) of the odd.
-    /// </summary>
-    public enum CodiceTipoScommessaIppicaSC
-    {
-        SESTO_TIPO_TOPPIO,
-        QUARTO_TIPO_TOPPIO,
-        FINALE_PIAZZATO,
-        TRIS_FINALE_PIAZZATO
-    }
-
-    /// <summary>
-    /// Horse-racing complementary bet types played as proportional couples (accoppiata) or
-    /// system trios, plain or "toppio": a horse counts only in the column it was chosen in. The
-    /// values are compared with the bet-type code (cod_tipo_sco) of the odd.
-    /// </summary>
-    public enum CodiceTipoScommessaIppicaSC_AccoppiataTrio
-    {
-        ACCOPPIATA_PROPORZIONALE,
-        TRIO_SISTEMA,
-        ACCOPPIATA_PROPORZIONALE_TOPPIO,
-        TRIO_SISTEMA_TOPPIO
-    }
+    // The combination bet-type codes (CodiceTipoScommessaIppicaSC and _AccoppiataTrio: 111-118,
+    // 119-126) stand once, in App.Services, where IppicaSCService reads them.
 
     /// <summary>
     /// Bet-type codes (TipoScommessaIppicaModel.Codice) of the horse-racing bets whose odd is
