@@ -1,3 +1,4 @@
+using xmldataScommessaScom = SharedLayer.Xml.Scommessa.Sport.Multipla.PSQF3.xmldataScommessaScom;
 namespace SharedLayer.Xml.Scommessa.Sport.Multipla.PSQF4
 {
     using System.Xml.Serialization;
