@@ -2,6 +2,7 @@
 // creates the real App and starts it, then acts as screen and finger. After each step it prints
 // the current page; it reads commands from standard input:
 //   tap <x:Name or text>     type <x:Name> <text>     back     quit
+//   tap <x:Name or text>#n   (the n-th place on screen that matches, e.g. the second odds cell of a row)
 //   drag <x:Name or text> <x:Name or text>   (one finger moves the first onto the second)
 //   push [title|]message     (a push notification arrives while the App is open)
 //   rotate portrait|landscape
@@ -115,7 +116,7 @@ namespace Host
                         ((DeviceOrientationImplementation)CrossDeviceOrientation.Current).Turn(rest.StartsWith("land") ? DeviceOrientations.Landscape : DeviceOrientations.Portrait);
                         break;
                     default:
-                        error = "commands: tap <name|text>, type <name> <text>, drag <name> <onto>, back, push [title|]message, rotate portrait|landscape, quit";
+                        error = "commands: tap <name|text>[#n], type <name> <text>, drag <name> <onto>, back, push [title|]message, rotate portrait|landscape, quit";
                         break;
                 }
                 if (error != null)

@@ -190,6 +190,7 @@ public static class Api
     static object CavalloJson(Store s, Ippodromo i, Corsa c, Cavallo h, JsonObject tipo, int mappa = 0) => new
     {
         cod_programma = i.CodProgramma, num_avvenimento = c.NumAvvenimento, cod_riunione = i.CodRiunione, sigla_riunione = i.SiglaRiunione, prog_corsa = c.ProgCorsa,
+        DescrizioneRiunione = i.DesRiunione, DescrizioneAvvenimento = c.DesAvvenimento,
         num_cavallo = h.NumCavallo, nome_cavallo = h.NomeCavallo, fantino_driver = h.FantinoDriver, eta = h.Eta.ToString(), sesso = h.Sesso, allenatore = h.Allenatore,
         proprietario = h.Proprietario, peso = h.Peso, distanza = c.Distanza, quota_vincente_qf = h.QuotaVincente, quota_piazzato_qf = h.QuotaPiazzato,
         cod_tipo_sco = Req.I(tipo, "cod_tipo_sco"), des_tipo_sco = Req.S(tipo, "des_tipo_sco"), num_evento = h.NumCavallo, des_evento = h.NomeCavallo,
@@ -247,7 +248,8 @@ public static class Api
             {
                 prz_bigl = b.Importo, n_a = b.Eventi.Count,
                 avvenimenti = b.Eventi.Select(e => new { cod_programma = e.CodProgramma, num_avvenimento = e.NumAvvenimento, cod_tipo_sco = e.CodTipoSco, num_evento = e.NumEvento, quota = e.Quota,
-                    des_avvenimento = s.Avv(e.CodProgramma, e.NumAvvenimento)?.DesAvvenimento, des_tipo_sco = s.Tipo(e.CodTipoSco)?.DesTipoSco }).ToList()
+                    des_avvenimento = s.Avv(e.CodProgramma, e.NumAvvenimento)?.DesAvvenimento, des_tipo_sco = s.Tipo(e.CodTipoSco)?.DesTipoSco,
+                    data_ora_avv = s.Avv(e.CodProgramma, e.NumAvvenimento) is Avvenimento a ? s.Data(a.Giorno, a.Ora) : (DateTime?)null }).ToList()
             }
         }
     };

@@ -4,8 +4,13 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net.Http;
+using System.Text;
 using System.Threading;
 using App.Services;
+using App.ViewModels;
+using Host.Screen;
+using SharedLayer.Models;
 using Xamarin.Forms;
 using Xunit;
 
@@ -92,18 +97,9 @@ namespace App.Tests
         [Fact]
         public void Login_StartsLiveOpenTickets()
         {
-            _ = AppFixture.App;
             try
             {
-                AppFixture.OnMainThread(() =>
-                {
-                    NavigatorService.CheckTicketsLiveEnabled();
-                    var page = NavigatorService.MainPage;
-                    page.FindByName<Entry>("txtUsername").Text = "demo";
-                    page.FindByName<Entry>("txtPassword").Text = "1234";
-                    page.FindByName<Button>("btnLogin").SendClicked();
-                    return 0;
-                });
+                LogInWithTheForm();
 
                 Assert.NotNull(Within(() => TicketLiveManagerService.IsConnected ? NavigatorService.TicketsLive : null));
             }
@@ -111,6 +107,88 @@ namespace App.Tests
             {
                 NavigatorService.UserInfo = null;
             }
+        }
+
+        private static void LogInWithTheForm()
+        {
+            _ = AppFixture.App;
+            AppFixture.OnMainThread(() =>
+            {
+                NavigatorService.CheckTicketsLiveEnabled();
+                var page = NavigatorService.MainPage;
+                page.FindByName<Entry>("txtUsername").Text = "demo";
+                page.FindByName<Entry>("txtPassword").Text = "1234";
+                page.FindByName<Button>("btnLogin").SendClicked();
+                return 0;
+            });
+            Assert.NotNull(Within(() => NavigatorService.UserInfo));
+        }
+
+        // Job: an open ticket pushed by the server's ticket hub (here, a bet the same player places
+        // elsewhere) joins the open tickets on the detail of its event.
+        [Fact]
+        public void TicketHub_PushedTicketShowsInTheEventDetail()
+        {
+            try
+            {
+                LogInWithTheForm();
+                Assert.NotNull(Within(() => TicketLiveManagerService.IsConnected ? NavigatorService.TicketsLive : null));
+                var sport = new SportModel { Codice = 1 };
+                var avvenimento = new AvvenimentoViewModel().Load(sport, null, new ManifestazioneModel { Codice = 10, Tipo = "Reale" }, null, null).GetAwaiter().GetResult()
+                    .First(q => q.TemplateName == "TemplateItemAvvenimento").Avvenimento;
+                var view = AppFixture.OnMainThread(() => { NavigatorService.ShowDettaglioAvvenimento(sport, null, null, avvenimento, null); return NavigatorService.ViewDettaglioAvvenimento; });
+                string prima = Within(() => view.FindByName<Label>("lblPrematchCounter").Text);
+
+                var user = NavigatorService.UserInfo;
+                string bet = $"{{\"utente\":{{\"carta\":\"{user.Carta}\",\"token\":\"{user.Token}\"}},\"carrello\":{{\"Importo\":\"1.00\",\"Scommessas\":[{{\"cod_programma\":{avvenimento.CodiceProgramma},"
+                    + $"\"num_avvenimento\":{avvenimento.NumeroAvvenimento},\"TipoScommessas\":[{{\"cod_tipo_sco\":3,\"Eventos\":[{{\"num_evento\":2}}]}}]}}]}}}}";
+                using (var http = new HttpClient())
+                    http.PostAsync(new Uri(new Uri(AppFixture.ServerUrl), "/service/SendScommessa"), new StringContent(bet, Encoding.UTF8, "application/json")).Result.EnsureSuccessStatusCode();
+
+                Assert.Equal((int.Parse(prima) + 1).ToString(), Within(() => view.FindByName<Label>("lblPrematchCounter").Text is var t && t != prima ? t : null));
+            }
+            finally
+            {
+                NavigatorService.UserInfo = null;
+            }
+        }
+
+        // Logout ends the live open tickets: the hub connection closes and the list goes, so the
+        // next login loads them again.
+        [Fact]
+        public void Logout_ClosesTheLiveOpenTickets()
+        {
+            LogInWithTheForm();
+            Assert.NotNull(Within(() => TicketLiveManagerService.IsConnected ? NavigatorService.TicketsLive : null));
+
+            AppFixture.OnMainThread(() => { NavigatorService.FunctionMappings["logout"](); return 0; });
+
+            Assert.NotNull(Within(() => TicketLiveManagerService.IsConnected ? null : "closed"));
+            Assert.Null(NavigatorService.TicketsLive);
+        }
+
+        // The burger menu lists the account's entries (flagged isLoggedIn) only while logged in.
+        [Fact]
+        public void BurgerMenu_ListsTheAccountEntriesOnlyWhileLoggedIn()
+        {
+            List<string> Shown()
+            {
+                AppFixture.OnMainThread(NavigatorService.ShowAnimationBurgerView).Wait();
+                var labels = AppFixture.OnMainThread(() => ScreenPrinter.VisibleElements(NavigatorService.PanelBurgerMenu).Select(q => ScreenPrinter.TextOf(q.element)).ToList());
+                AppFixture.OnMainThread(NavigatorService.HideAnimationBurgerView).Wait();
+                return labels;
+            }
+
+            LogIn();
+            try
+            {
+                Assert.Contains("Esci", Shown());
+            }
+            finally
+            {
+                NavigatorService.UserInfo = null;
+            }
+            Assert.DoesNotContain("Esci", Shown());
         }
     }
 }

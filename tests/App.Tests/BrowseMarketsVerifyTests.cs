@@ -1,12 +1,12 @@
 // Tests of the jobs verified on the host by helper v1 (home, browse, an event's markets), with the
 // real App and the back-end stand-in running (AppFixture).
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using App.Services;
 using App.ViewModels;
 using App.Views;
 using App.Views.HomePage.Templates;
-using Xamarin.Forms;
 using Xunit;
 
 namespace App.Tests
@@ -65,17 +65,24 @@ namespace App.Tests
             Assert.True(viewModel.Models[1].Evento1.Quota > 0);
         }
 
-        // Job: home. Binding the home binds the templates that load their own data.
-        [Fact(Skip = "Fails now and then when the shared App still runs work left by an earlier test that replaces the home blocks; the home is checked on the host")]
-        public async Task HomeBindsItsShortcuts()
+        // Job: home. The home, made on the App's main thread as ShowHome makes it (its constructor
+        // binds it), binds the templates that load their own data. Made elsewhere, its binding
+        // ran on two pool threads at once with the test's own BindView and lost the blocks' views.
+        [Fact]
+        public void HomeBindsItsShortcuts()
         {
-            var home = new HomeViewAdvanced();
+            var home = AppFixture.OnMainThread(() => new HomeViewAdvanced());
 
-            await home.BindView();
+            TemplateItemHomeShortcuts shortcuts = null;
+            for (int i = 0; i < 50 && shortcuts == null; i++)
+            {
+                shortcuts = AppFixture.OnMainThread(() => home.HomePageItemModels?.FirstOrDefault(q => q.TemplateName == "TemplateItemHomeShortcuts")?.View
+                    is TemplateItemHomeShortcuts view && view.ItemsSource?.Count > 0 ? view : null);
+                if (shortcuts == null)
+                    Thread.Sleep(100);
+            }
 
-            var blocco = home.HomePageItemModels.First(q => q.TemplateName == "TemplateItemHomeShortcuts");
-            var shortcuts = Assert.IsType<TemplateItemHomeShortcuts>(blocco.View);
-            Assert.NotEmpty(((System.Collections.IEnumerable)shortcuts.FindByName<CollectionView>("shortcutsCollection").ItemsSource).Cast<object>());
+            Assert.NotNull(shortcuts);
         }
     }
 }

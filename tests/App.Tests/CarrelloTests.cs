@@ -108,7 +108,10 @@ namespace App.Tests
         {
             var dataService = new DataService();
             var user = await dataService.Login("demo", "1234");
+            // As the App's login keeps it: the user and the balances of the sport slip.
             NavigatorService.UserInfo = user;
+            NavigatorService.TipoCarrello = Tipo.Carrello.Reale;
+            NavigatorService.SetDettaglioBonus(user);
             try
             {
                 await test(dataService, user);
@@ -143,7 +146,8 @@ namespace App.Tests
             });
         }
 
-        // A stake of zero, or past the balance, is not sent.
+        // A stake of zero, or past what the player can stake (balance and bonus), is not sent, and
+        // the user is told why.
         [Theory]
         [InlineData(false)]
         [InlineData(true)]
@@ -153,12 +157,16 @@ namespace App.Tests
             {
                 NavigatorService.TipoCalcolo = Tipo.Calcolo.Multipla;
                 var view = Slip(Entry(101, 3, 1, 210));
-                NavigatorService.CarrelloImporto.Value = oltreIlSaldo ? user.Saldo / 100 + 1 : 0;
+                NavigatorService.CarrelloImporto.Value = oltreIlSaldo ? NavigatorService.BonusDettaglio.MaxReal / 100 + 1 : 0;
 
                 await view.SendScommessa();
 
                 Assert.Equal(user.Saldo, (await dataService.Login("demo", "1234")).Saldo);
                 Assert.True(NavigatorService.ExistScommessa(Tipo.Carrello.Reale));
+                for (int i = 0; i < 50 && !AppFixture.Dialogs.Any; i++)
+                    await Task.Delay(100);
+                Assert.Contains(oltreIlSaldo ? "Saldo insufficiente" : "Inserisci l'importo della scommessa", AppFixture.Dialogs.Render());
+                AppFixture.Dialogs.Tap("OK");
             });
         }
     }

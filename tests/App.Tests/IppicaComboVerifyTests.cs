@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using App.Models;
@@ -10,12 +11,13 @@ namespace App.Tests
 {
     /// <summary>
     /// Combination mode of the race detail: a runner tapped in each column of ACCOPPIATA ORDINE
-    /// goes into the IppicaSC slip as one ordered pair.
+    /// goes into the IppicaSC slip as one ordered pair, shown with its count of combinations; and
+    /// the rules of IppicaSCService for a system bet and for a runner taken off a map.
     /// </summary>
     public class IppicaComboVerifyTests
     {
         [Fact]
-        public async Task AccoppiataOrdine_OneRunnerPerColumn_PutsThePairInTheSlip()
+        public async Task AccoppiataOrdine_OneRunnerPerColumn_PutsThePairInTheSlipWithItsCount()
         {
             _ = AppFixture.App;
             var dataService = new DataService();
@@ -34,6 +36,7 @@ namespace App.Tests
             await AppFixture.OnMainThread(() =>
             {
                 NavigatorService.SetTipoCarrello(Tipo.Carrello.IppicaSC);
+                NavigatorService.SetScommesseSCIncomplete(new List<ScommessaGroupModel>());
                 NavigatorService.DataItemIppicaSC = righe.ToList();
                 return NavigatorService.SelectQuota(aurora, null, null, Tipo.Carrello.IppicaSC, aurora.TipoScommessa);
             });
@@ -44,6 +47,13 @@ namespace App.Tests
             await AppFixture.OnMainThread(() => NavigatorService.SelectQuota(vulcano, null, null, Tipo.Carrello.IppicaSC, vulcano.TipoScommessa));
             var cavalli = Cavalli();
             var combinazioni = AppFixture.OnMainThread(() => IppicaSCService.GetCombinazioniToAdd(111));
+            // The slip shows the bet with its runners and the count of its combinations.
+            string riga = AppFixture.OnMainThread(() =>
+            {
+                var gruppo = NavigatorService.GetScommessas(Tipo.Carrello.IppicaSC).First(q => q.Corsa?.CodiceProgramma == aurora.CodiceProgramma);
+                var pannello = (Xamarin.Forms.StackLayout)new global::App.Views.Carrello.ScommessaItemGroup(null, gruppo).Content;
+                return pannello.Children.OfType<Xamarin.Forms.StackLayout>().First().Children.OfType<Xamarin.Forms.Label>().Single().Text;
+            });
 
             AppFixture.OnMainThread(() =>
             {
@@ -53,6 +63,81 @@ namespace App.Tests
             });
             Assert.Equal(new[] { (aurora.NumeroCavallo, 1), (vulcano.NumeroCavallo, 2) }, cavalli.OrderBy(q => q.Mappa));
             Assert.Equal(new[] { aurora.NumeroCavallo, vulcano.NumeroCavallo }, Assert.Single(combinazioni));
+            Assert.EndsWith("1 AURORA-2 VULCANO | Comb.: 1", riga);
+        }
+
+        // A bet is a system when its runners make more than one combination; excluded runners do not count.
+        private static List<ScommessaGroupModel> Scommessa(params (int mappa, int cavallo, bool esclusa)[] cavalli) => new List<ScommessaGroupModel>
+        {
+            new ScommessaGroupModel { TipoScommessaIppicas = new List<TipoScommessaIppicaModel> { new TipoScommessaIppicaModel { Codice = 111,
+                Eventos = cavalli.Select(c => new EventoIppicaModel { CodiceTipoScommessa = 111, Mappa = c.mappa, NumeroCavallo = c.cavallo, Esclusa = c.esclusa }).ToList() } } }
+        };
+
+        [Fact]
+        public void OneRunnerPerMap_IsNotASystem()
+        {
+            Assert.False(IppicaSCService.IsSistemaSC(Scommessa((1, 1, false), (2, 2, false))));
+        }
+
+        [Fact]
+        public void TwoRunnersOnBothMaps_MakeASystemOfTwoCombinations()
+        {
+            Assert.True(IppicaSCService.IsSistemaSC(Scommessa((1, 1, false), (1, 2, false), (2, 1, false), (2, 2, false))));
+        }
+
+        [Fact]
+        public void ExcludedRunner_IsLeftOutOfTheCombinations()
+        {
+            Assert.False(IppicaSCService.IsSistemaSC(Scommessa((1, 1, false), (1, 2, true), (2, 3, false))));
+        }
+
+        // Taking a runner off a map loses the combinations that only it made.
+        private static EventoIppicaModel Scegli(int codice, params (int mappa, int cavallo)[] scelte)
+        {
+            var eventi = scelte.Select(s => new EventoIppicaModel { CodiceTipoScommessa = codice, Mappa = s.mappa, NumeroCavallo = s.cavallo }).ToList();
+            NavigatorService.SetScommesseSCIncomplete(new List<ScommessaGroupModel>
+            {
+                new ScommessaGroupModel { TipoScommessaIppicas = new List<TipoScommessaIppicaModel> { new TipoScommessaIppicaModel { Codice = codice, Eventos = eventi } } }
+            });
+            return eventi.Last();
+        }
+
+        [Fact]
+        public void RemovingARunnerOfAnOrderedPair_LosesOnlyItsPairs()
+        {
+            var rimosso = Scegli(111, (1, 1), (2, 3), (1, 2));
+
+            var perse = IppicaSCService.GetCombinazioniToDelete(111, rimosso);
+
+            Assert.Equal(new[] { "2-3" }, perse.Select(c => string.Join("-", c)));
+        }
+
+        [Fact]
+        public void RemovingTheOnlyRunnerOfAMap_LosesEveryPair()
+        {
+            var rimosso = Scegli(111, (1, 1), (1, 2), (2, 3));
+
+            var perse = IppicaSCService.GetCombinazioniToDelete(111, rimosso);
+
+            Assert.Equal(new[] { "1-3", "2-3" }, perse.Select(c => string.Join("-", c)));
+        }
+
+        [Fact]
+        public void RemovingARunnerOfUnorderedPairs_LosesThePairsWithIt()
+        {
+            var rimosso = Scegli(112, (1, 1), (1, 2), (1, 3));
+
+            var perse = IppicaSCService.GetCombinazioniToDelete(112, rimosso);
+
+            Assert.Equal(new[] { "1-3", "2-3" }, perse.Select(c => string.Join("-", c)));
+        }
+
+        [Fact]
+        public void RemovingARunnerNotChosen_LosesNothing()
+        {
+            Scegli(111, (1, 1), (2, 2));
+
+            Assert.Null(IppicaSCService.GetCombinazioniToDelete(111, new EventoIppicaModel { CodiceTipoScommessa = 111, Mappa = 1, NumeroCavallo = 5 }));
         }
 
         [Fact]

@@ -387,6 +387,7 @@ namespace App
         {
             try
             {
+                carrelloPopup?.UpdateSistemi();
                 carrelloPopup?.UpdateCarrelloSistema();
             }
             catch (Exception ex)

@@ -70,6 +70,10 @@ namespace App
                 panelLogout.IsVisible = true;
                 webViewLogout.Source = new UrlWebViewSource { Url = url };
                 NavigatorService.UserInfo = null;
+                // The live tickets belong to the session that ends: the hub connection closes and
+                // the list goes, so the next login's InitializeAsync loads and connects again.
+                _ = TicketLiveManagerService.DisconnectAsync();
+                NavigatorService.TicketsLive = null;
                 NavigatorService.InvalidateCacheCaptainUp();
                 NavigatorService.InvalidateWebView();
                 NavigatorService.ViewHome?.BindViewBanners();

@@ -18,29 +18,42 @@ namespace Host.Screen
             this.dialogs = dialogs;
         }
 
-        /// <summary>Taps the element named <paramref name="target"/> (its x:Name, else its text).</summary>
+        /// <summary>Taps the element named <paramref name="target"/> (its x:Name, else its text); with
+        /// "#n" at its end (tap AURORA#2), the n-th of the places on screen that match and take a tap.</summary>
         public string Tap(Page page, string target)
         {
             if (dialogs.Any)
                 return dialogs.Tap(target) ? null : $"the open dialog has no button \"{target}\"";
+            int nth = 1;
+            int mark = target.LastIndexOf('#');
+            if (mark > 0 && int.TryParse(target.Substring(mark + 1), out int n) && n > 0)
+            {
+                nth = n;
+                target = target.Substring(0, mark).Trim();
+            }
             List<Element> found = Find(page, target, out string error);
             if (found == null)
                 return error;
-            // Of the elements that match, the first that something takes a tap on is touched, and
-            // the touch goes to the innermost element that takes it.
+            // Of the elements that match, each place that takes a tap counts once (the innermost
+            // element that takes it); the n-th of them (the first, unless told) is touched.
+            var hits = new List<Element>();
             foreach (Element element in found)
             {
                 for (Element hit = element; hit != null && hit != page.Parent; hit = hit.Parent)
                 {
                     if (!ScreenPrinter.IsTappable(hit))
                         continue;
-                    if (IsDisabled(hit))
-                        return $"\"{target}\" is disabled";
-                    Touch(hit);
-                    return null;
+                    if (!hits.Contains(hit))
+                        hits.Add(hit);
+                    break;
                 }
             }
-            return $"nothing takes a tap at \"{target}\"";
+            if (hits.Count < nth)
+                return nth == 1 ? $"nothing takes a tap at \"{target}\"" : $"only {hits.Count} places take a tap at \"{target}\"";
+            if (IsDisabled(hits[nth - 1]))
+                return $"\"{target}\" is disabled";
+            Touch(hits[nth - 1]);
+            return null;
         }
 
         private static bool IsDisabled(Element element)
@@ -217,7 +230,8 @@ namespace Host.Screen
             if (found.Count == 0)
                 found = shown.Where(q => ScreenPrinter.TextOf(q.element)?.IndexOf(target, StringComparison.OrdinalIgnoreCase) >= 0).Select(q => q.element).ToList();
             if (found.Count == 0)
-                found = shown.Where(q => q.element is Button button && string.IsNullOrEmpty(button.Text) && button.ImageSource is FileImageSource icon && icon.File == target).Select(q => q.element).ToList();
+                found = shown.Where(q => q.element is Button button && string.IsNullOrEmpty(button.Text) && button.ImageSource is FileImageSource icon && icon.File == target
+                                         || q.element is Image image && image.Source is FileImageSource picture && picture.File == target).Select(q => q.element).ToList();
             if (found.Count > 0)
                 return found;
             error = $"no element named or reading \"{target}\" is on the screen";

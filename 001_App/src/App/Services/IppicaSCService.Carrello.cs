@@ -83,24 +83,11 @@ namespace App.Services
             {
                 if (scommesse != null)
                 {
-                    var mapsCombinationService = new MapsCombinationService();
-
                     foreach (var scommessa in scommesse)
                     {
                         foreach (var tipoScommessa in scommessa.TipoScommessaIppicas ?? new List<TipoScommessaIppicaModel>())
                         {
-                            var eventi = tipoScommessa.Eventos?.Where(x => !x.Esclusa).ToList();
-                            if (eventi == null || eventi.Count < 2)
-                                continue;
-
-                            int[] Rete(int mappa)
-                            {
-                                var cavalli = eventi.Where(q => q.Mappa == mappa).Select(q => q.NumeroCavallo).ToArray();
-                                return cavalli.Length >= 1 ? cavalli : null;
-                            }
-
-                            var combinazioni = mapsCombinationService.GetCombinazioni(tipoScommessa.Sigla, Rete(1), Rete(2), Rete(3), Rete(4), Rete(5));
-                            if (combinazioni > 1)
+                            if (GetNumeroCombinazioniSC(tipoScommessa) > 1)
                                 return true;
                         }
                     }
@@ -111,6 +98,23 @@ namespace App.Services
                 App.ManageException(ex);
             }
             return false;
+        }
+
+        /// <summary>
+        /// How many combinations a bet of the slip makes with its runners (those not excluded):
+        /// one runner a map, in map order, none twice; 0 when no runner is on a map.
+        /// </summary>
+        public static int GetNumeroCombinazioniSC(TipoScommessaIppicaModel tipoScommessa)
+        {
+            var eventi = tipoScommessa?.Eventos?.Where(x => !x.Esclusa).ToList() ?? new List<EventoIppicaModel>();
+
+            int[] Rete(int mappa)
+            {
+                var cavalli = eventi.Where(q => q.Mappa == mappa).Select(q => q.NumeroCavallo).ToArray();
+                return cavalli.Length >= 1 ? cavalli : null;
+            }
+
+            return new MapsCombinationService().GetCombinazioni(tipoScommessa?.Sigla, Rete(1), Rete(2), Rete(3), Rete(4), Rete(5));
         }
 
         /// <summary>

@@ -542,11 +542,12 @@ namespace App.Services
         }
 
         /// <summary>
-        /// Empties the slip shown.
+        /// Empties the slip shown, and the slip views follow.
         /// </summary>
         public static void ClearCarrello()
         {
             ClearCarrello(TipoCarrello);
+            UpdateCarrello(true);
         }
 
         /// <summary>

@@ -162,7 +162,7 @@ namespace App.Services
         }
 
         /// <summary>
-        /// The amount a label or entry shows ("12,50 €" gives 12.50); 0 when it holds none.
+        /// The amount a label or entry shows ("12,50 €" and "12.50" give 12.50); 0 when it holds none.
         /// </summary>
         public static decimal GetNumeric(string text)
         {
@@ -176,7 +176,10 @@ namespace App.Services
                     if (char.IsDigit(c) || c == ',' || c == '.' || c == '-')
                         digits.Append(c);
                 }
-                return ParserHelper.SafeParseDecimal(digits.ToString(), 0);
+                // A stake typed or preset with a point and no comma ("0.05") has the point as its
+                // decimal mark; amounts shown by the App use the comma ("1.234,50").
+                var numero = digits.ToString();
+                return ParserHelper.SafeParseDecimal(numero.Contains(",") ? numero : numero.Replace('.', ','), 0);
             }
             catch (Exception ex)
             {

@@ -612,7 +612,7 @@ namespace App.Views
         /// The lowest and highest win of the chosen systems. Sport and virtual slips work them
         /// out here from the combinations of their events; the others ask the server.
         /// </summary>
-        private async Task BindMinimoMassimale()
+        internal async Task BindMinimoMassimale()
         {
             try
             {

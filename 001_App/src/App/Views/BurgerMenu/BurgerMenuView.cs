@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Threading.Tasks;
 using App.Services;
 using Xamarin.Forms;
@@ -70,7 +71,10 @@ namespace App.Views.BurgerMenu
                 {
                     await NavigatorService.LoadBurgerMenu();
                 }
-                BindableLayout.SetItemsSource(itemsContainer, NavigatorService.HamburgerMenuItemModels);
+                // Each entry shows while the user is in the state its flags name (IsLoggedIn,
+                // IsNotLoggedIn); an entry that names neither shows in both.
+                BindableLayout.SetItemsSource(itemsContainer, NavigatorService.HamburgerMenuItemModels?
+                    .Where(m => IsLoggedIn ? m.IsLoggedIn || !m.IsNotLoggedIn : m.IsNotLoggedIn || !m.IsLoggedIn).ToList());
             }
             catch (Exception ex)
             {

@@ -212,19 +212,21 @@ namespace App.Views.Carrello
 
         private void UpdatePreviewSistema(object sender, EventArgs e)
         {
-            // The stake typed becomes the system's stake, and the slip's totals follow it.
+            // The stake typed becomes the system's stake; the slip's totals and winnings follow it.
             if (Model != null)
             {
                 Model.Importo = Importo;
                 NavigatorService.MainPage?.UpdateCarrelloSistemaPopup();
+                _ = View?.BindMinimoMassimale();
             }
         }
 
         private void SetSelection(object sender, CheckedChangedEventArgs e)
         {
-            // The tick chooses the system, and the slip's totals follow it.
+            // The tick chooses the system; the slip's totals and winnings follow it.
             SetSelectionInternal();
             NavigatorService.MainPage?.UpdateCarrelloSistemaPopup();
+            _ = View?.BindMinimoMassimale();
         }
 
         private void ShowSoftKeyboard(object sender, EventArgs e)

@@ -33,6 +33,11 @@ namespace App.Views.CarrelloPopup
                 BindViewTipoCalcolo();
                 BindViewLayout();
 
+                // The multiple's total odds and potential win are the shared slip's, which works
+                // them out again as the stake or the odds change.
+                lblQuotaTotale.SetBinding(Label.TextProperty, new Binding(nameof(Label.Text), source: NavigatorService.CarrelloQuotaTotale));
+                lblVincitaPotenziale.SetBinding(Label.TextProperty, new Binding(nameof(Label.Text), source: NavigatorService.CarrelloVincitaPotenziale));
+
                 var carrello = Carrello;
                 if (carrello != null)
                 {
@@ -59,6 +64,7 @@ namespace App.Views.CarrelloPopup
             try
             {
                 panelSistemi.Children.Clear();
+                NavigatorService.CarrelloSistemaView = null;
 
                 if (!reset)
                 {
@@ -79,6 +85,19 @@ namespace App.Views.CarrelloPopup
             catch (Exception ex)
             {
                 App.ManageException(ex);
+            }
+        }
+
+        /// <summary>
+        /// The rows follow the slip's systems: rows built on systems that the slip has worked out
+        /// again since (CheckStatoSistemi replaces them, keeping the choices) are built anew.
+        /// </summary>
+        public void UpdateSistemi()
+        {
+            var righe = NavigatorService.CarrelloSistemaView;
+            if (righe?.Count >= 1 && righe.Any(q => NavigatorService.Sistemi?.Contains(q.Model) != true))
+            {
+                BindViewCombinazioniSistemi(false).GetAwaiter();
             }
         }
 
