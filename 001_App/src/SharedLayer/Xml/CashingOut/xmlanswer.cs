@@ -1,3 +1,4 @@
+using xmlanswerTag_cassa = SharedLayer.Xml.Scommessa.Sport.Multipla.PSQF3.xmlanswerTag_cassa;
 namespace SharedLayer.Xml.CashingOut {
     using System.Xml.Serialization;
     

@@ -1,3 +1,4 @@
+using xmldataCarta = SharedLayer.Xml.CashoutRealtime.xmldataCarta;
 namespace SharedLayer.Xml.CashingOut {
     using System.Xml.Serialization;
     

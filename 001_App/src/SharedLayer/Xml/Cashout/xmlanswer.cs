@@ -1,3 +1,5 @@
+using xmlanswerAeIdNorlerexBigl = SharedLayer.Xml.Scommessa.Sport.Multipla.PSQF3.xmlanswerAeIdNorlerexBigl;
+using xmlanswerTag_cassa = SharedLayer.Xml.Scommessa.Sport.Multipla.PSQF3.xmlanswerTag_cassa;
 namespace SharedLayer.Xml.Cashout {
     using System.Xml.Serialization;
     

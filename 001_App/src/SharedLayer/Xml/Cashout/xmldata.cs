@@ -1,3 +1,4 @@
+using xmldataCarta = SharedLayer.Xml.CashoutRealtime.xmldataCarta;
 namespace SharedLayer.Xml.Cashout {
     using System.Xml.Serialization;
     

@@ -1,3 +1,4 @@
+using xmlanswerScomEventi = SharedLayer.Xml.Scommessa.Sport.Multipla.PSQF3.xmlanswerScomEventi;
 namespace SharedLayer.Xml.Scommessa.IppicaNAZ.Multipla {
     using System.Xml.Serialization;
 

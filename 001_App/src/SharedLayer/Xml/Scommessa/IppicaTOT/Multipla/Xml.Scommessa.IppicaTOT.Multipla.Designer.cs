@@ -1,3 +1,4 @@
+using xmlanswerScomEventi = SharedLayer.Xml.Scommessa.Sport.Multipla.PSQF3.xmlanswerScomEventi;
 namespace SharedLayer.Xml.Scommessa.IppicaTOT.Multipla {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
     [System.SerializableAttribute()]

@@ -1,3 +1,7 @@
+using xmlanswerAeIdNorlerexBigl = SharedLayer.Xml.Scommessa.Sport.Sistema.PSQF4.xmlanswerAeIdNorlerexBigl;
+using xmlanswerTag_mov = SharedLayer.Xml.Scommessa.Sport.Sistema.PSQF4.xmlanswerTag_mov;
+using xmlanswerTag_cassa = SharedLayer.Xml.Scommessa.Sport.Sistema.PSQF4.xmlanswerTag_cassa;
+using xmlanswerScom = SharedLayer.Xml.Scommessa.Sport.Sistema.PSQF4.xmlanswerScom;
 namespace SharedLayer.Xml.Scommessa.Virtuale.Sistema
 {
     using System.Xml.Serialization;

@@ -1,3 +1,4 @@
+using xmldataScommessaScom = SharedLayer.Xml.Scommessa.IppicaSC.Multipla.xmldataScommessaScom;
 namespace SharedLayer.Xml.Scommessa.Sport.Multipla.PSQF3 {
     using System.Xml.Serialization;
     

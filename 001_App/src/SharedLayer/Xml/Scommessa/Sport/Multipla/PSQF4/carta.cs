@@ -1,4 +1,4 @@
-using xmldataScommessaScom = SharedLayer.Xml.Scommessa.Sport.Multipla.PSQF3.xmldataScommessaScom;
+using xmldataScommessaScom = SharedLayer.Xml.Scommessa.IppicaSC.Multipla.xmldataScommessaScom;
 namespace SharedLayer.Xml.Scommessa.Sport.Multipla.PSQF4
 {
     using System.Xml.Serialization;
