@@ -249,7 +249,8 @@ public static class Api
                 prz_bigl = b.Importo, n_a = b.Eventi.Count,
                 avvenimenti = b.Eventi.Select(e => new { cod_programma = e.CodProgramma, num_avvenimento = e.NumAvvenimento, cod_tipo_sco = e.CodTipoSco, num_evento = e.NumEvento, quota = e.Quota,
                     des_avvenimento = s.Avv(e.CodProgramma, e.NumAvvenimento)?.DesAvvenimento, des_tipo_sco = s.Tipo(e.CodTipoSco)?.DesTipoSco,
-                    data_ora_avv = s.Avv(e.CodProgramma, e.NumAvvenimento) is Avvenimento a ? s.Data(a.Giorno, a.Ora) : (DateTime?)null }).ToList()
+                    data_ora_avv = s.Avv(e.CodProgramma, e.NumAvvenimento) is Avvenimento a ? s.Data(a.Giorno, a.Ora)
+                        : s.Dati.Ippodromi.Where(i => i.CodProgramma == e.CodProgramma).SelectMany(i => i.Corse.Where(c => c.NumAvvenimento == e.NumAvvenimento).Select(c => (DateTime?)s.Data(i.Giorno, c.Ora))).FirstOrDefault() }).ToList()
             }
         }
     };

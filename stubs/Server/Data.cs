@@ -147,8 +147,16 @@ public class Store
     public int Quota(EventoGiocato e)
     {
         var a = Avv(e.CodProgramma, e.NumAvvenimento);
-        if (a == null) return 0;
+        if (a == null) return QuotaCorsa(e);
         return QuoteLive.TryGetValue(IdEvento(a, e.CodTipoSco, e.NumEvento), out var live) ? live : QuotaPalinsesto(a, e);
+    }
+
+    /// <summary>The odds a runner of a race pays under a racing bet type (its esito: win or place odds), 0 when the schedule has none.</summary>
+    public int QuotaCorsa(EventoGiocato e)
+    {
+        var h = Dati.Ippodromi.Where(i => i.CodProgramma == e.CodProgramma).SelectMany(i => i.Corse).FirstOrDefault(c => c.NumAvvenimento == e.NumAvvenimento)?.Cavalli.FirstOrDefault(x => x.NumCavallo == e.NumEvento);
+        var tipo = Dati.TipiScommesseIppica.FirstOrDefault(x => Req.I(x, "cod_tipo_sco") == e.CodTipoSco);
+        return h == null || tipo == null ? 0 : Req.S(tipo, "esito") == "quota_piazzato" ? h.QuotaPiazzato : h.QuotaVincente;
     }
 
     /// <summary>The odds the schedule file gives an outcome (scorers by their code), 0 when it has none.</summary>
@@ -227,7 +235,7 @@ public static class Req
         foreach (var s in scommesse)
         {
             int programma = Trova(s, "cod_programma", "CodiceProgramma") ?? 0, numero = Trova(s, "num_avvenimento", "NumeroAvvenimento") ?? 0;
-            var scelte = (N(s, "TipoScommessas") as JsonArray ?? new JsonArray())
+            var scelte = (N(s, "TipoScommessas") as JsonArray ?? N(s, "TipoScommessaIppicas") as JsonArray ?? new JsonArray())
                 .SelectMany(t => (N(t, "Eventos") as JsonArray ?? new JsonArray()).Select(e => (t, e))).ToList();
             var eventi = scelte.Count > 0
                 ? scelte.Select(x => new EventoGiocato(programma, numero, I(x.t, "cod_tipo_sco") ?? Trova(x.e, "cod_tipo_sco") ?? 0, I(x.e, "num_evento") ?? 0, 0))

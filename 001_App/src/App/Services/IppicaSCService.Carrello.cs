@@ -87,7 +87,7 @@ namespace App.Services
                     {
                         foreach (var tipoScommessa in scommessa.TipoScommessaIppicas ?? new List<TipoScommessaIppicaModel>())
                         {
-                            if (GetNumeroCombinazioniSC(tipoScommessa) > 1)
+                            if (NavigatorService.ContaCombinazioni(tipoScommessa.Sigla, tipoScommessa.Eventos?.Where(x => !x.Esclusa)) > 1)
                                 return true;
                         }
                     }
@@ -98,23 +98,6 @@ namespace App.Services
                 App.ManageException(ex);
             }
             return false;
-        }
-
-        /// <summary>
-        /// How many combinations a bet of the slip makes with its runners (those not excluded):
-        /// one runner a map, in map order, none twice; 0 when no runner is on a map.
-        /// </summary>
-        public static int GetNumeroCombinazioniSC(TipoScommessaIppicaModel tipoScommessa)
-        {
-            var eventi = tipoScommessa?.Eventos?.Where(x => !x.Esclusa).ToList() ?? new List<EventoIppicaModel>();
-
-            int[] Rete(int mappa)
-            {
-                var cavalli = eventi.Where(q => q.Mappa == mappa).Select(q => q.NumeroCavallo).ToArray();
-                return cavalli.Length >= 1 ? cavalli : null;
-            }
-
-            return new MapsCombinationService().GetCombinazioni(tipoScommessa?.Sigla, Rete(1), Rete(2), Rete(3), Rete(4), Rete(5));
         }
 
         /// <summary>

@@ -13,7 +13,9 @@ namespace App.Services
         /// <summary>
         /// Counts the ways to take one horse from each map that has horses, in map order, with no
         /// horse used twice; e.g. maps {1,2}, {1,3} give 3 (1-3, 2-1, 2-3). Maps left null are not
-        /// positions of this system. Returns 0 when no map has horses.
+        /// positions of this system. Returns 0 when no map has horses. sistema (the bet type's sigla)
+        /// does not change the count: no code names the sigle, so an unordered type (pairs or
+        /// triples of one map) cannot be told from it here.
         /// </summary>
         public int GetCombinazioni(string sistema, int[] rete1, int[] rete2, int[] rete3, int[] rete4, int[] rete5)
         {

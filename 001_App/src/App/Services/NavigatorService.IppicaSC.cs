@@ -37,7 +37,7 @@ namespace App.Services
         /// How many combinations the runners make, one per map in map order with no runner used
         /// twice.
         /// </summary>
-        private static int ContaCombinazioni(string sigla, IEnumerable<EventoIppicaModel> eventi)
+        internal static int ContaCombinazioni(string sigla, IEnumerable<EventoIppicaModel> eventi)
         {
             var lista = eventi?.Where(q => q != null).ToList() ?? new List<EventoIppicaModel>();
             int[] Rete(int mappa)

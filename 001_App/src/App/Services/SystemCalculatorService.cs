@@ -57,6 +57,9 @@ namespace App.Services
             try
             {
                 var view = NavigatorService.ViewCarrello;
+                if (tipoCarrello == Tipo.Carrello.IppicaSC)
+                    return view != null ? CalculateSystemsIppicaSC(view, scommessas, numeroCombinazioniMax) : null;
+
                 IList<EventoModel> eventos = NavigatorService.GetEventi(scommessas);
 
                 if (view != null && eventos != null && eventos.Count >= 1)
@@ -105,6 +108,30 @@ namespace App.Services
         #endregion
 
         #region Private methods
+
+        /// <summary>
+        /// An IppicaSC slip is one system of all its bets (one a race): its combinations are the
+        /// ones the runners of each bet's maps make, as the slip view counts them
+        /// (BuildSistemiIppica), times those of the other bets; e.g. 2 and 3 give 6. The odds
+        /// of a combination are the server's (the popup asks it for the wins), so they are not
+        /// worked out here. Empty when the runners make no combination or more than
+        /// numeroCombinazioniMax.
+        /// </summary>
+        private static List<SystemCounterExt> CalculateSystemsIppicaSC(Views.CarrelloView view, IList<ScommessaGroupModel> scommessas, int numeroCombinazioniMax)
+        {
+            var sistemi = new List<SystemCounterExt>();
+            var numeroCombinazioni = scommessas?.Count >= 1 ? scommessas.Aggregate(1, (n, q) => n * view.BuildSistemiIppica(new List<ScommessaGroupModel> { q })) : 0;
+
+            if (numeroCombinazioni >= 1 && numeroCombinazioni <= numeroCombinazioniMax)
+            {
+                sistemi.Add(new SystemCounterExt
+                {
+                    Numero = scommessas?.Count ?? 0,
+                    SystemCounter = new SystemCounter { NumeroCombinazioni = numeroCombinazioni }
+                });
+            }
+            return sistemi;
+        }
 
         /// <summary>
         /// The odds of one combination: the product of its events' odds, e.g. 150 and 200 give 3.

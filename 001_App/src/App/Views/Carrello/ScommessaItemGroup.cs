@@ -54,9 +54,7 @@ namespace App.Views.Carrello
                 foreach (var tipoScommessaIppica in model?.TipoScommessaIppicas ?? new List<TipoScommessaIppicaModel>())
                 {
                     var cavalli = string.Join("-", (tipoScommessaIppica.Eventos ?? new List<EventoIppicaModel>()).Select(q => q.NumeroCavallo + " " + q.NomeCavallo));
-                    // A combination bet shows how many combinations its runners make.
-                    var combinazioni = NavigatorService.TipoCarrello == Tipo.Carrello.IppicaSC ? " | Comb.: " + IppicaSCService.GetNumeroCombinazioniSC(tipoScommessaIppica) : "";
-                    this.panelItems.Children.Add(new Label { Text = tipoScommessaIppica.Descrizione + " | " + cavalli + combinazioni, FontSize = 12 });
+                    this.panelItems.Children.Add(new Label { Text = tipoScommessaIppica.Descrizione + " | " + cavalli, FontSize = 12 });
                 }
 
                 panel.Children.Add(this.panelItems);
