@@ -203,22 +203,33 @@ public static class Api
 
     static object MovimentoJson(Store s, Biglietto b)
     {
-        int vincita = Store.Vincita(b.Importo, b.Eventi.Select(e => e.Quota));
+        // a system wins at most all its combinations' wins and pays at least its lowest one (Min)
+        int vincita = b.Sistemi?.Sum(x => x.Massimo) ?? Store.Vincita(b.Importo, b.Eventi.Select(e => e.Quota)), pagabile = b.Sistemi?.Min(x => x.Minimo) ?? vincita;
         return new
         {
             Data = b.Emissione, Causale = "SCOMMESSA", Tipo = "SPORT", Importo = b.Importo, IdTicket = b.IdBiglietto, Stato = b.Stato.ToString(),
-            FlagCashout = b.Stato == 1 && b.Eventi.Count >= 1, Sistema = false, Molteplicita = b.Eventi.Count, VincitaPotenziale = vincita / 100m,
+            FlagCashout = b.Stato == 1 && b.Eventi.Count >= 1 && b.Sistemi == null, Sistema = b.Sistemi != null, Molteplicita = b.Eventi.Count, VincitaPotenziale = vincita / 100m,
             ImportoEmesso = b.Importo / 100m, Accredito = b.Accredito / 100m, CodiceTipoGioco = "1",
-            Descrizione = b.Eventi.Count == 1 ? "Singola" : "Multipla da " + b.Eventi.Count, ImportoGiocato = Euro(b.Importo),
-            ImportoPagato = b.Stato == 11024 ? Euro(b.Accredito) : Euro(vincita), Pagabile = b.Stato == 11024 ? b.Accredito : vincita, DescrizionePagato = b.Stato == 11024 ? "Cashout" : "Pagabile",
-            Emissione = b.Emissione, Aggiornamento = b.Aggiornamento,
-            Quota = (b.Eventi.Aggregate(1m, (q, e) => q * e.Quota / 100)).ToString("0.00", It), Dettaglio = DettaglioJson(s, b)
+            Descrizione = b.Sistemi != null ? "Sistema" : b.Eventi.Count == 1 ? "Singola" : "Multipla da " + b.Eventi.Count, ImportoGiocato = Euro(b.Importo),
+            ImportoPagato = b.Stato == 11024 ? Euro(b.Accredito) : Euro(pagabile), Pagabile = b.Stato == 11024 ? b.Accredito : pagabile,
+            DescrizionePagato = b.Stato == 11024 ? "Cashout" : b.Sistemi != null ? "Min" : "Pagabile", Emissione = b.Emissione, Aggiornamento = b.Aggiornamento,
+            Quota = b.Sistemi != null ? null : (b.Eventi.Aggregate(1m, (q, e) => q * e.Quota / 100)).ToString("0.00", It), Dettaglio = DettaglioJson(s, b)
         };
+    }
+
+    /// <summary>Whether a ticket's date falls in the whole days of the movements filter's chosen period (its PERIODO option with Inizio and Fine); any date when none is chosen.</summary>
+    static bool InPeriodo(JsonNode r, DateTime data)
+    {
+        var periodo = (Req.N(r, "filtri") as JsonArray)?.FirstOrDefault(f => Req.S(f, "Titolo") == "PERIODO");
+        var opzione = (Req.N(periodo, "Opzioni") as JsonArray)?.FirstOrDefault(o => Req.B(o, "Selected") && Req.D(o, "Inizio") != null);
+        return (Req.D(opzione, "Inizio") is not DateTime inizio || data.Date >= inizio.Date) && (Req.D(opzione, "Fine") is not DateTime fine || data.Date <= fine.Date);
     }
 
     static object DettaglioJson(Store s, Biglietto b) => new
     {
-        NumeroRighe = b.Eventi.Count, TipoBiglietto = b.Eventi.Count == 1 ? "SINGOLA" : "MULTIPLA",
+        NumeroRighe = b.Sistemi?.Count ?? b.Eventi.Count, TipoBiglietto = b.Sistemi != null ? "SISTEMA" : b.Eventi.Count == 1 ? "SINGOLA" : "MULTIPLA",
+        // each system's stake is its combinations' stakes, so the detail's total is the ticket's
+        Sistemi = b.Sistemi?.Select(x => new { x.Numero, Importo = x.Importo * x.Combinazioni, NumeroCombinazioni = x.Combinazioni }).ToList(),
         Eventi = b.Eventi.Select(e =>
         {
             var a = s.Avv(e.CodProgramma, e.NumAvvenimento); var t = s.Tipo(e.CodTipoSco);
@@ -240,20 +251,25 @@ public static class Api
     public static object Emissione(Conto c, Biglietto b, Store s) => new
     {
         esito = 0, num_carta = c.Carta, cod_tipo_gioco = 1, impo_emesso = b.Importo, quota = (double)b.Eventi.Aggregate(1m, (q, e) => q * e.Quota / 100),
-        molteplicita = b.Eventi.Count, id_biglietto = b.IdBiglietto, sistema = 0, vincita_potenziale = Store.Vincita(b.Importo, b.Eventi.Select(e => e.Quota)),
+        molteplicita = b.Eventi.Count, id_biglietto = b.IdBiglietto, sistema = b.Sistemi == null ? 0 : 1,
+        vincita_potenziale = b.Sistemi?.Sum(x => x.Massimo) ?? Store.Vincita(b.Importo, b.Eventi.Select(e => e.Quota)), min_pag_sist = b.Sistemi?.Min(x => x.Minimo), max_pag_sist = b.Sistemi?.Sum(x => x.Massimo),
         accredito = b.Accredito, stato = b.Stato, data_emissione = b.Emissione, data_modifica = b.Aggiornamento ?? b.Emissione, notify_type = "issuance",
         ticket = new
         {
             ticket = new
             {
-                prz_bigl = b.Importo, n_a = b.Eventi.Count,
-                avvenimenti = b.Eventi.Select(e => new { cod_programma = e.CodProgramma, num_avvenimento = e.NumAvvenimento, cod_tipo_sco = e.CodTipoSco, num_evento = e.NumEvento, quota = e.Quota,
-                    des_avvenimento = s.Avv(e.CodProgramma, e.NumAvvenimento)?.DesAvvenimento, des_tipo_sco = s.Tipo(e.CodTipoSco)?.DesTipoSco,
-                    data_ora_avv = s.Avv(e.CodProgramma, e.NumAvvenimento) is Avvenimento a ? s.Data(a.Giorno, a.Ora)
-                        : s.Dati.Ippodromi.Where(i => i.CodProgramma == e.CodProgramma).SelectMany(i => i.Corse.Where(c => c.NumAvvenimento == e.NumAvvenimento).Select(c => (DateTime?)s.Data(i.Giorno, c.Ora))).FirstOrDefault() }).ToList()
+                prz_bigl = b.Importo, n_a = b.Eventi.Count, n_sistemi = b.Sistemi?.Count,
+                // a system's events are its base (avvenimento_base)
+                avvenimento_base = b.Sistemi == null ? null : new { num_avv_base = b.Eventi.Count, avvenimenti = AvvenimentiEmessi(s, b) },
+                avvenimenti = AvvenimentiEmessi(s, b)
             }
         }
     };
+
+    static List<object> AvvenimentiEmessi(Store s, Biglietto b) => b.Eventi.Select(e => (object)new { cod_programma = e.CodProgramma, num_avvenimento = e.NumAvvenimento, cod_tipo_sco = e.CodTipoSco, num_evento = e.NumEvento, quota = e.Quota,
+                    des_avvenimento = s.Avv(e.CodProgramma, e.NumAvvenimento)?.DesAvvenimento, des_tipo_sco = s.Tipo(e.CodTipoSco)?.DesTipoSco,
+                    data_ora_avv = s.Avv(e.CodProgramma, e.NumAvvenimento) is Avvenimento a ? s.Data(a.Giorno, a.Ora)
+                        : s.Dati.Ippodromi.Where(i => i.CodProgramma == e.CodProgramma).SelectMany(i => i.Corse.Where(c => c.NumAvvenimento == e.NumAvvenimento).Select(c => (DateTime?)s.Data(i.Giorno, c.Ora))).FirstOrDefault() }).ToList();
 
     static Biglietto Biglietto(Store s, string id, out Conto conto)
     {
@@ -293,8 +309,19 @@ public static class Api
         var eventi = Req.Eventi(carrello, s);
         int importo = (int)Math.Round((decimal.TryParse(Req.S(carrello, "Importo"), NumberStyles.Number, CultureInfo.InvariantCulture, out var i) ? i : 0) * 100);
         if (eventi.Count == 0 || eventi.Any(e => e.Quota <= 0)) return Risposta(false, "Quote non disponibili", c);
+        // a sport or virtual system (Sistemi: each k chosen with its stake per combination, in euros) stakes every combination
+        // of each k; a racing slip's systems are its runners' combinations, whose total the slip sends as Importo
+        var fisse = (Req.N(carrello, "Scommessas") as JsonArray ?? new JsonArray()).Where(x => Req.B(x, "Fissa"))
+            .Select(x => (Req.Trova(x, "cod_programma", "CodiceProgramma") ?? 0, Req.Trova(x, "num_avvenimento", "NumeroAvvenimento") ?? 0)).ToList();
+        var sistemi = (Req.S(carrello, "Tipo") is "Reale" or "Virtuale" ? Req.N(carrello, "Sistemi") as JsonArray : null)?.Select(x =>
+        {
+            int numero = Req.I(x, "Numero") ?? 0, puntata = (int)Math.Round((decimal.TryParse(Req.S(x, "Importo"), NumberStyles.Number, CultureInfo.InvariantCulture, out var p) ? p : 0) * 100);
+            var vincite = Store.Combinazioni(eventi, numero, fisse).Select(k => Store.Vincita(puntata, k.Select(e => e.Quota))).ToList();
+            return new SistemaGiocato(numero, puntata, vincite.Count, vincite.DefaultIfEmpty().Min(), vincite.Sum());
+        }).Where(x => x.Importo > 0 && x.Combinazioni > 0).ToList();
+        if (sistemi?.Count > 0) importo = sistemi.Sum(x => x.Importo * x.Combinazioni);
         if (importo <= 0 || importo > c.Saldo) return Risposta(false, "Saldo insufficiente", c);
-        var b = new Biglietto { IdBiglietto = s.Nuovo("d"), Importo = importo, Emissione = DateTime.Now, Eventi = eventi };
+        var b = new Biglietto { IdBiglietto = s.Nuovo("d"), Importo = importo, Emissione = DateTime.Now, Eventi = eventi, Sistemi = sistemi?.Count > 0 ? sistemi : null };
         lock (c)
         {
             c.Saldo -= importo; c.Biglietti.Add(b);
@@ -529,7 +556,8 @@ public static class Api
             return Corse(s, r).SelectMany(x => x.c.Cavalli.Select(c => new
             {
                 TemplateName = modo switch { 1 => "TemplateItemTOTVP", 2 => "TemplateItemSC_AO", _ => "TemplateItemQFVP" },
-                NomeCavallo = c.NomeCavallo, Header1 = c.NumCavallo.ToString(), Header2 = c.FantinoDriver, Eta = c.Eta.ToString(), Corsa = CorsaJson(s, x.ip, x.c),
+                NomeCavallo = c.NomeCavallo, NumeroCavallo = c.NumCavallo, NomeCavalloExtended = c.NomeCavallo, FantinoDriver = c.FantinoDriver, Sesso = c.Sesso,
+                PesoDistanza = x.ip.TipoGara == "T" ? x.c.Distanza : c.Peso, Eta = c.Eta.ToString(), Corsa = CorsaJson(s, x.ip, x.c),
                 Evento1 = CavalloJson(s, x.ip, x.c, c, modo == 2 ? tipo : vincente, modo == 2 ? 1 : 0), Evento2 = CavalloJson(s, x.ip, x.c, c, modo == 2 ? tipo : piazzato, modo == 2 ? 2 : 0)
             })).ToList();
         },
@@ -577,7 +605,7 @@ public static class Api
                 bonus_multipla = s.Dati.BonusMultipla, bonus_sistema = s.Dati.BonusSistema })
             : Risposta(false, "Credenziali non valide", null, new { authenticated = false }),
         ["GetMovimenti"] = (r, s, h, n) => s.Utente(Req.N(r, "utente")) is Conto c
-            ? c.Biglietti.Where(b => !Req.B(r, "aperte") || b.Stato == 1).OrderByDescending(b => b.Emissione).Select(b => MovimentoJson(s, b)).ToList() : null,
+            ? c.Biglietti.Where(b => (!Req.B(r, "aperte") || b.Stato == 1) && InPeriodo(r, b.Emissione)).OrderByDescending(b => b.Emissione).Select(b => MovimentoJson(s, b)).ToList() : null,
         ["GetCondivisioni"] = (r, s, h, n) => Biglietto(s, Req.S(r, "idticket"), out _) is Biglietto b ? new List<object> { MovimentoJson(s, b) } : new List<object>(),
         // a guest checking a ticket by its code (verifica ticket) gets it, as a shared ticket is given
         ["GetDettaglioMovimento"] = (r, s, h, n) => (Req.S(Req.N(r, "utente"), "carta") is null ? Biglietto(s, Req.S(r, "idticket"), out _)

@@ -22,6 +22,8 @@ public record Corsa(int NumAvvenimento, int ProgCorsa, string DesAvvenimento, st
 public record Ippodromo(int CodRiunione, string DesRiunione, string SiglaRiunione, int CodProgramma, int Giorno, string TipoGara, List<Corsa> Corse);
 public record News(int IdElem, string Titolo, string Testo, int CodRiunione, int ProgCorsa);
 public record EventoGiocato(int CodProgramma, int NumAvvenimento, int CodTipoSco, int NumEvento, int Quota);
+/// <summary>One system of a ticket: its k, the stake of each combination (cents), how many combinations, and their lowest and total win.</summary>
+public record SistemaGiocato(int Numero, int Importo, int Combinazioni, int Minimo, int Massimo);
 public record ScommessaIniziale(string IdBiglietto, int Importo, int Giorno, List<EventoGiocato> Eventi);
 public record ContoIniziale(string Carta, string Pin, string Username, int Saldo, int Bonus, int QuotaSmart, int AccettaRiduzioneImporto,
     List<ScommessaIniziale> Scommesse);
@@ -41,6 +43,8 @@ public class Biglietto
     public DateTime Emissione { get; set; }
     public DateTime? Aggiornamento { get; set; }
     public List<EventoGiocato> Eventi { get; set; } = new();
+    /// <summary>The systems played, null for a single or a multiple.</summary>
+    public List<SistemaGiocato> Sistemi { get; set; }
     public int Stato { get; set; } = 1;
     public int Accredito { get; set; }
 }
@@ -189,6 +193,18 @@ public class Store
 
     public static int Vincita(int importo, IEnumerable<int> quote) =>
         (int)quote.Aggregate((decimal)importo, (v, q) => v * q / 100);
+
+    /// <summary>
+    /// The combinations of a system of k, as the slip counts them: k outcomes of k different events
+    /// (two outcomes of one event never go together), each combination holding every fixed event.
+    /// </summary>
+    public static List<List<EventoGiocato>> Combinazioni(IList<EventoGiocato> eventi, int k, ICollection<(int, int)> fisse)
+    {
+        static (int, int) Chiave(EventoGiocato e) => (e.CodProgramma, e.NumAvvenimento);
+        IEnumerable<List<EventoGiocato>> Da(int i, int n) => n == 0 ? new[] { new List<EventoGiocato>() }
+            : Enumerable.Range(i, Math.Max(0, eventi.Count - i)).SelectMany(j => Da(j + 1, n - 1).Where(c => c.All(e => Chiave(e) != Chiave(eventi[j]))).Select(c => c.Prepend(eventi[j]).ToList()));
+        return Da(0, k).Where(c => fisse.All(f => c.Any(e => Chiave(e) == f))).ToList();
+    }
 }
 
 /// <summary>Reading the JSON request bodies, whatever case the client gives the keys.</summary>

@@ -161,10 +161,12 @@ namespace App.Tests
             LogInWithTheForm();
             Assert.NotNull(Within(() => TicketLiveManagerService.IsConnected ? NavigatorService.TicketsLive : null));
 
-            AppFixture.OnMainThread(() => { NavigatorService.FunctionMappings["logout"](); return 0; });
+            var prima = AppFixture.OnMainThread(() => { NavigatorService.FunctionMappings["logout"](); return NavigatorService.Breadcrumbs; });
 
             Assert.NotNull(Within(() => TicketLiveManagerService.IsConnected ? null : "closed"));
             Assert.Null(NavigatorService.TicketsLive);
+            // The logout ends on the home (a new history): no navigation is left pending.
+            Assert.NotNull(Within(() => NavigatorService.Breadcrumbs != prima ? "home" : null));
         }
 
         // The burger menu lists the account's entries (flagged isLoggedIn) only while logged in.

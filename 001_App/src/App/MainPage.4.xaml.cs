@@ -127,7 +127,6 @@ namespace App
                     panelSaldoWagering.IsVisible = user.FlagWagering >= 1;
                 }
                 carrelloPopup?.BindViewUserInfo();
-                loginFooterView?.BindView().GetAwaiter();
             }
             catch (Exception ex)
             {
@@ -141,6 +140,7 @@ namespace App
             {
                 panelSaldo.IsVisible = logged;
                 btnAccedi.IsVisible = !logged;
+                loginFooterView?.BindView().GetAwaiter();
                 if (!logged)
                 {
                     lblSaldo.Text = String.Empty;

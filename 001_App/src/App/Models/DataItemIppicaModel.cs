@@ -36,6 +36,16 @@ namespace App.Models
             get { return IsVisibleSeparator ?? true; }
         }
 
+        /// <summary>
+        /// The runner of a runner row as the race templates show it: number, name, jockey or
+        /// driver, sex, and weight (gallop) or distance (trot).
+        /// </summary>
+        public int? NumeroCavallo { get; set; }
+        public string NomeCavalloExtended { get; set; }
+        public string FantinoDriver { get; set; }
+        public string Sesso { get; set; }
+        public string PesoDistanza { get; set; }
+
         public new EventoItemIppicaModel Evento1 { get; set; }
         public new EventoItemIppicaModel Evento2 { get; set; }
         public new EventoItemIppicaModel Evento3 { get; set; }

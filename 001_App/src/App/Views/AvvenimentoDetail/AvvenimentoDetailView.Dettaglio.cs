@@ -270,6 +270,8 @@ namespace App.Views.AvvenimentoDetail
                 var itemsSource = new ObservableCollection<DataItemModel>(ViewModel.Models ?? new List<DataItemModel>());
                 await NavigatorService.CheckExistScommessa(itemsSource);
                 listTipiScommesse.ItemsSource = itemsSource;
+                if (Live)
+                    await StartSignalR(itemsSource);
                 BindViewEmptyData();
                 NavigatorService.HideWaiting(true);
             }
@@ -320,6 +322,48 @@ namespace App.Views.AvvenimentoDetail
                 await NavigatorService.CheckExistScommessa(itemsSource);
                 listEventiMarcatore.ItemsSource = itemsSource;
                 NavigatorService.HideWaiting(true);
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
+        #endregion
+
+        #region Live
+
+        /// <summary>
+        /// The live odds engine, which NavigatorService keeps running while the detail is shown:
+        /// the odds of a live event follow the feed.
+        /// </summary>
+        private SignalRService SignalRService { get; set; }
+
+        private async Task StartSignalR(ObservableCollection<DataItemModel> itemsSource)
+        {
+            try
+            {
+                if (SignalRService == null)
+                {
+                    SignalRService = new SignalRService();
+                    SignalRService.UpdatedEvento += UpdatedEvento;
+                }
+                if (!SignalRService.IsConnected())
+                    await SignalRService.Start();
+                SignalRService.RegisterEventi(SignalRService.ConnectionId, NavigatorService.GetEventiItems(itemsSource)?.Select(q => q.Id).ToList());
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
+        private void UpdatedEvento(string eventoId, SharedLayer.Models.DataSignalRModel.EventoSignalR eventoSignalR)
+        {
+            try
+            {
+                if (ItemsSource != null)
+                    SignalRService.UpdateEventoItem(eventoSignalR, ItemsSource);
             }
             catch (Exception ex)
             {

@@ -1,0 +1,92 @@
+// Jobs met on the host (helper v9's area): the runner rows of a race detail, the footer's login
+// button after a logout, and the odds of a live event's detail following the live feed.
+using System;
+using System.Linq;
+using System.Threading;
+using App.Services;
+using App.ViewModels;
+using App.Views.Evento.TipoIppica;
+using Host.Screen;
+using SharedLayer.Models;
+using Xamarin.Forms;
+using Xunit;
+
+namespace App.Tests
+{
+    public class IppicaRowsVerifyTests
+    {
+        private static T Within<T>(Func<T> read, int tries = 100) where T : class
+        {
+            T value = null;
+            for (int i = 0; i < tries && value == null; i++)
+            {
+                value = AppFixture.OnMainThread(read);
+                if (value == null)
+                    Thread.Sleep(100);
+            }
+            return value;
+        }
+
+        private static string[] Texts(Element root) =>
+            ScreenPrinter.VisibleElements(root).Select(q => ScreenPrinter.TextOf(q.element)).Where(q => !string.IsNullOrEmpty(q)).ToArray();
+
+        // Job: a race's detail draws each runner's row with its number, name, sex, age, jockey and
+        // weight (the row the server sends, drawn by TemplateItemQFVP).
+        [Fact]
+        public void RaceDetail_RunnerRowShowsNumberNameAndJockey()
+        {
+            _ = AppFixture.App;
+            var corsa = new DataService().GetCorse(null, null, null, null, null, null, null).GetAwaiter().GetResult()
+                .Select(q => q.Corsa).First(q => q.DescrizioneAvvenimento == "PREMIO DEL MATTINO");
+            AppFixture.OnMainThread(() => { NavigatorService.ShowDettaglioCorsa(corsa); return 0; });
+
+            var riga = Within(() => NavigatorService.ViewDettaglioCorsa?.Corsa == corsa
+                ? ScreenPrinter.VisibleElements(NavigatorService.ViewDettaglioCorsa).Select(q => q.element).OfType<TemplateItemQFVP>().FirstOrDefault() : null);
+
+            Assert.Equal(new[] { "1", "FULMINE", "|", "M", "|", "|", "4", "A. ROSSI", "57" }, AppFixture.OnMainThread(() => Texts(riga)).Take(9));
+        }
+
+        // Job: after a logout the footer offers the login again (and hides it while logged in).
+        [Fact]
+        public void Logout_ShowsTheFooterLoginAgain()
+        {
+            _ = AppFixture.App;
+            var footer = AppFixture.OnMainThread(() => NavigatorService.MainPage.FindByName<View>("loginFooterView"));
+            AppFixture.OnMainThread(() =>
+            {
+                var page = NavigatorService.MainPage;
+                page.FindByName<Entry>("txtUsername").Text = "demo";
+                page.FindByName<Entry>("txtPassword").Text = "1234";
+                page.FindByName<Button>("btnLogin").SendClicked();
+                return 0;
+            });
+            Assert.NotNull(Within(() => NavigatorService.UserInfo != null && !footer.IsVisible ? "hidden" : null));
+
+            var prima = AppFixture.OnMainThread(() => { NavigatorService.FunctionMappings["logout"](); return NavigatorService.Breadcrumbs; });
+
+            // The logout ends on the home (a new history), shown once its data is reloaded: the
+            // test waits for it too, so no navigation is left pending for the next test.
+            Assert.NotNull(Within(() => footer.IsVisible && NavigatorService.Breadcrumbs != prima ? "shown" : null));
+        }
+
+        // Job: the odds of a live event's detail follow the live feed, as the live list's do.
+        [Fact]
+        public void LiveDetail_OddsFollowTheFeed()
+        {
+            _ = AppFixture.App;
+            var sport = new SportModel { Codice = 1 };
+            var avvenimento = new DataService().GetAvvenimentiLive(sport, null, null, null, null, null).GetAwaiter().GetResult()
+                .First(q => q.Avvenimento?.Descrizione == "ARSENAL - CHELSEA").Avvenimento;
+            var view = AppFixture.OnMainThread(() =>
+            {
+                NavigatorService.ShowDettaglioAvvenimento(sport, new GruppoManifestazioneModel { Codice = 0, Descrizione = "LIVE" }, null, avvenimento,
+                    new GruppoTipoScommessaModel { Codice = 0, Descrizione = "LIVE" }, false, true);
+                return NavigatorService.ViewDettaglioAvvenimento;
+            });
+            string[] Quote() => ScreenPrinter.VisibleElements(view).Where(q => q.name == "lblQuota").Select(q => ScreenPrinter.TextOf(q.element)).ToArray();
+            var prima = Within(() => Quote() is var quote && quote.Length >= 1 ? quote : null);
+
+            Assert.NotNull(Within(() => Quote() is var quote && quote.Length >= 1 && !quote.SequenceEqual(prima) ? quote : null, 200));
+        }
+    }
+}
