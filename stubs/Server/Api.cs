@@ -542,8 +542,8 @@ public static class Api
         }).ToList(),
         ["GetCorse"] = (r, s, h, n) => Pagina(Corse(s, r).OrderBy(x => s.Data(x.ip.Giorno, x.c.Ora)).Select(x => new
         {
-            TemplateName = "TemplateItemCorsa", DescrizioneIppodromo = x.ip.DesRiunione, Header1 = x.c.Ora, Header2 = x.c.DesAvvenimento,
-            Header3 = x.c.Distanza + " m", IsVisibleIppodromo = x.c.ProgCorsa == 1, IsVisibleSeparator = true, Corsa = CorsaJson(s, x.ip, x.c)
+            TemplateName = "TemplateItemCorsa", DescrizioneIppodromo = x.ip.DesRiunione, DistanzaTempo = x.c.Distanza + " m", DescrizioneAggiuntiva = x.c.DesAvvenimento,
+            IsVisibleIppodromo = x.c.ProgCorsa == 1, IsVisibleSeparator = true, Corsa = CorsaJson(s, x.ip, x.c)
         }), r).ToList(),
         ["GetCorsa"] = (r, s, h, n) => Corse(s, r).Select(x => CorsaJson(s, x.ip, x.c)).FirstOrDefault(),
         ["GetEventiIppica"] = (r, s, h, n) =>

@@ -46,6 +46,20 @@ namespace App.Tests
             Assert.Equal(new[] { "1", "FULMINE", "|", "M", "|", "|", "4", "A. ROSSI", "57" }, AppFixture.OnMainThread(() => Texts(riga)).Take(9));
         }
 
+        // Job: a racecourse's race list draws each race's row with its distance, time and name (the
+        // row the server sends, drawn by TemplateItemCorsa).
+        [Fact]
+        public void RaceList_RaceRowShowsDistanceTimeAndName()
+        {
+            _ = AppFixture.App;
+            var riga = new DataService().GetCorse(null, null, null, null, null, null, null).GetAwaiter().GetResult()
+                .First(q => q.Corsa.DescrizioneAvvenimento == "PREMIO DEL MATTINO");
+
+            var testi = AppFixture.OnMainThread(() => Texts(new global::App.Views.Corsa.TemplateItemCorsa { BindingContext = riga }.View));
+
+            Assert.Equal(new[] { " 1", "SAN SIRO", "1600 m", "14:30", "PREMIO DEL MATTINO" }, testi.Take(5));
+        }
+
         // Job: after a logout the footer offers the login again (and hides it while logged in).
         [Fact]
         public void Logout_ShowsTheFooterLoginAgain()

@@ -46,6 +46,12 @@ namespace App.Models
         public string Sesso { get; set; }
         public string PesoDistanza { get; set; }
 
+        /// <summary>
+        /// The race of a race row as the race list shows it: its distance, and its name under it.
+        /// </summary>
+        public string DistanzaTempo { get; set; }
+        public string DescrizioneAggiuntiva { get; set; }
+
         public new EventoItemIppicaModel Evento1 { get; set; }
         public new EventoItemIppicaModel Evento2 { get; set; }
         public new EventoItemIppicaModel Evento3 { get; set; }
