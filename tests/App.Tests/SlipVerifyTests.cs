@@ -144,7 +144,7 @@ namespace App.Tests
                 Tap(AppFixture.OnMainThread(() => Popup.FindByName<StackLayout>("panelInputMultipla")));
                 Digita("10");
 
-                Assert.Equal("3,88", AppFixture.OnMainThread(() => Text("lblQuotaTotale")));
+                Assert.Equal("3,88", Within(() => Text("lblQuotaTotale") is "3,88" ? "3,88" : null));
                 Assert.Equal("38,80", Within(() => Text("lblVincitaPotenziale") is "38,80" ? "38,80" : null));
                 Assert.False(AppFixture.OnMainThread(() => Popup.FindByName<StackLayout>("panelImportiSistema").IsVisible));
             }
