@@ -672,12 +672,15 @@ namespace App
         }
 
         /// <summary>
-        /// Binds the session to the logged user and asks where the device is.
+        /// Binds the session to the logged user and asks where the device is. On a first launch
+        /// the operator's settings arrive after the page is built, so the client starts here.
         /// </summary>
         private void StartGeolocation(LoginModel user)
         {
             try
             {
+                if (GCClient == null)
+                    InitGeolocation();
                 var client = GCClient;
                 if (client == null || user == null)
                     return;
