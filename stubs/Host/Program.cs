@@ -166,6 +166,7 @@ namespace Host
             DependencyService.RegisterSingleton<global::App.Interfaces.IShare>(new HostShare());
             DependencyService.RegisterSingleton<global::App.Interfaces.IImageCapture>(new HostImageCapture());
             DependencyService.RegisterSingleton<global::App.Interfaces.IGalritec>(new HostGalritec());
+            DependencyService.RegisterSingleton<global::App.Interfaces.IAppsFlyer>(new HostAppsFlyer());
             DependencyService.RegisterSingleton<QuabeDor.Form.IGCClient>(new HostGeolocationClient());
         }
 

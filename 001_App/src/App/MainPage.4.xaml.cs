@@ -240,6 +240,7 @@ namespace App
                 panelOpacityContainer.IsVisible = false;
                 BindViewUserInfo();
                 _ = global::App.Interfaces.GalritecService.Shared.LoginReportEvent(NavigatorService.GetTipoFrontEnd(), user.Saldo, user.Carta, NavigatorService.GetOS());
+                DependencyService.Get<global::App.Interfaces.IAppsFlyer>()?.TraceLogin(user.Username, user.Carta, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
                 StartGeolocation(user);
                 _ = TicketLiveManagerService.InitializeAsync();
                 await NavigatorService.LoadManifestazioniPreferite();

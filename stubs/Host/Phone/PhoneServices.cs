@@ -1,6 +1,7 @@
 // What the phone supplies to the App through DependencyService (on Android, 003_AppDroid's
-// ShareService, CaptureImageService and GalritecService): here the share sheet, the view capture
-// and the event tracker report to the host's console, on standard error, beside the screen.
+// ShareService, CaptureImageService, GalritecService and AppsFlyerService): here the share sheet,
+// the view capture, the event tracker and the attribution tracker report to the host's console,
+// on standard error, beside the screen.
 using System;
 using System.IO;
 using System.Text;
@@ -48,6 +49,20 @@ namespace Host.Phone
         public void PageVisitReportEvent(string title, string category)
         {
             Console.Error.WriteLine($"[galritec] page title={title} category={category}");
+        }
+    }
+
+    /// <summary>The attribution tracker: each event is written to the console.</summary>
+    public class HostAppsFlyer : IAppsFlyer
+    {
+        public void TraceLogin(string login, string cardId, string dataoraLogin)
+        {
+            Console.Error.WriteLine($"[appsflyer] login login={login} card={cardId} time={dataoraLogin}");
+        }
+
+        public void TraceOpenRegistration()
+        {
+            Console.Error.WriteLine("[appsflyer] open registration");
         }
     }
 }
