@@ -572,7 +572,7 @@ public static class Api
         ["GetNews"] = (r, s, h, n) => s.Dati.News.Where(x => (Req.I(r, "cod_riunione") is not int c || x.CodRiunione == c)
                 && (Req.I(r, "num_avvenimento") is not int a || s.Dati.Ippodromi.Any(i => i.CodRiunione == x.CodRiunione && i.Corse.Any(k => k.NumAvvenimento == a && k.ProgCorsa == x.ProgCorsa))))
             .Select(x => new { id_elem = x.IdElem, titolo = x.Titolo, testo = x.Testo, cod_riunione = x.CodRiunione, prog_corsa = x.ProgCorsa,
-                des_riunione = s.Dati.Ippodromi.FirstOrDefault(i => i.CodRiunione == x.CodRiunione)?.DesRiunione, start_date = Store.Oggi }).ToList(),
+                des_riunione = s.Dati.Ippodromi.FirstOrDefault(i => i.CodRiunione == x.CodRiunione)?.DesRiunione, start_date = s.Data(x.Giorno, x.Ora) }).ToList(),
         ["GetDiarios"] = (r, s, h, n) => s.Dati.Avvenimenti.Where(a => !s.SportDi(s.ManifDi(a)).Virtual).Select(a => (object)new
             {
                 id_elem = a.CodProgramma * 1000 + a.NumAvvenimento, idgruppo = s.ManifDi(a).GroupId, cod_disciplina = s.DisciplinaDi(a), cod_programma = a.CodProgramma,

@@ -20,7 +20,7 @@ public record Cavallo(int NumCavallo, string NomeCavallo, string FantinoDriver, 
     string Peso, int QuotaVincente, int QuotaPiazzato);
 public record Corsa(int NumAvvenimento, int ProgCorsa, string DesAvvenimento, string Ora, string Distanza, string Pista, List<Cavallo> Cavalli, int TipoIppica = 0);
 public record Ippodromo(int CodRiunione, string DesRiunione, string SiglaRiunione, int CodProgramma, int Giorno, string TipoGara, List<Corsa> Corse);
-public record News(int IdElem, string Titolo, string Testo, int CodRiunione, int ProgCorsa);
+public record News(int IdElem, string Titolo, string Testo, int CodRiunione, int ProgCorsa, int Giorno, string Ora);
 public record EventoGiocato(int CodProgramma, int NumAvvenimento, int CodTipoSco, int NumEvento, int Quota);
 /// <summary>One system of a ticket: its k, the stake of each combination (cents), how many combinations, and their lowest and total win.</summary>
 public record SistemaGiocato(int Numero, int Importo, int Combinazioni, int Minimo, int Massimo);
