@@ -54,12 +54,13 @@ public static class Api
     {
         var m = s.ManifDi(a); var g = s.GruppoDi(m); var sp = s.SportDi(m);
         var gts = s.Dati.GruppiTipiScommesse.First(x => x.CodGruppo == t.CodGruppo);
+        // a scorer's outcome (a type without outcomes of its own) carries the player's name where its row shows a name
         return new
         {
             cod_disciplina = sp.CodDisciplina, group_id = g.GroupId, cod_manif = m.CodManif, cod_programma = a.CodProgramma, cod_gruppo = t.CodGruppo,
             cod_tipo_sco = t.CodTipoSco, num_avvenimento = a.NumAvvenimento, num_evento = numEvento, info_agg = "", data_ora_avv = s.Data(a.Giorno, a.Ora),
             des_evento = descrizione, des_sport = sp.DesSport, sigla_sport = sp.SiglaSport, des_avvenimento = a.DesAvvenimento,
-            des_gruppo_sco = gts.DesGruppoSco, group_desc = g.GroupDesc, des_tipo_sco = t.DesTipoSco, des_manif = m.DesManif, sigla_manif = m.SiglaManif,
+            des_gruppo_sco = t.Esiti.Length == 0 ? descrizione : gts.DesGruppoSco, group_desc = g.GroupDesc, des_tipo_sco = t.DesTipoSco, des_manif = m.DesManif, sigla_manif = m.SiglaManif,
             br_match_id = a.BrMatchId, cod_stato_sco = 1, cod_stato_evento = 1, multipla = 1, minimo_avv = 1, massimo_avv = 30,
             quota = s.Quota(new EventoGiocato(a.CodProgramma, a.NumAvvenimento, t.CodTipoSco, numEvento, 0)), Live = a.Live, Virtual = sp.Virtual
         };
@@ -482,11 +483,15 @@ public static class Api
             .Select(m => (m, c: Avvenimenti(s, r).Count(a => a.CodManif == m.CodManif))).Where(x => x.c > 0).Select(x => ManifJson(s, x.m, x.c)).ToList(),
         ["GetTabGruppiTipiScommesse"] = (r, s, h, n) =>
         {
-            var tipi = Avvenimenti(s, r, null).SelectMany(a => Tipi(s, a, r)).Distinct().ToList();
-            return s.Dati.GruppiTipiScommesse.Where(g => tipi.Any(t => t.CodGruppo == g.CodGruppo)).Select(g => new
+            // one tab a kind, as the app reads a tab's Codice: 1 the events' bet types, 3 the scorers (where the events have them)
+            var avvenimenti = Avvenimenti(s, r, null).ToList();
+            var tipi = avvenimenti.SelectMany(a => Tipi(s, a, r)).Distinct().ToList();
+            var marcatori = s.Dati.TipiScommesse.Where(t => t.Esiti.Length == 0 && avvenimenti.Any(a => a.Marcatori?.Count > 0
+                && s.Dati.GruppiTipiScommesse.Any(g => g.CodGruppo == t.CodGruppo && g.CodDisciplina == s.DisciplinaDi(a)))).ToList();
+            return new[] { (codice: 1, descrizione: "PARTITE", tipi), (codice: 3, descrizione: "MARCATORI", tipi: marcatori) }.Where(x => x.tipi.Count > 0).Select(x => new
             {
-                Codice = g.CodGruppo, CodiceDisciplina = g.CodDisciplina, CodiceManifestazione = Req.I(r, "cod_manif") ?? 0, Descrizione = g.DesGruppoSco,
-                GruppoTipoScommessas = new List<object> { GruppoTipoJson(s, g, tipi) }
+                Codice = x.codice, CodiceDisciplina = avvenimenti.Select(a => s.DisciplinaDi(a)).FirstOrDefault(), CodiceManifestazione = Req.I(r, "cod_manif") ?? 0, Descrizione = x.descrizione,
+                GruppoTipoScommessas = s.Dati.GruppiTipiScommesse.Where(g => x.tipi.Any(t => t.CodGruppo == g.CodGruppo)).Select(g => GruppoTipoJson(s, g, x.tipi)).ToList()
             }).ToList();
         },
         ["GetGruppiTipiScommesse"] = (r, s, h, n) =>

@@ -40,7 +40,8 @@ namespace App.Services
 
         /// <summary>
         /// The events of a competition; newView builds the list again (coming from the home or
-        /// the diary), otherwise the list already built is shown again.
+        /// the diary), otherwise the list already built is bound again to this competition,
+        /// with its sport's first bet type.
         /// </summary>
         public static async void ShowAvvenimenti(SportModel sport, GruppoManifestazioneModel gruppoManifestazione, ManifestazioneModel manifestazione, bool newView = false, TipoTabGruppiTipiScommesse? tab = null)
         {
@@ -57,6 +58,11 @@ namespace App.Services
                 }
                 else
                 {
+                    view.Sport = sport;
+                    view.GruppoManifestazione = gruppoManifestazione;
+                    view.Manifestazione = manifestazione;
+                    view.GruppoTipoScommessa = null;
+                    view.TipoScommessa = null;
                     await view.BindView();
                 }
                 ShowViewMain(view);

@@ -1,0 +1,98 @@
+// Sport browsing as a user meets it on the host (issue 18, points 1-4): a second competition on the
+// events screen, the tabs of bet-type kinds and the scorers, the combo picker, the bet-type filter
+// list. Taps go through the host's finger (stubs/Host).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using App.Services;
+using Host.Screen;
+using SharedLayer.BusinessLogic;
+using Xunit;
+
+namespace App.Tests
+{
+    public class BrowseCompetitionVerifyTests
+    {
+        public BrowseCompetitionVerifyTests()
+        {
+            _ = AppFixture.App;
+        }
+
+        // The texts on the App's page once they hold (and lack) the ones asked for; null if they never do.
+        private static List<string> Shown(string[] with, params string[] without)
+        {
+            for (int i = 0; i < 80; i++)
+            {
+                var texts = AppFixture.OnMainThread(() => ScreenPrinter.VisibleElements(NavigatorService.MainPage).Select(q => ScreenPrinter.TextOf(q.element)).ToList());
+                if (with.All(texts.Contains) && !without.Any(texts.Contains))
+                    return texts;
+                Thread.Sleep(100);
+            }
+            return null;
+        }
+
+        // The host's finger taps on the App's page once the target is shown; a tap nothing takes fails the test.
+        private static void Tap(string target)
+        {
+            Shown(new[] { target.Split('#')[0] });
+            string error = AppFixture.OnMainThread(() => new Finger(AppFixture.Dialogs).Tap(NavigatorService.MainPage, target));
+            Assert.True(error == null, error);
+        }
+
+        private static void OpenSerieA()
+        {
+            Tap("SPORT");
+            Tap("ITALIA");
+            Shown(new[] { "SERIE B" });
+            Tap("SERIE A");
+            Assert.NotNull(Shown(new[] { "INTER - MILAN" }));
+        }
+
+        // Job: browse. Back from SERIE A, SERIE B shows its own events on the events screen already built.
+        [Fact]
+        public void SecondCompetition_ShowsItsOwnEvents()
+        {
+            OpenSerieA();
+            Assert.True(AppFixture.OnMainThread(() => new Finger(AppFixture.Dialogs).Back(AppFixture.App)));
+            Tap("SERIE B");
+
+            Assert.NotNull(Shown(new[] { "SERIE B", "PALERMO - BARI" }, "INTER - MILAN"));
+        }
+
+        // Job: a competition's scorers tab lists each scorer by the player's name.
+        [Fact]
+        public void CompetitionScorersTab_ListsThePlayers()
+        {
+            OpenSerieA();
+            try
+            {
+                Tap("MARCATORI");
+                Assert.NotNull(Shown(new[] { "PARTITE", "ROSSI", "BIANCHI" }));
+            }
+            finally
+            {
+                Tap("PARTITE");
+            }
+        }
+
+        // Job: an event's detail offers MARCATORI, which lists the scorers of the chosen team.
+        [Fact]
+        public void EventDetail_OffersScorers()
+        {
+            OpenSerieA();
+            Tap("INTER - MILAN");
+            Assert.NotNull(Shown(new[] { "1X2 FINALE", "MARCATORI" }));
+            try
+            {
+                Tap("MARCATORI");
+                Assert.NotNull(Shown(new[] { "INTER", "ROSSI" }));
+            }
+            finally
+            {
+                Tap("PARTITE");
+                NavigatorService.TabGruppiTipiScommesse = TipoTabGruppiTipiScommesse.Evento;
+            }
+        }
+    }
+}
