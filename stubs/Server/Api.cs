@@ -28,7 +28,7 @@ public static class Api
 
     static object TipoJson(Store s, TipoScommessa t) => new
     {
-        cod_tipo_sco = t.CodTipoSco, cod_gruppo = t.CodGruppo, des_tipo_sco = t.DesTipoSco, info_agg = "", multipla = 1,
+        cod_tipo_sco = t.CodTipoSco, cod_gruppo = t.CodGruppo, des_tipo_sco = t.DesTipoSco, info_agg = "", aggr = t.Aggr, multipla = 1,
         cod_disciplina = s.Dati.GruppiTipiScommesse.First(g => g.CodGruppo == t.CodGruppo).CodDisciplina
     };
 
@@ -59,14 +59,14 @@ public static class Api
         {
             cod_disciplina = sp.CodDisciplina, group_id = g.GroupId, cod_manif = m.CodManif, cod_programma = a.CodProgramma, cod_gruppo = t.CodGruppo,
             cod_tipo_sco = t.CodTipoSco, num_avvenimento = a.NumAvvenimento, num_evento = numEvento, info_agg = "", data_ora_avv = s.Data(a.Giorno, a.Ora),
-            des_evento = descrizione, des_sport = sp.DesSport, sigla_sport = sp.SiglaSport, des_avvenimento = a.DesAvvenimento,
+            des_evento = descrizione, anagrafica = t.Anagrafiche?.ElementAtOrDefault(numEvento - 1), aggr = t.Aggr, des_sport = sp.DesSport, sigla_sport = sp.SiglaSport, des_avvenimento = a.DesAvvenimento,
             des_gruppo_sco = t.Esiti.Length == 0 ? descrizione : gts.DesGruppoSco, group_desc = g.GroupDesc, des_tipo_sco = t.DesTipoSco, des_manif = m.DesManif, sigla_manif = m.SiglaManif,
             br_match_id = a.BrMatchId, cod_stato_sco = 1, cod_stato_evento = 1, multipla = 1, minimo_avv = 1, massimo_avv = 30,
             quota = s.Quota(new EventoGiocato(a.CodProgramma, a.NumAvvenimento, t.CodTipoSco, numEvento, 0)), Live = a.Live, Virtual = sp.Virtual
         };
     }
 
-    /// <summary>One list row (DataModel): an event with up to five outcomes of one bet type.</summary>
+    /// <summary>One list row (DataModel): an event with up to five outcomes of one bet type; a combo market's row opens the two-column picker.</summary>
     static object Riga(Store s, Avvenimento a, TipoScommessa t, IList<(int numero, string descrizione)> esiti = null, string template = null)
     {
         var m = s.ManifDi(a); var g = s.GruppoDi(m); var sp = s.SportDi(m);
@@ -76,7 +76,7 @@ public static class Api
         var data = s.Data(a.Giorno, a.Ora);
         return new
         {
-            CodiceDisciplina = sp.CodDisciplina, Tipo = m.PrimoPiano ? "PrimoPiano" : "Reale", TemplateName = template != null ? string.Format(template, $"{n}{n}") : (a.Live ? "TemplateItemLive" : "TemplateItemNessuna") + n + n,
+            CodiceDisciplina = sp.CodDisciplina, Tipo = m.PrimoPiano ? "PrimoPiano" : "Reale", TemplateName = t.Aggr != null ? "TemplateItemComboSelezioneQuota" : template != null ? string.Format(template, $"{n}{n}") : (a.Live ? "TemplateItemLive" : "TemplateItemNessuna") + n + n,
             Header1 = esiti.ElementAtOrDefault(0).descrizione, Header2 = esiti.ElementAtOrDefault(1).descrizione, Header3 = esiti.ElementAtOrDefault(2).descrizione,
             DescrizioneSearch = a.DesAvvenimento, DescrizioneDisciplina = sp.DesSport, DescrizioneManifestazione = m.DesManif, DescrizioneGruppoManifestazione = g.GroupDesc,
             DataRaggruppamento = data.ToString("dddd d MMMM", It).ToUpper(), DataManifestazione = data, Live = a.Live, FlagListaVirtual = sp.Virtual,

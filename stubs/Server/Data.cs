@@ -10,7 +10,8 @@ public record Sport(int CodDisciplina, string DesSport, string SiglaSport, bool 
 public record GruppoManifestazione(int GroupId, int CodDisciplina, string GroupDesc);
 public record Manifestazione(int CodManif, int GroupId, string DesManif, string SiglaManif, bool PrimoPiano);
 public record GruppoTipoScommessa(int CodGruppo, int CodDisciplina, string DesGruppoSco);
-public record TipoScommessa(int CodTipoSco, int CodGruppo, string DesTipoSco, string[] Esiti);
+/// <summary>A bet type; a combo market (Aggr, its picker's grouping) names each outcome's first-column entry in Anagrafiche.</summary>
+public record TipoScommessa(int CodTipoSco, int CodGruppo, string DesTipoSco, string[] Esiti, string Aggr = null, string[] Anagrafiche = null);
 public record Marcatore(string Codice, string Name, int CodSquadra, int Quota);
 public record Avvenimento(int CodProgramma, int NumAvvenimento, int CodManif, string DesAvvenimento, int Giorno, string Ora, bool Live,
     int? SwitchId, string BrMatchId, List<JsonObject> Squadre, Dictionary<string, int[]> Quote, List<Marcatore> Marcatori);

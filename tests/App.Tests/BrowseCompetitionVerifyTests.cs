@@ -7,7 +7,9 @@ using System.Linq;
 using System.Threading;
 using App.Services;
 using Host.Screen;
+using App.Models;
 using SharedLayer.BusinessLogic;
+using Carrello = SharedLayer.BusinessLogic.Enumeration.Tipo.Carrello;
 using Xunit;
 
 namespace App.Tests
@@ -93,6 +95,40 @@ namespace App.Tests
                 Tap("PARTITE");
                 NavigatorService.TabGruppiTipiScommesse = TipoTabGruppiTipiScommesse.Evento;
             }
+        }
+        // Job: a combo market opens the two-column picker; its choice goes into the slip.
+        [Fact]
+        public void ComboMarket_PickerChoiceGoesIntoTheSlip()
+        {
+            OpenSerieA();
+            Tap("INTER - MILAN");
+            try
+            {
+                Tap("SELEZIONA LA QUOTA");
+                Assert.NotNull(Shown(new[] { "CONFERMA", "1", "X", "1-0 (7,50)", "2-0 (10,00)" }));
+                Tap("btnPickerConfirm");
+
+                var eventi = AppFixture.OnMainThread(() => NavigatorService.GetScommessas(Carrello.Reale).SelectMany(q => q.TipoScommessas).SelectMany(q => q.Eventos).ToList());
+                Assert.Contains(eventi, q => q.Descrizione == "1-0" && q.Quota == 750);
+            }
+            finally
+            {
+                AppFixture.OnMainThread(() => { NavigatorService.SetScommessas(new List<ScommessaGroupModel>(), Carrello.Reale); return 0; });
+            }
+        }
+
+        // Job: "TUTTE" lists the group's bet types with their filters; the one chosen gives the odds shown.
+        [Fact]
+        public void AllBetTypes_ListsTheGroupAndChoosingOneShowsItsOdds()
+        {
+            OpenSerieA();
+            Tap("TUTTE");
+            var texts = Shown(new[] { "SCEGLI LA SCOMMESSA", "RISULTATO ESATTO" });
+            Assert.Equal(3, texts.Count(q => q == "DOPPIA CHANCE"));
+
+            Tap("DOPPIA CHANCE#3");
+
+            Assert.NotNull(Shown(new[] { "1X", "1.28" }, "SCEGLI LA SCOMMESSA", "2.10"));
         }
     }
 }

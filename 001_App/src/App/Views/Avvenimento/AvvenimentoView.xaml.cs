@@ -735,11 +735,12 @@ namespace App.Views.Avvenimento
         /// <summary>
         /// "TUTTE": the full list of bet types of the group, with its filters.
         /// </summary>
-        private void ShowListaScommesse(object sender, EventArgs e)
+        private async void ShowListaScommesse(object sender, EventArgs e)
         {
             try
             {
                 var filtri = new FiltroTipoScommessaView(Sport, GruppoManifestazione, Manifestazione, GruppoTipoScommessa);
+                await filtri.BindView();
                 NavigatorService.ShowTipoScommessaListaView(GruppoTipoScommessa, filtri, TipoScommessaView?.ItemsModel, TipoScommessa);
             }
             catch (Exception ex)
