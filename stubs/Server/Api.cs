@@ -28,7 +28,7 @@ public static class Api
 
     static object TipoJson(Store s, TipoScommessa t) => new
     {
-        cod_tipo_sco = t.CodTipoSco, cod_gruppo = t.CodGruppo, des_tipo_sco = t.DesTipoSco, info_agg = "", multipla = 1,
+        cod_tipo_sco = t.CodTipoSco, cod_gruppo = t.CodGruppo, des_tipo_sco = t.DesTipoSco, info_agg = "", aggr = t.Aggr, multipla = 1,
         cod_disciplina = s.Dati.GruppiTipiScommesse.First(g => g.CodGruppo == t.CodGruppo).CodDisciplina
     };
 
@@ -54,18 +54,19 @@ public static class Api
     {
         var m = s.ManifDi(a); var g = s.GruppoDi(m); var sp = s.SportDi(m);
         var gts = s.Dati.GruppiTipiScommesse.First(x => x.CodGruppo == t.CodGruppo);
+        // a scorer's outcome (a type without outcomes of its own) carries the player's name where its row shows a name
         return new
         {
             cod_disciplina = sp.CodDisciplina, group_id = g.GroupId, cod_manif = m.CodManif, cod_programma = a.CodProgramma, cod_gruppo = t.CodGruppo,
             cod_tipo_sco = t.CodTipoSco, num_avvenimento = a.NumAvvenimento, num_evento = numEvento, info_agg = "", data_ora_avv = s.Data(a.Giorno, a.Ora),
-            des_evento = descrizione, des_sport = sp.DesSport, sigla_sport = sp.SiglaSport, des_avvenimento = a.DesAvvenimento,
-            des_gruppo_sco = gts.DesGruppoSco, group_desc = g.GroupDesc, des_tipo_sco = t.DesTipoSco, des_manif = m.DesManif, sigla_manif = m.SiglaManif,
+            des_evento = descrizione, anagrafica = t.Anagrafiche?.ElementAtOrDefault(numEvento - 1), aggr = t.Aggr, des_sport = sp.DesSport, sigla_sport = sp.SiglaSport, des_avvenimento = a.DesAvvenimento,
+            des_gruppo_sco = t.Esiti.Length == 0 ? descrizione : gts.DesGruppoSco, group_desc = g.GroupDesc, des_tipo_sco = t.DesTipoSco, des_manif = m.DesManif, sigla_manif = m.SiglaManif,
             br_match_id = a.BrMatchId, cod_stato_sco = 1, cod_stato_evento = 1, multipla = 1, minimo_avv = 1, massimo_avv = 30,
             quota = s.Quota(new EventoGiocato(a.CodProgramma, a.NumAvvenimento, t.CodTipoSco, numEvento, 0)), Live = a.Live, Virtual = sp.Virtual
         };
     }
 
-    /// <summary>One list row (DataModel): an event with up to five outcomes of one bet type.</summary>
+    /// <summary>One list row (DataModel): an event with up to five outcomes of one bet type; a combo market's row opens the two-column picker.</summary>
     static object Riga(Store s, Avvenimento a, TipoScommessa t, IList<(int numero, string descrizione)> esiti = null, string template = null)
     {
         var m = s.ManifDi(a); var g = s.GruppoDi(m); var sp = s.SportDi(m);
@@ -75,7 +76,7 @@ public static class Api
         var data = s.Data(a.Giorno, a.Ora);
         return new
         {
-            CodiceDisciplina = sp.CodDisciplina, Tipo = m.PrimoPiano ? "PrimoPiano" : "Reale", TemplateName = template != null ? string.Format(template, $"{n}{n}") : (a.Live ? "TemplateItemLive" : "TemplateItemNessuna") + n + n,
+            CodiceDisciplina = sp.CodDisciplina, Tipo = m.PrimoPiano ? "PrimoPiano" : "Reale", TemplateName = t.Aggr != null ? "TemplateItemComboSelezioneQuota" : template != null ? string.Format(template, $"{n}{n}") : (a.Live ? "TemplateItemLive" : "TemplateItemNessuna") + n + n,
             Header1 = esiti.ElementAtOrDefault(0).descrizione, Header2 = esiti.ElementAtOrDefault(1).descrizione, Header3 = esiti.ElementAtOrDefault(2).descrizione,
             DescrizioneSearch = a.DesAvvenimento, DescrizioneDisciplina = sp.DesSport, DescrizioneManifestazione = m.DesManif, DescrizioneGruppoManifestazione = g.GroupDesc,
             DataRaggruppamento = data.ToString("dddd d MMMM", It).ToUpper(), DataManifestazione = data, Live = a.Live, FlagListaVirtual = sp.Virtual,
@@ -482,11 +483,15 @@ public static class Api
             .Select(m => (m, c: Avvenimenti(s, r).Count(a => a.CodManif == m.CodManif))).Where(x => x.c > 0).Select(x => ManifJson(s, x.m, x.c)).ToList(),
         ["GetTabGruppiTipiScommesse"] = (r, s, h, n) =>
         {
-            var tipi = Avvenimenti(s, r, null).SelectMany(a => Tipi(s, a, r)).Distinct().ToList();
-            return s.Dati.GruppiTipiScommesse.Where(g => tipi.Any(t => t.CodGruppo == g.CodGruppo)).Select(g => new
+            // one tab a kind, as the app reads a tab's Codice: 1 the events' bet types, 3 the scorers (where the events have them)
+            var avvenimenti = Avvenimenti(s, r, null).ToList();
+            var tipi = avvenimenti.SelectMany(a => Tipi(s, a, r)).Distinct().ToList();
+            var marcatori = s.Dati.TipiScommesse.Where(t => t.Esiti.Length == 0 && avvenimenti.Any(a => a.Marcatori?.Count > 0
+                && s.Dati.GruppiTipiScommesse.Any(g => g.CodGruppo == t.CodGruppo && g.CodDisciplina == s.DisciplinaDi(a)))).ToList();
+            return new[] { (codice: 1, descrizione: "PARTITE", tipi), (codice: 3, descrizione: "MARCATORI", tipi: marcatori) }.Where(x => x.tipi.Count > 0).Select(x => new
             {
-                Codice = g.CodGruppo, CodiceDisciplina = g.CodDisciplina, CodiceManifestazione = Req.I(r, "cod_manif") ?? 0, Descrizione = g.DesGruppoSco,
-                GruppoTipoScommessas = new List<object> { GruppoTipoJson(s, g, tipi) }
+                Codice = x.codice, CodiceDisciplina = avvenimenti.Select(a => s.DisciplinaDi(a)).FirstOrDefault(), CodiceManifestazione = Req.I(r, "cod_manif") ?? 0, Descrizione = x.descrizione,
+                GruppoTipoScommessas = s.Dati.GruppiTipiScommesse.Where(g => x.tipi.Any(t => t.CodGruppo == g.CodGruppo)).Select(g => GruppoTipoJson(s, g, x.tipi)).ToList()
             }).ToList();
         },
         ["GetGruppiTipiScommesse"] = (r, s, h, n) =>
