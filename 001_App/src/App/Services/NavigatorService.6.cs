@@ -372,11 +372,16 @@ namespace App.Services
                         var tipoCalcolo = TipoCalcolo;
                         var valid = false;
 
-                        // If the odd already exists, valid is true and SostituzioneQuota is
-                        // returned with nothing toggled. The only exception is when a map
-                        // replacement below resets valid.
+                        // When another runner of the same race and bet type is in the slip,
+                        // SostituzioneQuota is returned and this odd replaces it (fixed odds and
+                        // totalizator alike); a map decides its own replacement below.
                         valid = ExistScommessaIppica(eventoItem, tipoCarrello, tipoScommessa);
                         tipoSelezioneQuota = valid ? TipoSelezioneQuota.SostituzioneQuota : TipoSelezioneQuota.Nessuna;
+                        if (valid && tipoScommessaMappa == null)
+                        {
+                            RemoveScommessa(corsa, tipoCarrello, tipoScommessa);
+                            valid = false;
+                        }
 
                         //08/12/2020 #63017 SuperScommessa - Sistema automatico se la quota supera il numero di cavalli massimi definito sulla quota
                         //Se la scommessa è una mappa
