@@ -12,10 +12,11 @@ public static class Api
 
     // ---- shapes ----
 
-    static object SportJson(Store s, Sport sp, int counter) => new
+    /// <summary>A sport; orarioInizio is when its next event starts (the countdown of a virtual sport's tile).</summary>
+    static object SportJson(Store s, Sport sp, int counter, DateTime? orarioInizio = null) => new
     {
         cod_disciplina = sp.CodDisciplina, des_sport = sp.DesSport, sigla_sport = sp.SiglaSport, counter,
-        Descrizione = sp.DesSport, FromVirtual = sp.Virtual
+        Descrizione = sp.DesSport, FromVirtual = sp.Virtual, orario_inizio = orarioInizio
     };
 
     static object GruppoJson(GruppoManifestazione g, int counter) => new { group_id = g.GroupId, cod_disciplina = g.CodDisciplina, group_desc = g.GroupDesc, counter, Tipo = "Reale" };
@@ -467,7 +468,8 @@ public static class Api
             .Where(x => x.c > 0).Select(x => SportJson(s, x.x, x.c)).ToList(),
         ["GetSportsLive"] = (r, s, h, n) => s.Dati.Sports.Select(x => (x, c: Avvenimenti(s, r, true).Count(a => s.DisciplinaDi(a) == x.CodDisciplina)))
             .Where(x => x.c > 0).Select(x => SportJson(s, x.x, x.c)).ToList(),
-        ["GetSportsVirtual"] = (r, s, h, n) => s.Dati.Sports.Where(x => x.Virtual).Select(x => SportJson(s, x, s.Dati.Avvenimenti.Count(a => s.DisciplinaDi(a) == x.CodDisciplina))).ToList(),
+        ["GetSportsVirtual"] = (r, s, h, n) => s.Dati.Sports.Where(x => x.Virtual).Select(x => SportJson(s, x, s.Dati.Avvenimenti.Count(a => s.DisciplinaDi(a) == x.CodDisciplina),
+            s.Dati.Avvenimenti.Where(a => s.DisciplinaDi(a) == x.CodDisciplina).Select(a => s.Data(a.Giorno, a.Ora)).Where(d => d > DateTime.Now).Order().Cast<DateTime?>().FirstOrDefault())).ToList(),
         ["GetSubMenusRunner"] = (r, s, h, n) => s.Dati.Runner.Select(x => new { id = x.Id, titolo = x.Titolo, Counter = s.Dati.Avvenimenti.Count(a => a.CodManif == x.CodManif) }).ToList(),
         ["GetBonusMultiplaStandard"] = (r, s, h, n) => s.Dati.BonusMultipla,
         ["GetBonusSistemaStandard"] = (r, s, h, n) => s.Dati.BonusSistema,
@@ -532,7 +534,9 @@ public static class Api
         ["GetAvvenimentiLive"] = (r, s, h, n) => Righe(s, Pagina(Avvenimenti(s, r, true).Where(a => Req.I(r, "switch_id") is not int w || a.SwitchId == w), r), r),
         ["GetFiltriNazioniLive"] = (r, s, h, n) => Avvenimenti(s, r, true).Where(a => Req.I(r, "switch_id") is not int w || a.SwitchId == w).Select(a => s.GruppoDi(s.ManifDi(a))).Distinct()
             .Select((g, i) => new { CodiceDisciplina = g.CodDisciplina, CodiceGruppoManifestazione = g.GroupId, DescrizioneGruppoManifestazione = g.GroupDesc, Priorita = i + 1 }).ToList(),
-        ["GetAvvenimentiVirtual"] = (r, s, h, n) => Righe(s, Pagina(Avvenimenti(s, r).Where(a => s.SportDi(s.ManifDi(a)).Virtual), r), r, "TemplateItemVirtualAvvenimento"),
+        // each virtual event: its time and name row, then the header and the odds row of its bet type (TemplateItemVirtualHeaderL3 and L3 for three outcomes)
+        ["GetAvvenimentiVirtual"] = (r, s, h, n) => Pagina(Avvenimenti(s, r).Where(a => s.SportDi(s.ManifDi(a)).Virtual), r).Select(a => (a, t: Tipi(s, a, r).FirstOrDefault())).Where(x => x.t != null)
+            .SelectMany(x => new[] { "TemplateItemVirtualAvvenimento", $"TemplateItemVirtualHeaderL{x.t.Esiti.Length}", $"TemplateItemVirtualL{x.t.Esiti.Length}" }.Select(nome => Riga(s, x.a, x.t, null, nome))).ToList(),
         ["GetAvvenimentiRunner"] = (r, s, h, n) => Righe(s, s.Dati.Avvenimenti.Where(a => s.Dati.Runner.Any(x => x.Id == Req.I(r, "id") && x.CodManif == a.CodManif)), r, "TemplateItemRunnerAvvenimento"),
 
         ["GetIppodromi"] = (r, s, h, n) => s.Dati.Ippodromi.Where(i => Req.D(r, "data") is not DateTime d || Store.Oggi.AddDays(i.Giorno) == d.Date).Select(i => new

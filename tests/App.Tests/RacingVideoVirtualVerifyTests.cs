@@ -8,14 +8,42 @@ using System.Threading;
 using System.Threading.Tasks;
 using App.Models;
 using App.Services;
+using Host.Screen;
 using SharedLayer.BusinessLogic.Enumeration;
 using SharedLayer.Models;
+using Xamarin.Forms;
 using Xunit;
 
 namespace App.Tests
 {
     public class RacingVideoVirtualVerifyTests
     {
+        // What work gives once the App has settled (null while it has not).
+        private static T Within<T>(Func<T> work, int tries = 50) where T : class
+        {
+            T result = null;
+            for (int i = 0; i < tries && result == null; i++)
+            {
+                result = AppFixture.OnMainThread(work);
+                if (result == null)
+                    Thread.Sleep(100);
+            }
+            return result;
+        }
+
+        // The host's finger taps what shows target, once the App shows it.
+        private static void Tap(string target)
+        {
+            string error = null;
+            for (int i = 0; i < 50 && (i == 0 || error != null); i++)
+            {
+                if (i > 0)
+                    Thread.Sleep(100);
+                error = AppFixture.OnMainThread(() => new Finger(AppFixture.Dialogs).Tap(NavigatorService.MainPage, target));
+            }
+            Assert.True(error == null, error);
+        }
+
         // Job: in a race, tapping a second runner's win odd replaces the first in the slip, with
         // fixed odds and with the totalizator.
         [Theory]
@@ -48,6 +76,38 @@ namespace App.Tests
             {
                 AppFixture.OnMainThread(() => { NavigatorService.ClearCarrello(carrello); NavigatorService.SetTipoCarrello(prima); return 0; });
             }
+        }
+    
+
+        // Job: the virtual list shows each event's odds, and an odd of two events makes a multiple.
+        [Fact]
+        public void VirtualList_OddsOfTwoEvents_MakeAMultiple()
+        {
+            _ = AppFixture.App;
+            var prima = AppFixture.OnMainThread(() => NavigatorService.TipoCarrello);
+            try
+            {
+                Tap("VIRTUAL");
+                Tap("2.30");
+                Tap("1.90");
+
+                Assert.NotNull(Within(() => NavigatorService.MainPage.FindByName<View>("carrelloFrameset").FindByName<Label>("descrizioneTicket").Text == "MULTIPLA A 2 X 4,37" ? "multipla" : null));
+            }
+            finally
+            {
+                AppFixture.OnMainThread(() => { NavigatorService.ClearCarrello(Tipo.Carrello.Virtuale); NavigatorService.SetTipoCarrello(prima); return 0; });
+            }
+        }
+
+        // Job: the virtual sport's tile counts down to its next event.
+        [Fact]
+        public void VirtualSportTile_CountsDownToTheNextEvent()
+        {
+            _ = AppFixture.App;
+            Tap("VIRTUAL");
+
+            Assert.NotNull(Within(() => ScreenPrinter.VisibleElements(NavigatorService.MainPage).Select(q => q.element)
+                .OfType<global::App.Views.SportVirtual.SportVirtualItem>().FirstOrDefault()?.FindByName<Label>("lblCounter").Text));
         }
     }
 }
