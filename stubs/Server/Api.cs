@@ -598,6 +598,12 @@ public static class Api
         {
             des_riunione = i.DesRiunione, descrizione = i.DesRiunione, video_hls = $"{h.Request.Scheme}://{h.Request.Host}/video/ippica/{i.CodRiunione}.m3u8", logged = true
         }).ToList(),
+        // the live events that have a stream: channel is the event's id as the app writes it (cod_programma-num_avvenimento)
+        ["GetVideoStreamingLive"] = (r, s, h, n) => s.Dati.Avvenimenti.Where(a => a.Live && a.Streaming).Select(a => new
+        {
+            channel = $"{a.CodProgramma}-{a.NumAvvenimento}", descrizione = a.DesAvvenimento, video_hls = $"{h.Request.Scheme}://{h.Request.Host}/video/live/{a.CodProgramma}-{a.NumAvvenimento}.m3u8",
+            video_url = $"{h.Request.Scheme}://{h.Request.Host}/video/live/{a.CodProgramma}-{a.NumAvvenimento}"
+        }).ToList(),
         ["GetVideoStreamingVirtual"] = (r, s, h, n) => s.Dati.Sports.Where(x => x.Virtual).Select(x => new
         {
             channel = x.CodDisciplina.ToString(), descrizione = x.DesSport, video_hls = $"{h.Request.Scheme}://{h.Request.Host}/video/virtual/{x.CodDisciplina}.m3u8",

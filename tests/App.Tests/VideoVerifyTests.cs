@@ -57,7 +57,7 @@ namespace App.Tests
 
             string uri = await SourceWithin(() => ((StackLayout)view.Content).Children.OfType<VideoPlayer>().First());
 
-            Assert.StartsWith(AppFixture.ServerUrl.TrimEnd('/') + "/video/virtual/", uri);
+            Assert.StartsWith(AppFixture.ServerUrl.TrimEnd('/') + "/video/live/", uri);
         }
 
         // Job: the full-screen stream, pushed on the NavigationPage root, plays the stream it

@@ -420,6 +420,14 @@ namespace App.Services
             return await GetModel<List<VideoStreamingModel>>("GetVideoStreamingVirtual", Richiesta());
         }
 
+        /// <summary>
+        /// The live events' streams; a stream's Channel is its event's Id.
+        /// </summary>
+        public async Task<IList<VideoStreamingModel>> GetVideoStreamingLive()
+        {
+            return await GetModel<List<VideoStreamingModel>>("GetVideoStreamingLive", Richiesta());
+        }
+
         public async Task<IList<DataItemModel>> GetAvvenimentiRunner(RunnerModel.SubMenu subMenu)
         {
             var request = Richiesta();

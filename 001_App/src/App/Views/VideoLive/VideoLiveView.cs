@@ -55,7 +55,7 @@ namespace App.Views.VideoLive
         {
             try
             {
-                videos = await new DataService().GetVideoStreamingVirtual() ?? new List<VideoStreamingModel>();
+                videos = await new DataService().GetVideoStreamingLive() ?? new List<VideoStreamingModel>();
                 panelCanali.Children.Clear();
                 foreach (var video in videos)
                 {
