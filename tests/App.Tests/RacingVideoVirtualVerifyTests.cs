@@ -109,5 +109,67 @@ namespace App.Tests
             Assert.NotNull(Within(() => ScreenPrinter.VisibleElements(NavigatorService.MainPage).Select(q => q.element)
                 .OfType<global::App.Views.SportVirtual.SportVirtualItem>().FirstOrDefault()?.FindByName<Label>("lblCounter").Text));
         }
+    
+
+        // Job: with the live list's stream button on, a live event with a stream opens with it
+        // playing in the detail; CHIUDI stops it.
+        [Fact]
+        public void LiveEventOpenedWithTheStreamButton_PlaysItsStreamUntilClosed()
+        {
+            _ = AppFixture.App;
+            Tap("LIVE");
+            // the button once the live list has its filters
+            Within(() => NavigatorService.FiltriLive?.Any(q => q.Titolo == "FILTRO STREAM") == true ? "filtri" : null);
+            Tap("btnStreaming");
+            try
+            {
+                Tap("ARSENAL - CHELSEA");
+                var player = Within(() => NavigatorService.ViewDettaglioAvvenimento?.FindByName<StackLayout>("panelStreaming").IsVisible == true
+                    ? NavigatorService.ViewDettaglioAvvenimento.FindByName<global::App.Controls.VideoPlayer.VideoPlayer>("videoPlayer") : null);
+                Assert.Equal(AppFixture.ServerUrl.TrimEnd('/') + "/video/live/26002-201.m3u8", AppFixture.OnMainThread(() => player.Source?.Uri));
+
+                Tap("CHIUDI");
+                Assert.Equal((false, null), AppFixture.OnMainThread(() => (player.IsVisible, player.Source?.Uri)));
+            }
+            finally
+            {
+                Tap("LIVE");
+                Within(() => NavigatorService.FiltriLive?.Any(q => q.Titolo == "FILTRO STREAM") == true ? "filtri" : null);
+                Tap("btnStreaming");
+            }
+        }
+
+        // Job: the burger menu's TipZone opens the live video page, which lists and plays the live
+        // events' streams.
+        [Fact]
+        public void MenuTipZone_PlaysTheLiveEventsStreams()
+        {
+            _ = AppFixture.App;
+            var page = NavigatorService.MainPage;
+            AppFixture.OnMainThread(() =>
+            {
+                page.FindByName<Entry>("txtUsername").Text = "demo";
+                page.FindByName<Entry>("txtPassword").Text = "1234";
+                page.FindByName<Button>("btnLogin").SendClicked();
+                return 0;
+            });
+            Assert.NotNull(Within(() => NavigatorService.UserInfo));
+            try
+            {
+                Tap("MENU");
+                Tap("TipZone");
+                var view = Within(() => NavigatorService.Breadcrumbs?.LastOrDefault()?.View as global::App.Views.VideoLive.VideoLiveView);
+                var uri = Within(() => ((StackLayout)view.Content).Children.OfType<global::App.Controls.VideoPlayer.VideoPlayer>().First().Source?.Uri);
+                var canali = AppFixture.OnMainThread(() => ScreenPrinter.VisibleElements(view).Select(q => q.element).OfType<Button>().Select(q => q.Text).ToArray());
+
+                Assert.Equal(AppFixture.ServerUrl.TrimEnd('/') + "/video/live/26002-201.m3u8", uri);
+                Assert.Equal(new[] { "ARSENAL - CHELSEA" }, canali);
+            }
+            finally
+            {
+                var prima = AppFixture.OnMainThread(() => { NavigatorService.FunctionMappings["logout"](); return NavigatorService.Breadcrumbs; });
+                Within(() => NavigatorService.UserInfo == null && NavigatorService.Breadcrumbs != prima ? "home" : null);
+            }
+        }
     }
 }

@@ -68,10 +68,10 @@ namespace App.Services
         }
 
         /// <summary>
-        /// The markets of one event (prematch, live or virtual). video is the stream to show with
-        /// it; refreshView false shows again the detail already open on the same event;
-        /// clearStack starts the back stack from it; hideWaiting/hideWaitingHeader end the
-        /// waiting panels the caller opened.
+        /// The markets of one event (prematch, live or virtual). streaming plays its stream in the
+        /// detail: video, else the event's live stream; refreshView false shows again the detail
+        /// already open on the same event; clearStack starts the back stack from it;
+        /// hideWaiting/hideWaitingHeader end the waiting panels the caller opened.
         /// </summary>
         public static Task ShowDettaglioAvvenimento(SportModel sport, GruppoManifestazioneModel gruppoManifestazione, ManifestazioneModel manifestazione, AvvenimentoModel avvenimento, GruppoTipoScommessaModel gruppoTipoScommessa, bool prematch = true, bool live = false, bool fromHome = false, bool virtuale = false, bool streaming = false, VideoStreamingModel video = null, bool refreshView = true, bool clearStack = false, bool from = false, bool hideWaiting = false, bool hideWaitingHeader = false)
         {
@@ -89,6 +89,9 @@ namespace App.Services
                     ViewDettaglioAvvenimento = view;
                 }
                 ShowViewMain(view);
+                // Opened with the stream (the live list's stream button), the detail plays it.
+                if (streaming)
+                    _ = view.ShowStreaming(video);
                 if (hideWaiting)
                     HideWaiting();
                 if (hideWaitingHeader)

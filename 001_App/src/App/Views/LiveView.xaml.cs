@@ -713,7 +713,7 @@ namespace App.Views
             }
         }
 
-        private Boolean GetFiltroLiveStreamingOpzione(IList<FiltroLiveModel> filtriLive)
+        public Boolean GetFiltroLiveStreamingOpzione(IList<FiltroLiveModel> filtriLive)
         {
             try
             {

@@ -1,3 +1,4 @@
+using App.Controls.VideoPlayer;
 using App.Models;
 using App.Services;
 using App.ViewModels;
@@ -375,10 +376,38 @@ namespace App.Views.AvvenimentoDetail
 
         #region Streaming
 
+        /// <summary>
+        /// Plays the event's stream (video, else the live stream the server gives for this event)
+        /// in the panel, HLS first as the race detail does; an event without a stream shows none.
+        /// </summary>
+        public async Task ShowStreaming(VideoStreamingModel video)
+        {
+            try
+            {
+                video ??= (await new DataService().GetVideoStreamingLive())?.FirstOrDefault(q => q.Channel == Avvenimento?.Id);
+                var uri = video?.VideoHLS ?? video?.VideoURL;
+                if (!string.IsNullOrWhiteSpace(uri))
+                {
+                    videoPlayer.IsVisible = true;
+                    videoPlayer.Source = new UriVideoSource { Uri = uri };
+                    panelStreaming.IsVisible = true;
+                    imgStreaming.Source = "icon_live_stream_orange";
+                    CrossDeviceOrientation.Current.UnlockOrientation();
+                }
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
         private void StopStreaming(bool hide = true)
         {
             try
             {
+                videoPlayer.Stop();
+                videoPlayer.Source = new UriVideoSource();
+                videoPlayer.IsVisible = false;
                 imgStreaming.Source = "icon_live_stream_grey";
                 if (hide)
                     panelStreaming.IsVisible = false;

@@ -737,7 +737,10 @@ namespace App.Views.AvvenimentoLive
                         // when the user returns from the detail page.
                         NavigatorService.AvvenimentoLiveItemSelected = dataItem;
 
-                        _ = NavigatorService.ShowDettaglioAvvenimento(sport, gruppoManifestazione, manifestazione, avvenimento, gruppoTipoScommessa, false, true, false, false, false);
+                        // With the live list's stream button on, the detail opens with the event's stream.
+                        var streaming = NavigatorService.ViewLive?.GetFiltroLiveStreamingOpzione(NavigatorService.FiltriLive) == true;
+
+                        _ = NavigatorService.ShowDettaglioAvvenimento(sport, gruppoManifestazione, manifestazione, avvenimento, gruppoTipoScommessa, false, true, false, false, streaming);
                     }
                 }
             }
