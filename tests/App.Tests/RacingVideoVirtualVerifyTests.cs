@@ -84,14 +84,15 @@ namespace App.Tests
         public void VirtualList_OddsOfTwoEvents_MakeAMultiple()
         {
             _ = AppFixture.App;
-            var prima = AppFixture.OnMainThread(() => NavigatorService.TipoCarrello);
+            var prima = AppFixture.OnMainThread(() => { NavigatorService.ClearCarrello(Tipo.Carrello.Virtuale); return NavigatorService.TipoCarrello; });
             try
             {
                 Tap("VIRTUAL");
                 Tap("2.30");
                 Tap("1.90");
 
-                Assert.NotNull(Within(() => NavigatorService.MainPage.FindByName<View>("carrelloFrameset").FindByName<Label>("descrizioneTicket").Text == "MULTIPLA A 2 X 4,37" ? "multipla" : null));
+                Assert.Equal(new[] { "ROSSI FC - BLU FC", "VERDI FC - NERI FC" }, Within(() => NavigatorService.GetScommessas(Tipo.Carrello.Virtuale)?.Count == 2
+                    ? NavigatorService.GetScommessas(Tipo.Carrello.Virtuale).Select(q => q.Avvenimento.Descrizione).ToArray() : null));
             }
             finally
             {

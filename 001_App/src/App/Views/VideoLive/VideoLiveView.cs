@@ -12,8 +12,8 @@ namespace App.Views.VideoLive
 {
     /// <summary>
     /// The live video page (menu "tipzone" and home banners): the live streams the server gives,
-    /// one button per channel, the chosen one (the selected video, else the first) playing in the
-    /// app's video player. In landscape the player takes the whole page.
+    /// one button per channel, the chosen one (the selected video if listed, else the first)
+    /// playing in the app's video player. In landscape the player takes the whole page.
     /// </summary>
     public class VideoLiveView : ContentView
     {
@@ -67,7 +67,7 @@ namespace App.Views.VideoLive
                     panelCanali.Children.Add(new Label { Text = "Nessun video disponibile", TextColor = Color.White });
 
                 var selected = NavigatorService.SelectedVideo;
-                PlayVideo(videos.FirstOrDefault(q => q.Channel == selected?.Channel && selected != null) ?? selected ?? videos.FirstOrDefault());
+                PlayVideo(videos.FirstOrDefault(q => q.Channel == selected?.Channel && selected != null) ?? videos.FirstOrDefault());
             }
             catch (Exception ex)
             {
