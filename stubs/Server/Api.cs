@@ -118,13 +118,16 @@ public static class Api
     /// <summary>The events a request names: by sport, competition group, competition, event and time window.</summary>
     static IEnumerable<Avvenimento> Avvenimenti(Store s, JsonNode r, bool? live = false)
     {
-        // a group code 0 is the app's placeholder for "all" (the live detail sends group "LIVE" with code 0)
-        int? disc = Req.I(r, "cod_disciplina"), gruppo = Req.I(r, "group_id") is int gm && gm != 0 ? gm : null, manif = Req.I(r, "cod_manif");
+        // a group or competition code 0 is the app's placeholder for "all" (the live detail sends group "LIVE" with code 0,
+        // a highlighted competition such as the favourites names its competitions in filtro_primo_piano)
+        int? disc = Req.I(r, "cod_disciplina"), gruppo = Req.I(r, "group_id") is int gm && gm != 0 ? gm : null, manif = Req.I(r, "cod_manif") is int cm && cm != 0 ? cm : null;
+        var primoPiano = Req.N(r, "filtro_primo_piano") is JsonNode fp && Req.S(fp, "Tipo") == "Manifestazioni"
+            ? (Req.S(fp, "Valore") ?? "").Split(',', StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToList() : null;
         int? prog = Req.I(r, "cod_programma"), num = Req.I(r, "num_avvenimento");
         var filtro = Req.N(r, "filtro");
         DateTime? min = Req.D(filtro, "OrarioMin"), max = Req.D(filtro, "OrarioMax");
         return s.Dati.Avvenimenti.Where(a => (live == null || a.Live == live)
-                && (disc == null || s.DisciplinaDi(a) == disc) && (gruppo == null || s.ManifDi(a).GroupId == gruppo) && (manif == null || a.CodManif == manif)
+                && (disc == null || s.DisciplinaDi(a) == disc) && (gruppo == null || s.ManifDi(a).GroupId == gruppo) && (manif == null || a.CodManif == manif) && (primoPiano == null || primoPiano.Contains(a.CodManif))
                 && (prog == null || a.CodProgramma == prog) && (num == null || a.NumAvvenimento == num)
                 && (min == null || s.Data(a.Giorno, a.Ora) >= min) && (max == null || s.Data(a.Giorno, a.Ora) <= max))
             .OrderBy(a => s.Data(a.Giorno, a.Ora));

@@ -24,7 +24,11 @@ namespace App.Services
             var request = new Dictionary<string, object>();
             if (sport != null) request["cod_disciplina"] = sport.Codice;
             if (gruppoManifestazione != null) request["group_id"] = gruppoManifestazione.Codice;
-            if (manifestazione != null) request["cod_manif"] = manifestazione.Codice;
+            if (manifestazione != null)
+            {
+                request["cod_manif"] = manifestazione.Codice;
+                request["filtro_primo_piano"] = manifestazione.FiltroPrimoPiano;
+            }
             if (gruppoTipoScommessa != null) request["cod_gruppo"] = gruppoTipoScommessa.Codice;
             if (tipoScommessa != null)
             {

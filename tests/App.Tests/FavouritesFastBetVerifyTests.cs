@@ -1,0 +1,56 @@
+// Tests of the jobs verified on the host by helper b (favourites, live filters, home shortcuts,
+// FastBet, Legabilità 3.0), with the real App and the back-end stand-in running (AppFixture).
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using App.Services;
+using App.ViewModels;
+using SharedLayer.Models;
+using Xunit;
+
+namespace App.Tests
+{
+    public class FavouritesFastBetVerifyTests
+    {
+        public FavouritesFastBetVerifyTests()
+        {
+            _ = AppFixture.App;
+        }
+
+        private static async Task LoggedIn(Func<Task> body)
+        {
+            NavigatorService.UserInfo = await new DataService().Login("demo", "1234");
+            try
+            {
+                await body();
+            }
+            finally
+            {
+                NavigatorService.UserInfo = null;
+            }
+        }
+
+        // Job: SPORT → PREFERITI lists the events of the favourite competitions (SERIE B's only).
+        [Fact]
+        public Task Favourites_ListTheEventsOfTheFavouriteCompetitions()
+        {
+            return LoggedIn(async () =>
+            {
+                NavigatorService.FiltroGlobale = null;
+                var sport = new SportModel { Codice = 1, DescrizioneDisciplina = "CALCIO" };
+                var serieB = new ManifestazioneModel { Codice = 11, CodiceDisciplina = 1, Descrizione = "SERIE B" };
+                await NavigatorService.SetManifestazionePreferita(serieB, true);
+                try
+                {
+                    var righe = await new AvvenimentoViewModel().Load(sport, null, NavigatorService.GetManifestazionePreferita(sport), null, null);
+
+                    Assert.Equal(new[] { "PALERMO - BARI" }, righe.Where(q => q.TemplateName == "TemplateItemAvvenimento").Select(q => q.Avvenimento.Descrizione));
+                }
+                finally
+                {
+                    await NavigatorService.SetManifestazionePreferita(serieB, false);
+                }
+            });
+        }
+    }
+}
