@@ -141,6 +141,32 @@ public static class Api
             && (tipo == null || t.CodTipoSco == tipo) && (gruppo == null || t.CodGruppo == gruppo || tipo != null));
     }
 
+    /// <summary>
+    /// Whether a live event passes the live filters chosen (filtri_live: in each group with options selected, one of them) and
+    /// the nations chosen (filtri_nazioni). An option holds an exact value (Valore) or bounds (Valore1, Valore2) of what its group
+    /// reads of the event (the stream switch its stream, the minute bands its minute, the goal groups its score) and, when it
+    /// names match states (Status), the event's state among them.
+    /// </summary>
+    static bool FiltriLive(Store s, Avvenimento a, JsonNode r, bool nazioni = true)
+    {
+        bool Opzione(string titolo, JsonNode o)
+        {
+            int? valore = titolo switch
+            {
+                "FILTRO STREAM" => a.Streaming ? 1 : 0, "MINUTAGGIO" => a.Minuto,
+                "SOMMA GOL" => a.Risultato?.Sum(), "DIFFERENZA GOL" => a.Risultato == null ? null : Math.Abs(a.Risultato[0] - a.Risultato[1]), _ => null
+            };
+            bool limiti = Req.I(o, "Valore") != null || Req.I(o, "Valore1") != null || Req.I(o, "Valore2") != null, stato = Req.S(o, "Status") is string stati;
+            return (!stato || Req.S(o, "Status").Split(',').Contains(a.Stato))
+                && (limiti ? valore != null && (Req.I(o, "Valore") is not int v || valore == v) && (Req.I(o, "Valore1") is not int v1 || valore >= v1) && (Req.I(o, "Valore2") is not int v2 || valore <= v2) : stato);
+        }
+        var gruppi = Req.N(r, "filtri_live") as JsonArray ?? new JsonArray();
+        var scelte = Req.N(r, "filtri_nazioni") as JsonArray;
+        return gruppi.All(g => (Req.N(g, "Opzioni") as JsonArray ?? new JsonArray()).Where(o => Req.B(o, "Selected")).ToList() is var opzioni
+                && (opzioni.Count == 0 || opzioni.Any(o => Opzione(Req.S(g, "Titolo"), o))))
+            && (!nazioni || scelte == null || scelte.Count == 0 || scelte.Any(x => Req.I(x, "CodiceGruppoManifestazione") == s.ManifDi(a).GroupId));
+    }
+
     static IEnumerable<T> Pagina<T>(IEnumerable<T> lista, JsonNode r) =>
         lista.Skip(Req.I(r, "skip") ?? 0).Take(Req.I(r, "take") ?? int.MaxValue);
 
@@ -532,8 +558,8 @@ public static class Api
 
         ["GetGruppiSwitchLive"] = (r, s, h, n) => s.Dati.GruppiSwitchLive.Where(g => (Req.I(r, "cod_disciplina") is not int d || g.CodDisciplina == d) && s.Dati.Avvenimenti.Any(a => a.Live && a.SwitchId == g.SwitchId))
             .Select(g => new { switch_id = g.SwitchId, cod_disciplina = g.CodDisciplina, switch_des = g.SwitchDes }).ToList(),
-        ["GetAvvenimentiLive"] = (r, s, h, n) => Righe(s, Pagina(Avvenimenti(s, r, true).Where(a => Req.I(r, "switch_id") is not int w || a.SwitchId == w), r), r),
-        ["GetFiltriNazioniLive"] = (r, s, h, n) => Avvenimenti(s, r, true).Where(a => Req.I(r, "switch_id") is not int w || a.SwitchId == w).Select(a => s.GruppoDi(s.ManifDi(a))).Distinct()
+        ["GetAvvenimentiLive"] = (r, s, h, n) => Righe(s, Pagina(Avvenimenti(s, r, true).Where(a => (Req.I(r, "switch_id") is not int w || a.SwitchId == w) && FiltriLive(s, a, r)), r), r),
+        ["GetFiltriNazioniLive"] = (r, s, h, n) => Avvenimenti(s, r, true).Where(a => (Req.I(r, "switch_id") is not int w || a.SwitchId == w) && FiltriLive(s, a, r, false)).Select(a => s.GruppoDi(s.ManifDi(a))).Distinct()
             .Select((g, i) => new { CodiceDisciplina = g.CodDisciplina, CodiceGruppoManifestazione = g.GroupId, DescrizioneGruppoManifestazione = g.GroupDesc, Priorita = i + 1 }).ToList(),
         ["GetAvvenimentiVirtual"] = (r, s, h, n) => Righe(s, Pagina(Avvenimenti(s, r).Where(a => s.SportDi(s.ManifDi(a)).Virtual), r), r, "TemplateItemVirtualAvvenimento"),
         ["GetAvvenimentiRunner"] = (r, s, h, n) => Righe(s, s.Dati.Avvenimenti.Where(a => s.Dati.Runner.Any(x => x.Id == Req.I(r, "id") && x.CodManif == a.CodManif)), r, "TemplateItemRunnerAvvenimento"),

@@ -13,7 +13,8 @@ public record GruppoTipoScommessa(int CodGruppo, int CodDisciplina, string DesGr
 public record TipoScommessa(int CodTipoSco, int CodGruppo, string DesTipoSco, string[] Esiti);
 public record Marcatore(string Codice, string Name, int CodSquadra, int Quota);
 public record Avvenimento(int CodProgramma, int NumAvvenimento, int CodManif, string DesAvvenimento, int Giorno, string Ora, bool Live,
-    int? SwitchId, string BrMatchId, List<JsonObject> Squadre, Dictionary<string, int[]> Quote, List<Marcatore> Marcatori);
+    int? SwitchId, string BrMatchId, List<JsonObject> Squadre, Dictionary<string, int[]> Quote, List<Marcatore> Marcatori,
+    int? Minuto = null, string Stato = null, bool Streaming = false, int[] Risultato = null);
 public record GruppoSwitchLive(int SwitchId, int CodDisciplina, string SwitchDes);
 public record Runner(int Id, string Titolo, int CodManif);
 public record Cavallo(int NumCavallo, string NomeCavallo, string FantinoDriver, int Eta, string Sesso, string Allenatore, string Proprietario,

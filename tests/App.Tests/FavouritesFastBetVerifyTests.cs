@@ -3,6 +3,7 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
+using App.Models;
 using App.Services;
 using App.ViewModels;
 using SharedLayer.Models;
@@ -51,6 +52,36 @@ namespace App.Tests
                     await NavigatorService.SetManifestazionePreferita(serieB, false);
                 }
             });
+        }
+
+        // Job: LIVE, a nation or a live filter keeps only the live events that match it.
+        [Fact]
+        public async Task LiveFilters_KeepOnlyTheMatchingEvents()
+        {
+            var sport = new SportModel { Codice = 1 };
+            var filtri = new FiltroLiveViewModel();
+            filtri.Load(1);
+            var (filtriLive, nazioni) = (NavigatorService.FiltriLive, NavigatorService.FiltriNazioniLive);
+            async Task<string[]> Live()
+            {
+                var viewModel = new AvvenimentoLiveViewModel();
+                await viewModel.Load(sport, null);
+                return viewModel.Models.Select(q => q.Avvenimento.Descrizione).ToArray();
+            }
+            try
+            {
+                NavigatorService.FiltriNazioniLive = new[] { new FiltroNazioniLiveItemModel { CodiceDisciplina = 1, CodiceGruppoManifestazione = 6 } };
+                Assert.Equal(new[] { "SIVIGLIA - VALENCIA" }, await Live());
+
+                NavigatorService.FiltriNazioniLive = null;
+                filtri.Models.First(q => q.Titolo == "MINUTAGGIO").Opzioni.First(q => q.Codice == "61-75").Selected = true;
+                NavigatorService.FiltriLive = filtri.Models;
+                Assert.Equal(new[] { "ARSENAL - CHELSEA" }, await Live());
+            }
+            finally
+            {
+                (NavigatorService.FiltriLive, NavigatorService.FiltriNazioniLive) = (filtriLive, nazioni);
+            }
         }
     }
 }
