@@ -487,7 +487,9 @@ public static class Api
         ["GetHomeShortcuts"] = (r, s, h, n) => s.Dati.Manifestazioni.Where(m => m.PrimoPiano).Select(m => new
         {
             cod_disciplina = s.SportDi(m).CodDisciplina, des_sport = s.SportDi(m).DesSport, cod_manif = m.CodManif, des_manif = m.DesManif,
-            group_id = m.GroupId, desc_group = s.GruppoDi(m).GroupDesc, tipo = "Reale"
+            group_id = m.GroupId, desc_group = s.GruppoDi(m).GroupDesc, tipo = "Reale",
+            // a "Reale" shortcut opens the competition its filter names
+            filtroReale = new { Tipo = "Manifestazione", Manif = m.CodManif.ToString(), Gruppo = m.GroupId.ToString() }
         }).ToList(),
         ["GetHomeInEvidenza"] = (r, s, h, n) => Righe(s, Avvenimenti(s, r).Where(a => s.ManifDi(a).PrimoPiano).Take(5), r, "TemplateItemNessuna{0}InEvidenzaHomePage"),
         ["GetAvvenimentiTop"] = (r, s, h, n) => Righe(s, Avvenimenti(s, r).Take(10), r, "TemplateItemNessuna{0}TopHomePage"),

@@ -2,11 +2,14 @@
 // FastBet, Legabilità 3.0), with the real App and the back-end stand-in running (AppFixture).
 using System;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using App.Models;
 using App.Services;
 using App.ViewModels;
+using Host.Screen;
 using SharedLayer.Models;
+using Xamarin.Forms;
 using Xunit;
 
 namespace App.Tests
@@ -16,6 +19,26 @@ namespace App.Tests
         public FavouritesFastBetVerifyTests()
         {
             _ = AppFixture.App;
+        }
+
+        // What work gives once the App has settled (null while it has not).
+        private static T Within<T>(Func<T> work, int tries = 50) where T : class
+        {
+            T result = null;
+            for (int i = 0; i < tries && result == null; i++)
+            {
+                result = AppFixture.OnMainThread(work);
+                if (result == null)
+                    Thread.Sleep(100);
+            }
+            return result;
+        }
+
+        // The host's finger taps on the App's page; a tap nothing takes fails the test.
+        private static void Tap(string target)
+        {
+            string error = AppFixture.OnMainThread(() => new Finger(AppFixture.Dialogs).Tap(NavigatorService.MainPage, target));
+            Assert.True(error == null, error);
         }
 
         private static async Task LoggedIn(Func<Task> body)
@@ -82,6 +105,21 @@ namespace App.Tests
             {
                 (NavigatorService.FiltriLive, NavigatorService.FiltriNazioniLive) = (filtriLive, nazioni);
             }
+        }
+
+        // Job: the home's SERIE A shortcut opens the competition's events.
+        [Fact]
+        public void HomeShortcut_OpensItsCompetition()
+        {
+            AppFixture.OnMainThread(() => { NavigatorService.ShowHome(); return 0; });
+            Assert.NotNull(Within(() => ScreenPrinter.VisibleElements(NavigatorService.MainPage).Where(q => q.name == "shortcutsCollection")
+                .Select(q => q.element).OfType<CollectionView>().FirstOrDefault(q => q.ItemsSource?.Cast<object>().Any() == true)));
+
+            Tap("SERIE A");
+
+            var view = Within(() => NavigatorService.Breadcrumbs?.LastOrDefault()?.View as global::App.Views.Avvenimento.AvvenimentoView);
+            Assert.Equal(10, view?.Manifestazione?.Codice);
+            AppFixture.OnMainThread(() => { NavigatorService.ShowHome(); return 0; });
         }
     }
 }
