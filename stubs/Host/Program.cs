@@ -3,6 +3,7 @@
 // the current page; it reads commands from standard input:
 //   tap <x:Name or text>     type <x:Name> <text>     back     quit
 //   tap <x:Name or text>#n   (the n-th place on screen that matches, e.g. the second odds cell of a row)
+//   hold <x:Name or text>[#n]   (a long press on it, e.g. on an odd to open the quick bet)
 //   drag <x:Name or text> <x:Name or text>   (one finger moves the first onto the second)
 //   push [title|]message     (a push notification arrives while the App is open)
 //   rotate portrait|landscape
@@ -88,6 +89,9 @@ namespace Host
                     case "tap":
                         error = finger.Tap(page, rest);
                         break;
+                    case "hold":
+                        error = finger.Hold(page, rest);
+                        break;
                     case "type":
                         int space = rest.IndexOf(' ');
                         error = space < 0 ? "type <x:Name> <text>" : finger.Type(page, rest.Substring(0, space), rest.Substring(space + 1));
@@ -116,7 +120,7 @@ namespace Host
                         ((DeviceOrientationImplementation)CrossDeviceOrientation.Current).Turn(rest.StartsWith("land") ? DeviceOrientations.Landscape : DeviceOrientations.Portrait);
                         break;
                     default:
-                        error = "commands: tap <name|text>[#n], type <name> <text>, drag <name> <onto>, back, push [title|]message, rotate portrait|landscape, quit";
+                        error = "commands: tap <name|text>[#n], hold <name|text>[#n], type <name> <text>, drag <name> <onto>, back, push [title|]message, rotate portrait|landscape, quit";
                         break;
                 }
                 if (error != null)

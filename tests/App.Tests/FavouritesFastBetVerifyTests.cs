@@ -1,6 +1,7 @@
 // Tests of the jobs verified on the host by helper b (favourites, live filters, home shortcuts,
 // FastBet, Legabilità 3.0), with the real App and the back-end stand-in running (AppFixture).
 using System;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
@@ -120,6 +121,40 @@ namespace App.Tests
             var view = Within(() => NavigatorService.Breadcrumbs?.LastOrDefault()?.View as global::App.Views.Avvenimento.AvvenimentoView);
             Assert.Equal(10, view?.Manifestazione?.Codice);
             AppFixture.OnMainThread(() => { NavigatorService.ShowHome(); return 0; });
+        }
+
+        // Job: FastBet. A long press on an odd opens the quick bet; its stake is played as a single,
+        // the balance goes down and the bet is reported to event tracking as the slip's is.
+        [Fact]
+        public Task FastBet_PlacesTheBetAndReportsIt()
+        {
+            return LoggedIn(async () =>
+            {
+                var saldo = (await new DataService().Login("demo", "1234")).Saldo;
+                var tracker = new StringWriter();
+                var error = Console.Error;
+                Console.SetError(TextWriter.Synchronized(tracker));
+                try
+                {
+                    AppFixture.OnMainThread(() => { NavigatorService.ShowHome(); return 0; });
+                    Assert.NotNull(Within(() => ScreenPrinter.VisibleElements(NavigatorService.MainPage).Any(q => ScreenPrinter.TextOf(q.element) == "2.10") ? "shown" : null));
+
+                    Assert.Null(AppFixture.OnMainThread(() => new Finger(AppFixture.Dialogs).Hold(NavigatorService.MainPage, "2.10")));
+                    Assert.NotNull(Within(() => NavigatorService.PanelFastBet?.IsVisible == true ? "open" : null));
+                    Assert.Null(AppFixture.OnMainThread(() => new Finger(AppFixture.Dialogs).Type(NavigatorService.MainPage, "txtImporto", "2")));
+                    Tap("SCOMMETTI");
+
+                    Assert.NotNull(Within(() => AppFixture.Dialogs.Any ? AppFixture.Dialogs.Render() : null));
+                    Assert.Contains("SCOMMESSA ACCETTATA", AppFixture.OnMainThread(() => AppFixture.Dialogs.Render()));
+                    AppFixture.OnMainThread(() => AppFixture.Dialogs.Tap("OK"));
+                    Assert.Equal(saldo - 200, (await new DataService().Login("demo", "1234")).Saldo);
+                    Assert.Contains("[galritec] bet", tracker.ToString());
+                }
+                finally
+                {
+                    Console.SetError(error);
+                }
+            });
         }
     }
 }

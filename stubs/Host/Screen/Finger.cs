@@ -1,6 +1,6 @@
 // The host's finger: finds what a command names on the current page and touches it as a phone's
-// platform would (Button.SendClicked, TapGestureRecognizer.SendTapped, toggles, list rows),
-// types into entries, and presses the back button.
+// platform would (Button.SendClicked, TapGestureRecognizer.SendTapped, toggles, list rows), holds
+// it (the App's FrameAdvanced long press), types into entries, and presses the back button.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -53,6 +53,42 @@ namespace Host.Screen
             if (IsDisabled(hits[nth - 1]))
                 return $"\"{target}\" is disabled";
             Touch(hits[nth - 1]);
+            return null;
+        }
+
+        /// <summary>Holds the finger on the element named <paramref name="target"/> ("#n" as for tap): the
+        /// innermost control around it that takes a long press gets one, as its renderer reports it on a phone.</summary>
+        public string Hold(Page page, string target)
+        {
+            if (dialogs.Any)
+                return "a dialog is open";
+            int nth = 1;
+            int mark = target.LastIndexOf('#');
+            if (mark > 0 && int.TryParse(target.Substring(mark + 1), out int n) && n > 0)
+            {
+                nth = n;
+                target = target.Substring(0, mark).Trim();
+            }
+            List<Element> found = Find(page, target, out string error);
+            if (found == null)
+                return error;
+            var hits = new List<global::App.Controls.FrameAdvanced>();
+            foreach (Element element in found)
+            {
+                for (Element hit = element; hit != null && hit != page.Parent; hit = hit.Parent)
+                {
+                    if (hit is not global::App.Controls.FrameAdvanced frame)
+                        continue;
+                    if (!hits.Contains(frame))
+                        hits.Add(frame);
+                    break;
+                }
+            }
+            if (hits.Count < nth)
+                return nth == 1 ? $"nothing takes a long press at \"{target}\"" : $"only {hits.Count} places take a long press at \"{target}\"";
+            if (IsDisabled(hits[nth - 1]))
+                return $"\"{target}\" is disabled";
+            hits[nth - 1].LongPress();
             return null;
         }
 

@@ -157,6 +157,7 @@ namespace App.Views.FastBet
                 {
                     NavigatorService.SetDettaglioBonus(response);
                     NavigatorService.MainPage?.BindViewSaldoWagering(response);
+                    _ = global::App.Interfaces.GalritecService.Shared.BetPlacementReportEvent(login.Carta, tipoCarrello.ToString(), importo, NavigatorService.UserInfo?.Saldo ?? 0);
                     NavigatorService.HideFastBet();
                     await NavigatorService.ShowMessage("SCOMMESSA ACCETTATA", "Biglietto " + response.IdTicket, "OK");
                 }
