@@ -60,7 +60,9 @@ public static class Api
             cod_tipo_sco = t.CodTipoSco, num_avvenimento = a.NumAvvenimento, num_evento = numEvento, info_agg = "", data_ora_avv = s.Data(a.Giorno, a.Ora),
             des_evento = descrizione, des_sport = sp.DesSport, sigla_sport = sp.SiglaSport, des_avvenimento = a.DesAvvenimento,
             des_gruppo_sco = gts.DesGruppoSco, group_desc = g.GroupDesc, des_tipo_sco = t.DesTipoSco, des_manif = m.DesManif, sigla_manif = m.SiglaManif,
-            br_match_id = a.BrMatchId, cod_stato_sco = 1, cod_stato_evento = 1, multipla = 1, minimo_avv = 1, massimo_avv = 30,
+            br_match_id = a.BrMatchId, cod_stato_sco = 1, cod_stato_evento = 1, minimo_avv = 1, massimo_avv = 30,
+            // an outcome whose bet type is in a combinability group may go with others of its match (0), the others alone (1)
+            multipla = s.Dati.GruppiLegabilita?.Any(x => Req.I(x, "cod_disciplina") == sp.CodDisciplina && Req.I(x, "cod_tipo_sco") == t.CodTipoSco) == true ? 0 : 1,
             quota = s.Quota(new EventoGiocato(a.CodProgramma, a.NumAvvenimento, t.CodTipoSco, numEvento, 0)), Live = a.Live, Virtual = sp.Virtual
         };
     }
@@ -505,6 +507,8 @@ public static class Api
         ["GetBonusMultiplaVirtuals"] = (r, s, h, n) => s.Dati.BonusMultiplaVirtual,
         ["GetInfoScommesse"] = (r, s, h, n) => s.Dati.InfoScommesse,
         ["GetInfoScommesseIppica"] = (r, s, h, n) => s.Dati.InfoScommesseIppica,
+        ["GetGruppiLegabilita"] = (r, s, h, n) => s.Dati.GruppiLegabilita ?? new List<JsonObject>(),
+        ["GetInfoAggLegabilita"] = (r, s, h, n) => s.Dati.InfoAggLegabilita ?? new List<JsonObject>(),
 
         ["GetGruppiManifestazioni"] = (r, s, h, n) => s.Dati.GruppiManifestazioni.Where(g => Req.I(r, "cod_disciplina") is not int d || g.CodDisciplina == d)
             .Select(g => (g, c: Avvenimenti(s, r).Count(a => s.ManifDi(a).GroupId == g.GroupId))).Where(x => x.c > 0).Select(x => GruppoJson(x.g, x.c)).ToList(),

@@ -34,7 +34,7 @@ public record Dati(List<Sport> Sports, List<GruppoManifestazione> GruppiManifest
     List<GruppoSwitchLive> GruppiSwitchLive, List<Runner> Runner, List<Ippodromo> Ippodromi, List<JsonObject> TipiScommesseIppica,
     List<News> News, JsonArray Home, JsonArray Menu, JsonObject BonusMultipla, JsonObject BonusSistema, JsonArray BonusMultiplaVirtual,
     JsonArray InfoScommesse, JsonArray InfoScommesseIppica, string CashoutMode, int CashoutPercentuale, List<ContoIniziale> Conti,
-    JsonObject InfoApplicazione, JsonObject Casino);
+    JsonObject InfoApplicazione, JsonObject Casino, List<JsonObject> GruppiLegabilita, List<JsonObject> InfoAggLegabilita);
 
 /// <summary>A ticket: stake and played outcomes in cents and hundredths; Stato 1 open, 11024 cashed out.</summary>
 public class Biglietto

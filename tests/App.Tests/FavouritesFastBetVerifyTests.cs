@@ -12,6 +12,7 @@ using Host.Screen;
 using SharedLayer.Models;
 using Xamarin.Forms;
 using Xunit;
+using Tipo = SharedLayer.BusinessLogic.Enumeration.Tipo;
 
 namespace App.Tests
 {
@@ -155,6 +156,46 @@ namespace App.Tests
                     Console.SetError(error);
                 }
             });
+        }
+
+        // Job: Legabilità 3.0. With the operator's setting on, an outcome of a match in the slip takes
+        // another of a common combinability group (1X2 "1", then OVER) and refuses one of none
+        // (GOAL: the code's replace-or-system question).
+        [Fact]
+        public async Task Legabilita_CombinesOnlyOutcomesOfACommonGroup()
+        {
+            Assert.True(await ParameterService.Load());
+            Assert.True(ParameterService.Legabilita30Enabled);
+            var sport = new SportModel { Codice = 1 };
+            var avvenimento = (await new AvvenimentoViewModel().Load(sport, null, new ManifestazioneModel { Codice = 10, Tipo = "Reale" }, null, null))
+                .First(q => q.TemplateName == "TemplateItemAvvenimento" && q.Avvenimento.Descrizione == "INTER - MILAN").Avvenimento;
+            var dettaglio = new AvvenimentoDetailViewModel();
+            await dettaglio.Load(sport, null, null, null, avvenimento);
+            EventoItemModel Esito(int tipo, string descrizione) => dettaglio.Models.SelectMany(q => new[] { q.Evento1, q.Evento2, q.Evento3 })
+                .First(q => q?.CodiceTipoScommessa == tipo && q.Descrizione == descrizione);
+            var (uno, over, goal) = (Esito(3, "1"), Esito(9942, "OVER"), Esito(18, "GOAL"));
+            // the odd's tile, through which the slip reads the outcomes it holds
+            global::App.Views.Evento.TipoNessuna.EventoItem Tile(EventoItemModel model) => new global::App.Views.Evento.TipoNessuna.EventoItem { Model = model };
+            int Eventi() => AppFixture.OnMainThread(() => NavigatorService.GetEventi(NavigatorService.GetScommessas(Tipo.Carrello.Reale)).Count);
+            var (carrello, calcolo) = (NavigatorService.TipoCarrello, NavigatorService.TipoCalcolo);
+            AppFixture.OnMainThread(() => { NavigatorService.TipoCarrello = Tipo.Carrello.Reale; NavigatorService.TipoCalcolo = Tipo.Calcolo.Multipla; NavigatorService.ClearCarrello(Tipo.Carrello.Reale); return 0; });
+            try
+            {
+                await AppFixture.OnMainThread(() => NavigatorService.SelectQuota(uno, Tile(uno), null, Tipo.Carrello.Reale));
+                await AppFixture.OnMainThread(() => NavigatorService.SelectQuota(over, Tile(over), null, Tipo.Carrello.Reale));
+                Assert.False(AppFixture.Dialogs.Any);
+                Assert.Equal(2, Eventi());
+
+                var scelta = AppFixture.OnMainThread(() => NavigatorService.SelectQuota(goal, Tile(goal), null, Tipo.Carrello.Reale));
+                Assert.Contains("Vuoi attivare la modalità sistema o sostituire la quota?", Within(() => AppFixture.Dialogs.Any ? AppFixture.Dialogs.Render() : null));
+                AppFixture.OnMainThread(() => AppFixture.Dialogs.Tap("ANNULLA"));
+                await scelta;
+                Assert.Equal(2, Eventi());
+            }
+            finally
+            {
+                AppFixture.OnMainThread(() => { NavigatorService.ClearCarrello(Tipo.Carrello.Reale); (NavigatorService.TipoCarrello, NavigatorService.TipoCalcolo) = (carrello, calcolo); return 0; });
+            }
         }
     }
 }

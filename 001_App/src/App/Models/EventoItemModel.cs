@@ -5,6 +5,7 @@ using System.Runtime.CompilerServices;
 using Xamarin.Forms;
 using SharedLayer.BusinessLogic;
 using SharedLayer.Models;
+using SharedLayer.Models.Legabilita.Extensions;
 
 namespace App.Models
 {
@@ -185,7 +186,12 @@ namespace App.Models
             try
             {
                 if (evento != null)
+                {
                     POCO.Clone(evento, this);
+                    // A received outcome gets its combinability groups (Legabilità 3.0) from the caches.
+                    this.InizializzaGruppiLegabilita();
+                    this.InizializzaInfoAggLegabilita();
+                }
             }
             catch (Exception ex)
             {

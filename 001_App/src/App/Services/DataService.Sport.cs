@@ -2,6 +2,7 @@ using App.Models;
 using SharedLayer.Marcatori;
 using SharedLayer.Models;
 using SharedLayer.Models.HomePage;
+using SharedLayer.Models.Legabilita;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -133,6 +134,16 @@ namespace App.Services
         public async Task<IList<InfoScommessaModel>> GetInfoScommesse()
         {
             return await GetModel<List<InfoScommessaModel>>("GetInfoScommesse", Richiesta());
+        }
+
+        public async Task<List<GruppiLegabilitaModel>> GetGruppiLegabilita()
+        {
+            return await GetModel<List<GruppiLegabilitaModel>>("GetGruppiLegabilita", Richiesta());
+        }
+
+        public async Task<List<InfoAggLegabilitaModel>> GetInfoAggLegabilita()
+        {
+            return await GetModel<List<InfoAggLegabilitaModel>>("GetInfoAggLegabilita", Richiesta());
         }
 
         public async Task<IList<InfoScommessaModel>> GetInfoScommesseIppica()

@@ -2,6 +2,7 @@ using System;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
 using SharedLayer.Models;
+using SharedLayer.Models.Legabilita.Extensions;
 using Xamarin.Forms;
 
 namespace App.Services
@@ -126,6 +127,16 @@ namespace App.Services
                 if (model != null)
                 {
                     InfoApplicazione = model;
+                    // With Legabilità 3.0 the slip decides through the operator's combinability groups.
+                    if (model.Legabilita30Enabled)
+                    {
+                        var gruppi = await new DataService().GetGruppiLegabilita();
+                        if (gruppi != null)
+                            LegabilitaCache.Update(gruppi);
+                        var infoAgg = await new DataService().GetInfoAggLegabilita();
+                        if (infoAgg != null)
+                            InfoAggLegabilitaCache.Update(infoAgg);
+                    }
                     return true;
                 }
             }
