@@ -117,9 +117,14 @@ namespace App.Tests
             Assert.NotNull(Within(() => ScreenPrinter.VisibleElements(NavigatorService.MainPage).Where(q => q.name == "shortcutsCollection")
                 .Select(q => q.element).OfType<CollectionView>().FirstOrDefault(q => q.ItemsSource?.Cast<object>().Any() == true)));
 
-            Tap("SERIE A");
-
-            var view = Within(() => NavigatorService.Breadcrumbs?.LastOrDefault()?.View as global::App.Views.Avvenimento.AvvenimentoView);
+            // a tap before the shortcut's row is bound does nothing, so the finger taps until the events show
+            var view = Within(() =>
+            {
+                if (NavigatorService.Breadcrumbs?.LastOrDefault()?.View is global::App.Views.Avvenimento.AvvenimentoView shown)
+                    return shown;
+                new Finger(AppFixture.Dialogs).Tap(NavigatorService.MainPage, "SERIE A");
+                return null;
+            });
             Assert.Equal(10, view?.Manifestazione?.Codice);
             AppFixture.OnMainThread(() => { NavigatorService.ShowHome(); return 0; });
         }
@@ -140,8 +145,9 @@ namespace App.Tests
                     AppFixture.OnMainThread(() => { NavigatorService.ShowHome(); return 0; });
                     Assert.NotNull(Within(() => ScreenPrinter.VisibleElements(NavigatorService.MainPage).Any(q => ScreenPrinter.TextOf(q.element) == "2.10") ? "shown" : null));
 
-                    Assert.Null(AppFixture.OnMainThread(() => new Finger(AppFixture.Dialogs).Hold(NavigatorService.MainPage, "2.10")));
-                    Assert.NotNull(Within(() => NavigatorService.PanelFastBet?.IsVisible == true ? "open" : null));
+                    // a long press before the odd's tile is bound does nothing, so the finger holds until FastBet opens
+                    Assert.NotNull(Within(() => NavigatorService.PanelFastBet?.IsVisible == true ? "open"
+                        : new Finger(AppFixture.Dialogs).Hold(NavigatorService.MainPage, "2.10") is string error ? throw new InvalidOperationException(error) : null));
                     Assert.Null(AppFixture.OnMainThread(() => new Finger(AppFixture.Dialogs).Type(NavigatorService.MainPage, "txtImporto", "2")));
                     Tap("SCOMMETTI");
 
