@@ -158,9 +158,10 @@ public static class Api
                 "FILTRO STREAM" => a.Streaming ? 1 : 0, "MINUTAGGIO" => a.Minuto,
                 "SOMMA GOL" => a.Risultato?.Sum(), "DIFFERENZA GOL" => a.Risultato == null ? null : Math.Abs(a.Risultato[0] - a.Risultato[1]), _ => null
             };
-            bool limiti = Req.I(o, "Valore") != null || Req.I(o, "Valore1") != null || Req.I(o, "Valore2") != null, stato = Req.S(o, "Status") is string stati;
-            return (!stato || Req.S(o, "Status").Split(',').Contains(a.Stato))
-                && (limiti ? valore != null && (Req.I(o, "Valore") is not int v || valore == v) && (Req.I(o, "Valore1") is not int v1 || valore >= v1) && (Req.I(o, "Valore2") is not int v2 || valore <= v2) : stato);
+            string stati = Req.S(o, "Status");
+            bool limiti = Req.I(o, "Valore") != null || Req.I(o, "Valore1") != null || Req.I(o, "Valore2") != null;
+            return (stati == null || stati.Split(',').Contains(a.Stato))
+                && (limiti ? valore != null && (Req.I(o, "Valore") is not int v || valore == v) && (Req.I(o, "Valore1") is not int v1 || valore >= v1) && (Req.I(o, "Valore2") is not int v2 || valore <= v2) : stati != null);
         }
         var gruppi = Req.N(r, "filtri_live") as JsonArray ?? new JsonArray();
         var scelte = Req.N(r, "filtri_nazioni") as JsonArray;
