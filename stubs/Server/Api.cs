@@ -62,7 +62,9 @@ public static class Api
             cod_tipo_sco = t.CodTipoSco, num_avvenimento = a.NumAvvenimento, num_evento = numEvento, info_agg = "", data_ora_avv = s.Data(a.Giorno, a.Ora),
             des_evento = descrizione, anagrafica = t.Anagrafiche?.ElementAtOrDefault(numEvento - 1), aggr = t.Aggr, des_sport = sp.DesSport, sigla_sport = sp.SiglaSport, des_avvenimento = a.DesAvvenimento,
             des_gruppo_sco = t.Esiti.Length == 0 ? descrizione : gts.DesGruppoSco, group_desc = g.GroupDesc, des_tipo_sco = t.DesTipoSco, des_manif = m.DesManif, sigla_manif = m.SiglaManif,
-            br_match_id = a.BrMatchId, cod_stato_sco = 1, cod_stato_evento = 1, multipla = 1, minimo_avv = 1, massimo_avv = 30,
+            br_match_id = a.BrMatchId, cod_stato_sco = 1, cod_stato_evento = 1, minimo_avv = 1, massimo_avv = 30,
+            // an outcome whose bet type is in a combinability group may go with others of its match (0), the others alone (1)
+            multipla = s.Dati.GruppiLegabilita?.Any(x => Req.I(x, "cod_disciplina") == sp.CodDisciplina && Req.I(x, "cod_tipo_sco") == t.CodTipoSco) == true ? 0 : 1,
             quota = s.Quota(new EventoGiocato(a.CodProgramma, a.NumAvvenimento, t.CodTipoSco, numEvento, 0)), Live = a.Live, Virtual = sp.Virtual
         };
     }
@@ -120,13 +122,16 @@ public static class Api
     /// <summary>The events a request names: by sport, competition group, competition, event and time window.</summary>
     static IEnumerable<Avvenimento> Avvenimenti(Store s, JsonNode r, bool? live = false)
     {
-        // a group code 0 is the app's placeholder for "all" (the live detail sends group "LIVE" with code 0)
-        int? disc = Req.I(r, "cod_disciplina"), gruppo = Req.I(r, "group_id") is int gm && gm != 0 ? gm : null, manif = Req.I(r, "cod_manif");
+        // a group or competition code 0 is the app's placeholder for "all" (the live detail sends group "LIVE" with code 0,
+        // a highlighted competition such as the favourites names its competitions in filtro_primo_piano)
+        int? disc = Req.I(r, "cod_disciplina"), gruppo = Req.I(r, "group_id") is int gm && gm != 0 ? gm : null, manif = Req.I(r, "cod_manif") is int cm && cm != 0 ? cm : null;
+        var primoPiano = Req.N(r, "filtro_primo_piano") is JsonNode fp && Req.S(fp, "Tipo") == "Manifestazioni"
+            ? (Req.S(fp, "Valore") ?? "").Split(',', StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToList() : null;
         int? prog = Req.I(r, "cod_programma"), num = Req.I(r, "num_avvenimento");
         var filtro = Req.N(r, "filtro");
         DateTime? min = Req.D(filtro, "OrarioMin"), max = Req.D(filtro, "OrarioMax");
         return s.Dati.Avvenimenti.Where(a => (live == null || a.Live == live)
-                && (disc == null || s.DisciplinaDi(a) == disc) && (gruppo == null || s.ManifDi(a).GroupId == gruppo) && (manif == null || a.CodManif == manif)
+                && (disc == null || s.DisciplinaDi(a) == disc) && (gruppo == null || s.ManifDi(a).GroupId == gruppo) && (manif == null || a.CodManif == manif) && (primoPiano == null || primoPiano.Contains(a.CodManif))
                 && (prog == null || a.CodProgramma == prog) && (num == null || a.NumAvvenimento == num)
                 && (min == null || s.Data(a.Giorno, a.Ora) >= min) && (max == null || s.Data(a.Giorno, a.Ora) <= max))
             .OrderBy(a => s.Data(a.Giorno, a.Ora));
@@ -138,6 +143,33 @@ public static class Api
         int? tipo = Req.I(r, "cod_tipo_sco"), gruppo = Req.I(r, "cod_gruppo") is int gt && gt != 0 ? gt : null;
         return s.Dati.TipiScommesse.Where(t => a.Quote != null && a.Quote.ContainsKey(t.CodTipoSco.ToString())
             && (tipo == null || t.CodTipoSco == tipo) && (gruppo == null || t.CodGruppo == gruppo || tipo != null));
+    }
+
+    /// <summary>
+    /// Whether a live event passes the live filters chosen (filtri_live: in each group with options selected, one of them) and
+    /// the nations chosen (filtri_nazioni). An option holds an exact value (Valore) or bounds (Valore1, Valore2) of what its group
+    /// reads of the event (the stream switch its stream, the minute bands its minute, the goal groups its score) and, when it
+    /// names match states (Status), the event's state among them.
+    /// </summary>
+    static bool FiltriLive(Store s, Avvenimento a, JsonNode r, bool nazioni = true)
+    {
+        bool Opzione(string titolo, JsonNode o)
+        {
+            int? valore = titolo switch
+            {
+                "FILTRO STREAM" => a.Streaming ? 1 : 0, "MINUTAGGIO" => a.Minuto,
+                "SOMMA GOL" => a.Risultato?.Sum(), "DIFFERENZA GOL" => a.Risultato == null ? null : Math.Abs(a.Risultato[0] - a.Risultato[1]), _ => null
+            };
+            string stati = Req.S(o, "Status");
+            bool limiti = Req.I(o, "Valore") != null || Req.I(o, "Valore1") != null || Req.I(o, "Valore2") != null;
+            return (stati == null || stati.Split(',').Contains(a.Stato))
+                && (limiti ? valore != null && (Req.I(o, "Valore") is not int v || valore == v) && (Req.I(o, "Valore1") is not int v1 || valore >= v1) && (Req.I(o, "Valore2") is not int v2 || valore <= v2) : stati != null);
+        }
+        var gruppi = Req.N(r, "filtri_live") as JsonArray ?? new JsonArray();
+        var scelte = Req.N(r, "filtri_nazioni") as JsonArray;
+        return gruppi.All(g => (Req.N(g, "Opzioni") as JsonArray ?? new JsonArray()).Where(o => Req.B(o, "Selected")).ToList() is var opzioni
+                && (opzioni.Count == 0 || opzioni.Any(o => Opzione(Req.S(g, "Titolo"), o))))
+            && (!nazioni || scelte == null || scelte.Count == 0 || scelte.Any(x => Req.I(x, "CodiceGruppoManifestazione") == s.ManifDi(a).GroupId));
     }
 
     static IEnumerable<T> Pagina<T>(IEnumerable<T> lista, JsonNode r) =>
@@ -460,7 +492,9 @@ public static class Api
         ["GetHomeShortcuts"] = (r, s, h, n) => s.Dati.Manifestazioni.Where(m => m.PrimoPiano).Select(m => new
         {
             cod_disciplina = s.SportDi(m).CodDisciplina, des_sport = s.SportDi(m).DesSport, cod_manif = m.CodManif, des_manif = m.DesManif,
-            group_id = m.GroupId, desc_group = s.GruppoDi(m).GroupDesc, tipo = "Reale"
+            group_id = m.GroupId, desc_group = s.GruppoDi(m).GroupDesc, tipo = "Reale",
+            // a "Reale" shortcut opens the competition its filter names
+            filtroReale = new { Tipo = "Manifestazione", Manif = m.CodManif.ToString(), Gruppo = m.GroupId.ToString() }
         }).ToList(),
         ["GetHomeInEvidenza"] = (r, s, h, n) => Righe(s, Avvenimenti(s, r).Where(a => s.ManifDi(a).PrimoPiano).Take(5), r, "TemplateItemNessuna{0}InEvidenzaHomePage"),
         ["GetAvvenimentiTop"] = (r, s, h, n) => Righe(s, Avvenimenti(s, r).Take(10), r, "TemplateItemNessuna{0}TopHomePage"),
@@ -477,6 +511,8 @@ public static class Api
         ["GetBonusMultiplaVirtuals"] = (r, s, h, n) => s.Dati.BonusMultiplaVirtual,
         ["GetInfoScommesse"] = (r, s, h, n) => s.Dati.InfoScommesse,
         ["GetInfoScommesseIppica"] = (r, s, h, n) => s.Dati.InfoScommesseIppica,
+        ["GetGruppiLegabilita"] = (r, s, h, n) => s.Dati.GruppiLegabilita ?? new List<JsonObject>(),
+        ["GetInfoAggLegabilita"] = (r, s, h, n) => s.Dati.InfoAggLegabilita ?? new List<JsonObject>(),
 
         ["GetGruppiManifestazioni"] = (r, s, h, n) => s.Dati.GruppiManifestazioni.Where(g => Req.I(r, "cod_disciplina") is not int d || g.CodDisciplina == d)
             .Select(g => (g, c: Avvenimenti(s, r).Count(a => s.ManifDi(a).GroupId == g.GroupId))).Where(x => x.c > 0).Select(x => GruppoJson(x.g, x.c)).ToList(),
@@ -536,8 +572,8 @@ public static class Api
 
         ["GetGruppiSwitchLive"] = (r, s, h, n) => s.Dati.GruppiSwitchLive.Where(g => (Req.I(r, "cod_disciplina") is not int d || g.CodDisciplina == d) && s.Dati.Avvenimenti.Any(a => a.Live && a.SwitchId == g.SwitchId))
             .Select(g => new { switch_id = g.SwitchId, cod_disciplina = g.CodDisciplina, switch_des = g.SwitchDes }).ToList(),
-        ["GetAvvenimentiLive"] = (r, s, h, n) => Righe(s, Pagina(Avvenimenti(s, r, true).Where(a => Req.I(r, "switch_id") is not int w || a.SwitchId == w), r), r),
-        ["GetFiltriNazioniLive"] = (r, s, h, n) => Avvenimenti(s, r, true).Where(a => Req.I(r, "switch_id") is not int w || a.SwitchId == w).Select(a => s.GruppoDi(s.ManifDi(a))).Distinct()
+        ["GetAvvenimentiLive"] = (r, s, h, n) => Righe(s, Pagina(Avvenimenti(s, r, true).Where(a => (Req.I(r, "switch_id") is not int w || a.SwitchId == w) && FiltriLive(s, a, r)), r), r),
+        ["GetFiltriNazioniLive"] = (r, s, h, n) => Avvenimenti(s, r, true).Where(a => (Req.I(r, "switch_id") is not int w || a.SwitchId == w) && FiltriLive(s, a, r, false)).Select(a => s.GruppoDi(s.ManifDi(a))).Distinct()
             .Select((g, i) => new { CodiceDisciplina = g.CodDisciplina, CodiceGruppoManifestazione = g.GroupId, DescrizioneGruppoManifestazione = g.GroupDesc, Priorita = i + 1 }).ToList(),
         // each virtual event: its time and name row, then the header and the odds row of its bet type (TemplateItemVirtualHeaderL3 and L3 for three outcomes)
         ["GetAvvenimentiVirtual"] = (r, s, h, n) => Pagina(Avvenimenti(s, r).Where(a => s.SportDi(s.ManifDi(a)).Virtual), r).Select(a => (a, t: Tipi(s, a, r).FirstOrDefault())).Where(x => x.t != null)

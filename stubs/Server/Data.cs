@@ -14,7 +14,8 @@ public record GruppoTipoScommessa(int CodGruppo, int CodDisciplina, string DesGr
 public record TipoScommessa(int CodTipoSco, int CodGruppo, string DesTipoSco, string[] Esiti, string Aggr = null, string[] Anagrafiche = null);
 public record Marcatore(string Codice, string Name, int CodSquadra, int Quota);
 public record Avvenimento(int CodProgramma, int NumAvvenimento, int CodManif, string DesAvvenimento, int Giorno, string Ora, bool Live,
-    int? SwitchId, string BrMatchId, List<JsonObject> Squadre, Dictionary<string, int[]> Quote, List<Marcatore> Marcatori, bool Streaming = false);
+    int? SwitchId, string BrMatchId, List<JsonObject> Squadre, Dictionary<string, int[]> Quote, List<Marcatore> Marcatori,
+    int? Minuto = null, string Stato = null, bool Streaming = false, int[] Risultato = null);
 public record GruppoSwitchLive(int SwitchId, int CodDisciplina, string SwitchDes);
 public record Runner(int Id, string Titolo, int CodManif);
 public record Cavallo(int NumCavallo, string NomeCavallo, string FantinoDriver, int Eta, string Sesso, string Allenatore, string Proprietario,
@@ -34,7 +35,7 @@ public record Dati(List<Sport> Sports, List<GruppoManifestazione> GruppiManifest
     List<GruppoSwitchLive> GruppiSwitchLive, List<Runner> Runner, List<Ippodromo> Ippodromi, List<JsonObject> TipiScommesseIppica,
     List<News> News, JsonArray Home, JsonArray Menu, JsonObject BonusMultipla, JsonObject BonusSistema, JsonArray BonusMultiplaVirtual,
     JsonArray InfoScommesse, JsonArray InfoScommesseIppica, string CashoutMode, int CashoutPercentuale, List<ContoIniziale> Conti,
-    JsonObject InfoApplicazione, JsonObject Casino);
+    JsonObject InfoApplicazione, JsonObject Casino, List<JsonObject> GruppiLegabilita, List<JsonObject> InfoAggLegabilita);
 
 /// <summary>A ticket: stake and played outcomes in cents and hundredths; Stato 1 open, 11024 cashed out.</summary>
 public class Biglietto

@@ -2,6 +2,7 @@ using App.Models;
 using SharedLayer.Marcatori;
 using SharedLayer.Models;
 using SharedLayer.Models.HomePage;
+using SharedLayer.Models.Legabilita;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -24,7 +25,11 @@ namespace App.Services
             var request = new Dictionary<string, object>();
             if (sport != null) request["cod_disciplina"] = sport.Codice;
             if (gruppoManifestazione != null) request["group_id"] = gruppoManifestazione.Codice;
-            if (manifestazione != null) request["cod_manif"] = manifestazione.Codice;
+            if (manifestazione != null)
+            {
+                request["cod_manif"] = manifestazione.Codice;
+                request["filtro_primo_piano"] = manifestazione.FiltroPrimoPiano;
+            }
             if (gruppoTipoScommessa != null) request["cod_gruppo"] = gruppoTipoScommessa.Codice;
             if (tipoScommessa != null)
             {
@@ -129,6 +134,16 @@ namespace App.Services
         public async Task<IList<InfoScommessaModel>> GetInfoScommesse()
         {
             return await GetModel<List<InfoScommessaModel>>("GetInfoScommesse", Richiesta());
+        }
+
+        public async Task<List<GruppiLegabilitaModel>> GetGruppiLegabilita()
+        {
+            return await GetModel<List<GruppiLegabilitaModel>>("GetGruppiLegabilita", Richiesta());
+        }
+
+        public async Task<List<InfoAggLegabilitaModel>> GetInfoAggLegabilita()
+        {
+            return await GetModel<List<InfoAggLegabilitaModel>>("GetInfoAggLegabilita", Richiesta());
         }
 
         public async Task<IList<InfoScommessaModel>> GetInfoScommesseIppica()
