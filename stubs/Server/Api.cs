@@ -207,9 +207,9 @@ public static class Api
         int vincita = b.Sistemi?.Sum(x => x.Massimo) ?? Store.Vincita(b.Importo, b.Eventi.Select(e => e.Quota)), pagabile = b.Sistemi?.Min(x => x.Minimo) ?? vincita;
         return new
         {
-            Data = b.Emissione, Causale = "SCOMMESSA", Tipo = "SPORT", Importo = b.Importo, IdTicket = b.IdBiglietto, Stato = b.Stato.ToString(),
+            Data = b.Emissione, Causale = "SCOMMESSA", Tipo = TipoGioco(s, b) switch { "4" => "IPPICA", "42" => "VIRTUAL", _ => "SPORT" }, Importo = b.Importo, IdTicket = b.IdBiglietto, Stato = b.Stato.ToString(),
             FlagCashout = b.Stato == 1 && b.Eventi.Count >= 1 && b.Sistemi == null, Sistema = b.Sistemi != null, Molteplicita = b.Eventi.Count, VincitaPotenziale = vincita / 100m,
-            ImportoEmesso = b.Importo / 100m, Accredito = b.Accredito / 100m, CodiceTipoGioco = "1",
+            ImportoEmesso = b.Importo / 100m, Accredito = b.Accredito / 100m, CodiceTipoGioco = TipoGioco(s, b),
             Descrizione = b.Sistemi != null ? "Sistema" : b.Eventi.Count == 1 ? "Singola" : "Multipla da " + b.Eventi.Count, ImportoGiocato = Euro(b.Importo),
             ImportoPagato = b.Stato == 11024 ? Euro(b.Accredito) : Euro(pagabile), Pagabile = b.Stato == 11024 ? b.Accredito : pagabile,
             DescrizionePagato = b.Stato == 11024 ? "Cashout" : b.Sistemi != null ? "Min" : "Pagabile", Emissione = b.Emissione, Aggiornamento = b.Aggiornamento,
@@ -224,6 +224,33 @@ public static class Api
         var opzione = (Req.N(periodo, "Opzioni") as JsonArray)?.FirstOrDefault(o => Req.B(o, "Selected") && Req.D(o, "Inizio") != null);
         return (Req.D(opzione, "Inizio") is not DateTime inizio || data.Date >= inizio.Date) && (Req.D(opzione, "Fine") is not DateTime fine || data.Date <= fine.Date);
     }
+
+    /// <summary>A ticket's game, coded as the movements filter's DISCIPLINA options: 4 fixed-odds racing (its events are races), 42 virtual, 2 sport.</summary>
+    static string TipoGioco(Store s, Biglietto b) => s.Avv(b.Eventi[0].CodProgramma, b.Eventi[0].NumAvvenimento) is not Avvenimento a ? "4" : s.SportDi(s.ManifDi(a)).Virtual ? "42" : "2";
+
+    /// <summary>The option chosen in a group of the movements filter (DISCIPLINA, STATO, ORDINAMENTO); null when none is.</summary>
+    static JsonNode Scelta(JsonNode r, string titolo) =>
+        (Req.N((Req.N(r, "filtri") as JsonArray)?.FirstOrDefault(f => Req.S(f, "Titolo") == titolo), "Opzioni") as JsonArray)?.FirstOrDefault(o => Req.B(o, "Selected"));
+
+    /// <summary>Whether a ticket is of the filter's chosen game (DISCIPLINA, 0 all) and state (STATO: 0 all, 99 open, else the state's code).</summary>
+    static bool InFiltri(Store s, JsonNode r, Biglietto b) => (Req.S(Scelta(r, "DISCIPLINA"), "Codice") is not string d || d == "0" || d == TipoGioco(s, b))
+        && (Req.S(Scelta(r, "STATO"), "Codice") is not string t || t == "0" || (t == "99" ? b.Stato == 1 : t == b.Stato.ToString()));
+
+    /// <summary>The tickets in the filter's chosen ORDINAMENTO; newest first (DataOra) when none is chosen.</summary>
+    static IEnumerable<Biglietto> Ordina(JsonNode r, IEnumerable<Biglietto> biglietti) => Req.S(Scelta(r, "ORDINAMENTO"), "Codice") switch
+    {
+        "Molteplicita" => biglietti.OrderBy(b => b.Eventi.Count),
+        "ImportoGiocatoAsc" => biglietti.OrderBy(b => b.Importo),
+        "ImportoGiocatoDesc" => biglietti.OrderByDescending(b => b.Importo),
+        "VincitaPotenziale" => biglietti.OrderBy(b => b.Sistemi?.Sum(x => x.Massimo) ?? Store.Vincita(b.Importo, b.Eventi.Select(e => e.Quota))),
+        "VincitaAsc" => biglietti.OrderBy(b => b.Accredito),
+        "VincitaDesc" => biglietti.OrderByDescending(b => b.Accredito),
+        _ => biglietti.OrderByDescending(b => b.Emissione)
+    };
+
+    /// <summary>The start of a race of the racing schedule; null when no race has these codes.</summary>
+    static DateTime? DataCorsa(Store s, int programma, int numero) =>
+        s.Dati.Ippodromi.Where(i => i.CodProgramma == programma).SelectMany(i => i.Corse.Where(c => c.NumAvvenimento == numero).Select(c => (DateTime?)s.Data(i.Giorno, c.Ora))).FirstOrDefault();
 
     static object DettaglioJson(Store s, Biglietto b) => new
     {
@@ -243,7 +270,7 @@ public static class Api
                 DescrizioneManifestazione = a == null ? null : s.ManifDi(a).DesManif, DescrizioneTipoScommessa = t?.DesTipoSco ?? Req.S(ti, "des_tipo_sco"),
                 DescrizioneEvento = t?.Esiti.ElementAtOrDefault(e.NumEvento - 1) ?? a?.Marcatori?.FirstOrDefault(m => m.Codice == e.NumEvento.ToString())?.Name
                     ?? k?.Cavalli.FirstOrDefault(x => x.NumCavallo == e.NumEvento)?.NomeCavallo,
-                DataAvvenimento = a == null ? default : s.Data(a.Giorno, a.Ora), Stato = b.Stato == 1 ? "APERTO" : "CHIUSO", FlagCashout = b.Stato == 1
+                DataAvvenimento = a == null ? DataCorsa(s, e.CodProgramma, e.NumAvvenimento) ?? default : s.Data(a.Giorno, a.Ora), Stato = b.Stato == 1 ? "APERTO" : "CHIUSO", FlagCashout = b.Stato == 1
             };
         }).ToList()
     };
@@ -268,8 +295,7 @@ public static class Api
 
     static List<object> AvvenimentiEmessi(Store s, Biglietto b) => b.Eventi.Select(e => (object)new { cod_programma = e.CodProgramma, num_avvenimento = e.NumAvvenimento, cod_tipo_sco = e.CodTipoSco, num_evento = e.NumEvento, quota = e.Quota,
                     des_avvenimento = s.Avv(e.CodProgramma, e.NumAvvenimento)?.DesAvvenimento, des_tipo_sco = s.Tipo(e.CodTipoSco)?.DesTipoSco,
-                    data_ora_avv = s.Avv(e.CodProgramma, e.NumAvvenimento) is Avvenimento a ? s.Data(a.Giorno, a.Ora)
-                        : s.Dati.Ippodromi.Where(i => i.CodProgramma == e.CodProgramma).SelectMany(i => i.Corse.Where(c => c.NumAvvenimento == e.NumAvvenimento).Select(c => (DateTime?)s.Data(i.Giorno, c.Ora))).FirstOrDefault() }).ToList();
+                    data_ora_avv = s.Avv(e.CodProgramma, e.NumAvvenimento) is Avvenimento a ? s.Data(a.Giorno, a.Ora) : DataCorsa(s, e.CodProgramma, e.NumAvvenimento) }).ToList();
 
     static Biglietto Biglietto(Store s, string id, out Conto conto)
     {
@@ -605,12 +631,13 @@ public static class Api
                 bonus_multipla = s.Dati.BonusMultipla, bonus_sistema = s.Dati.BonusSistema })
             : Risposta(false, "Credenziali non valide", null, new { authenticated = false }),
         ["GetMovimenti"] = (r, s, h, n) => s.Utente(Req.N(r, "utente")) is Conto c
-            ? c.Biglietti.Where(b => (!Req.B(r, "aperte") || b.Stato == 1) && InPeriodo(r, b.Emissione)).OrderByDescending(b => b.Emissione).Select(b => MovimentoJson(s, b)).ToList() : null,
+            ? Ordina(r, c.Biglietti.Where(b => (!Req.B(r, "aperte") || b.Stato == 1) && InPeriodo(r, b.Emissione) && InFiltri(s, r, b))).Select(b => MovimentoJson(s, b)).ToList() : null,
         ["GetCondivisioni"] = (r, s, h, n) => Biglietto(s, Req.S(r, "idticket"), out _) is Biglietto b ? new List<object> { MovimentoJson(s, b) } : new List<object>(),
         // a guest checking a ticket by its code (verifica ticket) gets it, as a shared ticket is given
         ["GetDettaglioMovimento"] = (r, s, h, n) => (Req.S(Req.N(r, "utente"), "carta") is null ? Biglietto(s, Req.S(r, "idticket"), out _)
             : s.Utente(Req.N(r, "utente"))?.Biglietti.FirstOrDefault(b => b.IdBiglietto == Req.S(r, "idticket"))) is Biglietto b ? DettaglioJson(s, b) : null,
-        ["GetUltimiMovimentiIppica"] = (r, s, h, n) => s.Utente(Req.N(r, "utente"))?.Biglietti.Where(b => b.IdBiglietto.StartsWith("a")).Select(b => MovimentoJson(s, b)).ToList(),
+        // the user's last five racing tickets
+        ["GetUltimiMovimentiIppica"] = (r, s, h, n) => s.Utente(Req.N(r, "utente"))?.Biglietti.Where(b => TipoGioco(s, b) == "4").OrderByDescending(b => b.Emissione).Take(5).Select(b => MovimentoJson(s, b)).ToList(),
         ["Negotiate"] = (r, s, h, n) => s.Utente(Req.N(r, "utente")) is Conto c
             ? Risposta(true, null, null, new { Url = $"{h.Request.Scheme}://{h.Request.Host}/signalr/{Req.S(r, "hub") ?? "ticket"}", AccessToken = c.Token }) : Risposta(false, "Sessione non valida"),
         ["SendScommessa"] = (r, s, h, n) => Scommessa(s, r, n),
