@@ -1,4 +1,3 @@
-using App.Helpers;
 using App.Services;
 using SharedLayer.BusinessLogic.Enumeration;
 using SharedLayer.Models;

@@ -1,5 +1,4 @@
 using App.Controls;
-using App.Helpers;
 using App.Interfaces;
 using App.Models;
 using App.Resources;

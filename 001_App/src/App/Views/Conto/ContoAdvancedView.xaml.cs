@@ -1,4 +1,3 @@
-using App.Helpers;
 using App.Interfaces;
 using App.Models;
 using App.Resources.Strings;

@@ -1,4 +1,3 @@
-using App.Helpers;
 using App.Models;
 using App.Services;
 using App.ViewModels;

@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using App.Controls;
-using App.Helpers;
 using static SharedLayer.Models.MovimentoModel;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -1,5 +1,4 @@
 using System;
-using App.Helpers;
 using App.Models;
 using SharedLayer.Models;
 using Xamarin.Forms;
