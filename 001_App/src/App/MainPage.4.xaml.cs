@@ -301,6 +301,34 @@ namespace App
             }
         }
 
+        /// <summary>
+        /// The game page's messages: close the game, ask for the login, log out.
+        /// </summary>
+        private void CasinoWebViewFullScreen_OnJsMessageReceived(object sender, Newtonsoft.Json.Linq.JObject message)
+        {
+            try
+            {
+                switch ((string)message?["action"])
+                {
+                    case "closeCasinoWeb":
+                        CloseWebViewFullScreen(sender, EventArgs.Empty);
+                        break;
+                    case "login4casino":
+                        CloseWebViewFullScreen(sender, EventArgs.Empty);
+                        NavigatorService.ShowLogin(async () => await NavigatorService.APIGADSilentLoginAsync());
+                        break;
+                    case "casino4logout":
+                        CloseWebViewFullScreen(sender, EventArgs.Empty);
+                        Logout();
+                        break;
+                }
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
         #endregion
 
         #region Roulette

@@ -76,6 +76,8 @@ namespace App
                 NavigatorService.TicketsLive = null;
                 NavigatorService.InvalidateCacheCaptainUp();
                 NavigatorService.InvalidateWebView();
+                // The games platform's session belongs to the user who leaves.
+                NavigatorService.APIGADAccessToken = null;
                 NavigatorService.ViewHome?.BindViewBanners();
                 // The UI reset runs once (the callback returns false), 5 seconds after the logout
                 // page starts loading in webViewLogout. Until then, the overlay and logout panel
@@ -442,6 +444,7 @@ namespace App
                 NavigatorService.PanelTemplateImageTitleTextActionPage = panelTemplateImageTitleTextActionPage;
                 NavigatorService.WebViewHomeFullScreen = webViewFullScreen;
                 NavigatorService.CasinoWebViewHomeFullScreen = casinoWebViewFullScreen;
+                casinoWebViewFullScreen.OnJsMessageReceived += CasinoWebViewFullScreen_OnJsMessageReceived;
                 NavigatorService.StackCasinoWebViewAdvanced = stackCasinoWebViewAdvanced;
                 NavigatorService.StackWebViewAdvanced = stackWebViewAdvanced;
                 NavigatorService.StackWebViewFullScreenClose = stackWebViewFullScreenClose;
