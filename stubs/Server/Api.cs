@@ -550,7 +550,8 @@ public static class Api
         {
             var tipo = s.Dati.TipiScommesseIppica.FirstOrDefault(t => Req.I(t, "cod_tipo_sco") == (Req.I(r, "cod_tipo_sco") ?? 1)) ?? s.Dati.TipiScommesseIppica[0];
             // the race detail draws a runner row by the mode asked (tipo_ippica: 0 fixed odds, 1 totalizator,
-            // 2 combinations): win and place odds in Evento1/Evento2, or the runner in each column of a combination (its map: 1, 2)
+            // 2 combinations): win and place odds in Evento1/Evento2, or the runner in each column of a combination (its map: 1, 2);
+            // a totalizator pick is one combination of its own (map 1), which the slip counts by map
             int modo = Req.I(r, "tipo_ippica") ?? 0;
             var vincente = s.Dati.TipiScommesseIppica[0]; var piazzato = s.Dati.TipiScommesseIppica.ElementAtOrDefault(1) ?? vincente;
             return Corse(s, r).SelectMany(x => x.c.Cavalli.Select(c => new
@@ -558,7 +559,7 @@ public static class Api
                 TemplateName = modo switch { 1 => "TemplateItemTOTVP", 2 => "TemplateItemSC_AO", _ => "TemplateItemQFVP" },
                 NomeCavallo = c.NomeCavallo, NumeroCavallo = c.NumCavallo, NomeCavalloExtended = c.NomeCavallo, FantinoDriver = c.FantinoDriver, Sesso = c.Sesso,
                 PesoDistanza = x.ip.TipoGara == "T" ? x.c.Distanza : c.Peso, Eta = c.Eta.ToString(), Corsa = CorsaJson(s, x.ip, x.c),
-                Evento1 = CavalloJson(s, x.ip, x.c, c, modo == 2 ? tipo : vincente, modo == 2 ? 1 : 0), Evento2 = CavalloJson(s, x.ip, x.c, c, modo == 2 ? tipo : piazzato, modo == 2 ? 2 : 0)
+                Evento1 = CavalloJson(s, x.ip, x.c, c, modo == 2 ? tipo : vincente, modo >= 1 ? 1 : 0), Evento2 = CavalloJson(s, x.ip, x.c, c, modo == 2 ? tipo : piazzato, modo == 2 ? 2 : modo >= 1 ? 1 : 0)
             })).ToList();
         },
         // the combination bet types (tipo_ippica 2) only in combination mode, the others in the other modes

@@ -140,6 +140,8 @@ namespace App.Views
                 NavigatorService.NumeroCombinazioniIppica = numeroCombinazioni;
                 NavigatorService.BaseScommessa = importoStep;
                 NavigatorService.VincitaPotenzialeIppica = importoScommessa;
+                // The send commands follow the stake worked out here.
+                CheckImportiMinimi(false);
             }
             catch (Exception ex)
             {

@@ -950,12 +950,19 @@ namespace App.Views
         #region Soft keyboard
 
         /// <summary>
-        /// Opens the numeric keypad on the multiple's stake.
+        /// Opens the numeric keypad on the multiple's stake, starting from empty input as
+        /// EntryKeyboard does (OK with nothing typed keeps the old stake).
         /// </summary>
         public void ShowSoftKeyboard()
         {
             try
             {
+                if (!NavigatorService.IsVisibleSoftKeyboard)
+                {
+                    txtImportoMultipla.OldValue = txtImportoMultipla.Value;
+                    txtImportoMultipla.Value = null;
+                    txtImportoMultipla.Text = null;
+                }
                 NavigatorService.ShowSoftKeyboard(txtImportoMultipla);
                 panelSoftKeyboard.IsVisible = true;
             }

@@ -870,6 +870,7 @@ namespace App.Views.CarrelloPopup
 
                 imgSeparator.IsVisible = true;
                 panelCommands.IsVisible = true;
+                lblImportoMultipla.Text = NavigatorService.GetImportoFormatted();
 
                 panelFooter.HeightRequest = 130;
                 panelFooter.MinimumHeightRequest = 130;

@@ -48,6 +48,12 @@ namespace App.Views.CarrelloPopup
                 BindViewQuotaSmart();
                 BindViewFlagBW();
                 UpdateCarrelloSistema();
+
+                lblImportoMultipla.Text = NavigatorService.GetImportoFormatted();
+                if (carrello?.TipoCarrelloMoltiplicatore == true)
+                {
+                    BindViewMoltiplicatoreIppica();
+                }
             }
             catch (Exception ex)
             {
@@ -102,12 +108,20 @@ namespace App.Views.CarrelloPopup
         }
 
         /// <summary>
-        /// Opens the systems of a system slip (or closes them for a multiple).
+        /// Opens the systems of a system slip (or closes them for a multiple). A tap on the system
+        /// tab first makes the slip a system (the slip's own rules may keep it a multiple).
         /// </summary>
-        private void CarrelloSistemiTapped(object sender, EventArgs e)
+        private async void CarrelloSistemiTapped(object sender, EventArgs e)
         {
             try
             {
+                if (sender != null && NavigatorService.TipoCalcolo != Tipo.Calcolo.Sistema)
+                {
+                    NavigatorService.TipoCalcolo = Tipo.Calcolo.Sistema;
+                    await SetLayoutCarrello();
+                    return;
+                }
+
                 var sistema = NavigatorService.TipoCalcolo == Tipo.Calcolo.Sistema;
                 UpdateViewSistemi(sistema);
 
@@ -115,6 +129,69 @@ namespace App.Views.CarrelloPopup
                 {
                     BindViewCombinazioniSistemi(false).GetAwaiter();
                 }
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
+        /// <summary>
+        /// A tap on the multiple tab makes the slip a multiple again.
+        /// </summary>
+        private async void CarrelloMultiplaTapped(object sender, EventArgs e)
+        {
+            try
+            {
+                if (NavigatorService.TipoCalcolo != Tipo.Calcolo.Multipla)
+                {
+                    NavigatorService.TipoCalcolo = Tipo.Calcolo.Multipla;
+                    await SetLayoutCarrello();
+                }
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
+        /// <summary>
+        /// The totalizator slip's multiplier, 1 to 100, back at 1 as the shared slip's is on each
+        /// binding.
+        /// </summary>
+        private void BindViewMoltiplicatoreIppica()
+        {
+            try
+            {
+                if (pickerMoltiplicatore.Items.Count == 0)
+                {
+                    for (var i = 1; i <= 100; i++)
+                    {
+                        pickerMoltiplicatore.Items.Add(i.ToString());
+                    }
+                }
+                pickerMoltiplicatore.SelectedItem = "1";
+                UpdateMoltiplicatoreIppica(pickerMoltiplicatore, EventArgs.Empty);
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
+        /// <summary>
+        /// The shared slip works the totalizator stake out for the chosen multiplier; its
+        /// combinations, base and stake show here.
+        /// </summary>
+        private void UpdateMoltiplicatoreIppica(object sender, EventArgs e)
+        {
+            try
+            {
+                Carrello?.BindViewMultiplaIppicaTOTNAZ(SharedLayer.Helpers.ParserHelper.SafeParseInt(pickerMoltiplicatore.SelectedItem as string, 1));
+
+                lblNumeroCombinazioniIppica.Text = NavigatorService.NumeroCombinazioniIppica.ToString();
+                lblBaseScommessa.Text = NavigatorService.BaseScommessa.ToString("0.00 €");
+                lblImportoScommessa.Text = NavigatorService.VincitaPotenzialeIppica.ToString("0.00 €");
             }
             catch (Exception ex)
             {
