@@ -30,6 +30,9 @@ namespace App
                     {
                         decimal saldoCarta = SharedLayer.Helpers.ParserHelper.SafeParseDecimal(model.SaldoCarta, 0);
                         user.Saldo = saldoCarta;
+                        // The slip popup shows the balance of the bonus detail: it follows too.
+                        NavigatorService.BonusDettaglio.SaldoReale = saldoCarta;
+                        carrelloPopup?.BindViewUserInfo();
                         // The balance arrives in hundredths, so 1234 shows as "12.34". The decimal
                         // separator follows the current culture.
                         lblSaldo.Text = (saldoCarta / 100).ToString("0.00");
