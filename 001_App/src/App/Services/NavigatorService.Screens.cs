@@ -78,6 +78,8 @@ namespace App.Services
             try
             {
                 Select(live ? "LIVE" : virtuale ? "VIRTUAL" : "SPORT");
+                if (virtuale)
+                    ViewAvvenimentiVirtual?.Select();
                 if (video != null)
                     SelectedVideo = video;
                 if (clearStack)

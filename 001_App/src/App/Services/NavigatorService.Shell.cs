@@ -672,14 +672,18 @@ namespace App.Services
         #region Slip type
 
         /// <summary>
-        /// Switches the slip to tipoCarrello; with update the slip frameset shows it at once.
+        /// Switches the slip to tipoCarrello; another slip than the one shown is worked out and
+        /// shown at once, the same one is shown again by the slip frameset with update.
         /// </summary>
         public static void SetTipoCarrello(SharedLayer.BusinessLogic.Enumeration.Tipo.Carrello tipoCarrello, bool update = true)
         {
             try
             {
+                var altro = TipoCarrello != tipoCarrello;
                 TipoCarrello = tipoCarrello;
-                if (update)
+                if (altro)
+                    UpdateCarrello();
+                else if (update)
                     MainPage?.BindViewCarrelloFrameset();
             }
             catch (Exception ex)

@@ -231,7 +231,16 @@ namespace App.Views
 
         public void Select()
         {
-            
+            try
+            {
+                // The virtual section shows the virtual slip, as its events' view selects it.
+                NavigatorService.Select("VIRTUAL");
+                NavigatorService.SetTipoCarrello(SharedLayer.BusinessLogic.Enumeration.Tipo.Carrello.Virtuale, false);
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
         }
 
         public void UpdateView()
