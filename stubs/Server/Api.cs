@@ -316,8 +316,11 @@ public static class Api
         var sistemi = (Req.S(carrello, "Tipo") is "Reale" or "Virtuale" ? Req.N(carrello, "Sistemi") as JsonArray : null)?.Select(x =>
         {
             int numero = Req.I(x, "Numero") ?? 0, puntata = (int)Math.Round((decimal.TryParse(Req.S(x, "Importo"), NumberStyles.Number, CultureInfo.InvariantCulture, out var p) ? p : 0) * 100);
-            var vincite = Store.Combinazioni(eventi, numero, fisse).Select(k => Store.Vincita(puntata, k.Select(e => e.Quota))).ToList();
-            return new SistemaGiocato(numero, puntata, vincite.Count, vincite.DefaultIfEmpty().Min(), vincite.Sum());
+            var combinazioni = Store.Combinazioni(eventi, numero, fisse);
+            var vincite = combinazioni.Select(k => Store.Vincita(puntata, k.Select(e => e.Quota))).ToList();
+            // the highest win: each event won by its highest outcome, so only those outcomes' combinations pay (two outcomes of one event never win together)
+            var migliori = eventi.GroupBy(e => (e.CodProgramma, e.NumAvvenimento)).Select(g => g.MaxBy(e => e.Quota)).ToList();
+            return new SistemaGiocato(numero, puntata, vincite.Count, vincite.DefaultIfEmpty().Min(), combinazioni.Where(k => k.All(migliori.Contains)).Sum(k => Store.Vincita(puntata, k.Select(e => e.Quota))));
         }).Where(x => x.Importo > 0 && x.Combinazioni > 0).ToList();
         if (sistemi?.Count > 0) importo = sistemi.Sum(x => x.Importo * x.Combinazioni);
         if (importo <= 0 || importo > c.Saldo) return Risposta(false, "Saldo insufficiente", c);

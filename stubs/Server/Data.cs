@@ -192,7 +192,7 @@ public class Store
     }
 
     public static int Vincita(int importo, IEnumerable<int> quote) =>
-        (int)quote.Aggregate((decimal)importo, (v, q) => v * q / 100);
+        (int)Math.Round(quote.Aggregate((decimal)importo, (v, q) => v * q / 100), MidpointRounding.AwayFromZero);
 
     /// <summary>
     /// The combinations of a system of k, as the slip counts them: k outcomes of k different events

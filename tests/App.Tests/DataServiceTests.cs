@@ -37,7 +37,7 @@ namespace App.Tests
         }
 
         // Job: a system on three picks (two of one match) is kept and listed as a system: its stake is
-        // each combination's stake, its highest win every combination winning.
+        // each combination's stake, its highest win each match won by its highest pick (X at 3,30 x 1,85).
         [Fact]
         public async Task SystemBet_IsListedAsASystem()
         {
@@ -53,7 +53,7 @@ namespace App.Tests
             var biglietto = (await dataService.GetMovimenti(user, "66", false, null)).Single(q => q.IdTicket == esito.IdTicket);
 
             Assert.Equal((true, "Sistema", "2,00€"), (biglietto.Sistema, biglietto.Descrizione, biglietto.ImportoGiocato));
-            Assert.Equal(3.88m + 6.10m, biglietto.VincitaPotenziale);
+            Assert.Equal(6.11m, biglietto.VincitaPotenziale);
             Assert.Equal((2, 2, 200), biglietto.Dettaglio.Sistemi.Select(q => (q.Numero, q.NumeroCombinazioni, q.Importo)).Single());
         }
 

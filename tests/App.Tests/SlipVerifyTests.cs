@@ -144,8 +144,8 @@ namespace App.Tests
                 Tap(AppFixture.OnMainThread(() => Popup.FindByName<StackLayout>("panelInputMultipla")));
                 Digita("10");
 
-                Assert.Equal("3,88", Within(() => Text("lblQuotaTotale") is "3,88" ? "3,88" : null));
-                Assert.Equal("38,80", Within(() => Text("lblVincitaPotenziale") is "38,80" ? "38,80" : null));
+                Assert.Equal("3,89", Within(() => Text("lblQuotaTotale") is "3,89" ? "3,89" : null));
+                Assert.Equal("38,85", Within(() => Text("lblVincitaPotenziale") is "38,85" ? "38,85" : null));
                 Assert.False(AppFixture.OnMainThread(() => Popup.FindByName<StackLayout>("panelImportiSistema").IsVisible));
             }
             finally
@@ -190,7 +190,7 @@ namespace App.Tests
                 Gioca(righe.Single(q => q.Model.Numero == 1), "1");
                 Gioca(righe.Single(q => q.Model.Numero == 2), "1");
 
-                Assert.Equal("7,83 €", Within(() => Text("lblVincitaMax") is "7,83 €" ? "7,83 €" : null));
+                Assert.Equal("7,84 €", Within(() => Text("lblVincitaMax") is "7,84 €" ? "7,84 €" : null));
                 Assert.Equal("1,85 €", AppFixture.OnMainThread(() => Text("lblVincitaMin")));
             }
             finally

@@ -256,8 +256,9 @@ namespace App.Views
         #region Quote e vincite
 
         /// <summary>
-        /// The slip's total odds (the product of the chosen odds, which are held in hundredths)
-        /// and the potential win of the stake with the multiple's bonus.
+        /// The slip's total odds (the product of the chosen odds, which are held in hundredths;
+        /// of the outcomes of one event, which never win together, the highest) and the potential
+        /// win of the stake with the multiple's bonus.
         /// </summary>
         private void BindViewQuoteSelected()
         {
@@ -268,7 +269,7 @@ namespace App.Views
 
                 var quote = tipoCarrello == Tipo.Carrello.IppicaQF
                     ? NavigatorService.GetEventiIppica(scommesse)?.Select(q => q.QuotaVincenteQuotaFissa).ToList()
-                    : NavigatorService.GetEventi(scommesse)?.Select(q => q.Quota).ToList();
+                    : NavigatorService.GetEventi(scommesse)?.GroupBy(q => new { q.CodiceProgramma, q.NumeroAvvenimento }).Select(g => g.Max(q => q.Quota)).ToList();
 
                 var quotaTotale = GetQuotaTotale(quote);
                 var importo = txtImportoMultipla.Value ?? 0;
@@ -285,7 +286,8 @@ namespace App.Views
         }
 
         /// <summary>
-        /// The product of odds held in hundredths, e.g. 150 and 200 give 3.00; 0 with no odds.
+        /// The product of odds held in hundredths, e.g. 150 and 200 give 3.00; 0 with no odds. It
+        /// is not rounded: the win is worked out on the whole product, as the ticket's.
         /// </summary>
         internal static decimal GetQuotaTotale(IList<int> quote)
         {
@@ -295,7 +297,7 @@ namespace App.Views
             decimal quotaTotale = 1;
             foreach (var quota in quote)
                 quotaTotale *= quota / 100M;
-            return Math.Round(quotaTotale, 2);
+            return quotaTotale;
         }
 
         /// <summary>
@@ -316,7 +318,7 @@ namespace App.Views
         internal static decimal GetVincitaPotenziale(decimal importo, decimal quotaTotale, decimal bonusPercentuale)
         {
             var vincita = importo * quotaTotale;
-            return Math.Round(vincita + (vincita * bonusPercentuale / 100), 2);
+            return Math.Round(vincita + (vincita * bonusPercentuale / 100), 2, MidpointRounding.AwayFromZero);
         }
 
         /// <summary>
@@ -671,16 +673,19 @@ namespace App.Views
         }
 
         /// <summary>
-        /// The lowest win (one combination, the lowest odds) and the highest (all combinations)
-        /// of a system whose combinations each take the stake importo.
+        /// The lowest win (one combination, the lowest odds) and the highest (every event won by
+        /// its highest outcome: the combinations of those outcomes, as two outcomes of one event
+        /// never win together) of a system whose combinations each take the stake importo; each
+        /// combination's win in cents, as the ticket's.
         /// </summary>
         internal static Tuple<decimal, decimal> GetVinciteSistema(IList<CombinazioneModel> combinazioni, decimal importo)
         {
             if (combinazioni == null || combinazioni.Count == 0)
                 return Tuple.Create(0M, 0M);
 
-            var vincite = combinazioni.Select(q => importo * GetQuotaTotale(q.Eventi?.Select(e => e.Quota).ToList())).ToList();
-            return Tuple.Create(Math.Round(vincite.Min(), 2), Math.Round(vincite.Sum(), 2));
+            var vincita = new Func<CombinazioneModel, decimal>(q => Math.Round(importo * GetQuotaTotale(q.Eventi?.Select(e => e.Quota).ToList()), 2, MidpointRounding.AwayFromZero));
+            var migliori = combinazioni.SelectMany(q => q.Eventi).GroupBy(e => new { e.CodiceProgramma, e.NumeroAvvenimento }).Select(g => g.OrderByDescending(e => e.Quota).First()).ToList();
+            return Tuple.Create(combinazioni.Min(vincita), combinazioni.Where(q => q.Eventi.All(migliori.Contains)).Sum(vincita));
         }
 
         private void BindViewMinimoMassimale(decimal ticketMinimo, decimal ticketMassimo, IList<SistemaModel> sistemi)
