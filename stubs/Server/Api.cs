@@ -158,7 +158,7 @@ public static class Api
         var o = new Dictionary<string, object> { ["performed"] = performed, ["esito"] = performed ? 0 : 1, ["error_message"] = errore };
         if (c != null)
         {
-            o["saldo_carta"] = c.Saldo.ToString(); o["saldo_real"] = c.Saldo; o["saldo_wagering"] = c.Bonus.ToString();
+            o["saldo_carta"] = c.Saldo.ToString(); o["saldo_real"] = c.Saldo; o["saldo_wagering"] = c.Bonus.ToString(); o["flag_wagering"] = c.Bonus > 0 ? 1 : 0;
             o["quota_smart"] = c.QuotaSmart; o["accetta_riduzione_importo"] = c.AccettaRiduzioneImporto; o["flag_bw"] = c.FlagBW;
         }
         if (altro != null)
@@ -369,7 +369,7 @@ public static class Api
             return new
             {
                 palinsesto = e.CodProgramma, avvenimento = e.NumAvvenimento, cod_sport = a == null ? 0 : s.DisciplinaDi(a), cod_manif = a?.CodManif,
-                des_avvenimento = a?.DesAvvenimento, des_manif = a == null ? null : s.ManifDi(a).DesManif, data_ora_avv = a == null ? null : s.Data(a.Giorno, a.Ora).ToString("s"),
+                des_avvenimento = a?.DesAvvenimento, des_manif = a == null ? null : s.ManifDi(a).DesManif, data_ora_avv = a == null ? null : s.Data(a.Giorno, a.Ora).ToString("dd/MM/yyyy HH:mm", It),
                 scommessa = e.CodTipoSco, des_scommessa = t?.DesTipoSco, esito = e.NumEvento, des_esito = t?.Esiti.ElementAtOrDefault(e.NumEvento - 1), quota = e.Quota
             };
         }).ToList()
