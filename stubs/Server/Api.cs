@@ -192,7 +192,7 @@ public static class Api
         var o = new Dictionary<string, object> { ["performed"] = performed, ["esito"] = performed ? 0 : 1, ["error_message"] = errore };
         if (c != null)
         {
-            o["saldo_carta"] = c.Saldo.ToString(); o["saldo_real"] = c.Saldo; o["saldo_wagering"] = c.Bonus.ToString();
+            o["saldo_carta"] = c.Saldo.ToString(); o["saldo_real"] = c.Saldo; o["saldo_wagering"] = c.Bonus.ToString(); o["flag_wagering"] = c.Bonus > 0 ? 1 : 0;
             o["quota_smart"] = c.QuotaSmart; o["accetta_riduzione_importo"] = c.AccettaRiduzioneImporto; o["flag_bw"] = c.FlagBW;
         }
         if (altro != null)
@@ -376,8 +376,11 @@ public static class Api
         var sistemi = (Req.S(carrello, "Tipo") is "Reale" or "Virtuale" ? Req.N(carrello, "Sistemi") as JsonArray : null)?.Select(x =>
         {
             int numero = Req.I(x, "Numero") ?? 0, puntata = (int)Math.Round((decimal.TryParse(Req.S(x, "Importo"), NumberStyles.Number, CultureInfo.InvariantCulture, out var p) ? p : 0) * 100);
-            var vincite = Store.Combinazioni(eventi, numero, fisse).Select(k => Store.Vincita(puntata, k.Select(e => e.Quota))).ToList();
-            return new SistemaGiocato(numero, puntata, vincite.Count, vincite.DefaultIfEmpty().Min(), vincite.Sum());
+            var combinazioni = Store.Combinazioni(eventi, numero, fisse);
+            var vincite = combinazioni.Select(k => Store.Vincita(puntata, k.Select(e => e.Quota))).ToList();
+            // the highest win: each event won by its highest outcome, so only those outcomes' combinations pay (two outcomes of one event never win together)
+            var migliori = eventi.GroupBy(e => (e.CodProgramma, e.NumAvvenimento)).Select(g => g.MaxBy(e => e.Quota)).ToList();
+            return new SistemaGiocato(numero, puntata, vincite.Count, vincite.DefaultIfEmpty().Min(), combinazioni.Where(k => k.All(migliori.Contains)).Sum(k => Store.Vincita(puntata, k.Select(e => e.Quota))));
         }).Where(x => x.Importo > 0 && x.Combinazioni > 0).ToList();
         if (sistemi?.Count > 0) importo = sistemi.Sum(x => x.Importo * x.Combinazioni);
         if (importo <= 0 || importo > c.Saldo) return Risposta(false, "Saldo insufficiente", c);
@@ -426,7 +429,7 @@ public static class Api
             return new
             {
                 palinsesto = e.CodProgramma, avvenimento = e.NumAvvenimento, cod_sport = a == null ? 0 : s.DisciplinaDi(a), cod_manif = a?.CodManif,
-                des_avvenimento = a?.DesAvvenimento, des_manif = a == null ? null : s.ManifDi(a).DesManif, data_ora_avv = a == null ? null : s.Data(a.Giorno, a.Ora).ToString("s"),
+                des_avvenimento = a?.DesAvvenimento, des_manif = a == null ? null : s.ManifDi(a).DesManif, data_ora_avv = a == null ? null : s.Data(a.Giorno, a.Ora).ToString("dd/MM/yyyy HH:mm", It),
                 scommessa = e.CodTipoSco, des_scommessa = t?.DesTipoSco, esito = e.NumEvento, des_esito = t?.Esiti.ElementAtOrDefault(e.NumEvento - 1), quota = e.Quota
             };
         }).ToList()
