@@ -74,6 +74,7 @@ namespace App
                 // the list goes, so the next login's InitializeAsync loads and connects again.
                 _ = TicketLiveManagerService.DisconnectAsync();
                 NavigatorService.TicketsLive = null;
+                NavigatorService.ResetMovimentoDettaglioOpenTickets();
                 NavigatorService.InvalidateCacheCaptainUp();
                 NavigatorService.InvalidateWebView();
                 NavigatorService.ViewHome?.BindViewBanners();

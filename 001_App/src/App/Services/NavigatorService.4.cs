@@ -979,6 +979,12 @@ namespace App.Services
 		{
 			try
 			{
+				// A ticket shared as {URL_SHARE}?id=<ticket> opens its shared slip.
+				if (uri.GetLeftPart(UriPartial.Path).TrimEnd('/').Equals(ParameterService.URL_SHARE, StringComparison.OrdinalIgnoreCase))
+				{
+					ShowSharedCarrello(System.Web.HttpUtility.ParseQueryString(uri.Query)["id"]);
+					return;
+				}
 				// A null Host falls through the switch and does nothing. An empty host goes to
 				// home. uri itself must not be null, or the call ends in the catch.
 				switch (uri.Host?.ToLower())

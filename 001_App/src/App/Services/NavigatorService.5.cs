@@ -76,7 +76,8 @@ namespace App.Services
 
         /// <summary>
         /// Stops every cashout task before clearing the ticket list, so no task can write into a
-        /// list that is being emptied. Each section is hidden before its panels are refreshed.
+        /// list that is being emptied. Each section is hidden before its panels are refreshed;
+        /// at logout (TicketsLive gone) the refresh also hides the headers and their counters.
         /// </summary>
         public static void ResetMovimentoDettaglioOpenTickets()
         {
@@ -88,9 +89,9 @@ namespace App.Services
                 {
                     view.Movimenti.Clear();
                     view.TicketLiveSectionVisible = false;
-                    view.UpdateTicketPanelsVisibility();
+                    view.UpdateFilteredMovimenti();
                     view.TicketPrematchSectionVisible = false;
-                    view.UpdateTicketPrematchPanelsVisibility();
+                    view.UpdateFilteredPrematchMovimenti();
                 }
             }
             catch (Exception ex)

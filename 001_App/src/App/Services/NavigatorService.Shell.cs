@@ -498,7 +498,7 @@ namespace App.Services
         }
 
         /// <summary>
-        /// The user's open tickets (after the login when needed).
+        /// The user's tickets of the period (after the login when needed).
         /// </summary>
         public static async void ShowUltimeScommesse()
         {
@@ -513,7 +513,7 @@ namespace App.Services
                 var view = ViewMovimento;
                 if (view == null)
                 {
-                    view = new global::App.Views.Movimento.MovimentoView(true);
+                    view = new global::App.Views.Movimento.MovimentoView(false);
                     ViewMovimento = view;
                 }
                 else

@@ -198,5 +198,21 @@ namespace App.Views.Movimento
             }
         }
 
+        /// <summary>
+        /// The cashout of panelCashout (confirm mode) takes the popup's steps: the offer, the
+        /// user's confirmation, the request, then the balance and the lists.
+        /// </summary>
+        private void ShowCashingOut(object sender, EventArgs e)
+        {
+            try
+            {
+                NavigatorService.PanelMovimentoDettaglioPopup?.ShowCashingOut(Model);
+            }
+            catch (Exception ex)
+            {
+                App.ManageException(ex);
+            }
+        }
+
     }
 }
