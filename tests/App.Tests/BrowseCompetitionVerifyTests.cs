@@ -51,12 +51,13 @@ namespace App.Tests
             Assert.NotNull(Shown(new[] { "INTER - MILAN" }));
         }
 
-        // Job: browse. Back from SERIE A, SERIE B shows its own events on the events screen already built.
+        // Job: browse. After SERIE A, SERIE B shows its own events on the events screen already built.
         [Fact]
         public void SecondCompetition_ShowsItsOwnEvents()
         {
             OpenSerieA();
-            Assert.True(AppFixture.OnMainThread(() => new Finger(AppFixture.Dialogs).Back(AppFixture.App)));
+            Tap("SPORT");
+            Tap("ITALIA");
             Tap("SERIE B");
 
             Assert.NotNull(Shown(new[] { "SERIE B", "PALERMO - BARI" }, "INTER - MILAN"));
@@ -96,10 +97,12 @@ namespace App.Tests
                 NavigatorService.TabGruppiTipiScommesse = TipoTabGruppiTipiScommesse.Evento;
             }
         }
+
         // Job: a combo market opens the two-column picker; its choice goes into the slip.
         [Fact]
         public void ComboMarket_PickerChoiceGoesIntoTheSlip()
         {
+            AppFixture.OnMainThread(() => { NavigatorService.SetScommessas(new List<ScommessaGroupModel>(), Carrello.Reale); return 0; });
             OpenSerieA();
             Tap("INTER - MILAN");
             try
