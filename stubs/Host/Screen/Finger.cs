@@ -24,35 +24,10 @@ namespace Host.Screen
         {
             if (dialogs.Any)
                 return dialogs.Tap(target) ? null : $"the open dialog has no button \"{target}\"";
-            int nth = 1;
-            int mark = target.LastIndexOf('#');
-            if (mark > 0 && int.TryParse(target.Substring(mark + 1), out int n) && n > 0)
-            {
-                nth = n;
-                target = target.Substring(0, mark).Trim();
-            }
-            List<Element> found = Find(page, target, out string error);
-            if (found == null)
+            Element hit = Place(page, ref target, ScreenPrinter.IsTappable, "a tap", out string error);
+            if (hit == null)
                 return error;
-            // Of the elements that match, each place that takes a tap counts once (the innermost
-            // element that takes it); the n-th of them (the first, unless told) is touched.
-            var hits = new List<Element>();
-            foreach (Element element in found)
-            {
-                for (Element hit = element; hit != null && hit != page.Parent; hit = hit.Parent)
-                {
-                    if (!ScreenPrinter.IsTappable(hit))
-                        continue;
-                    if (!hits.Contains(hit))
-                        hits.Add(hit);
-                    break;
-                }
-            }
-            if (hits.Count < nth)
-                return nth == 1 ? $"nothing takes a tap at \"{target}\"" : $"only {hits.Count} places take a tap at \"{target}\"";
-            if (IsDisabled(hits[nth - 1]))
-                return $"\"{target}\" is disabled";
-            Touch(hits[nth - 1]);
+            Touch(hit);
             return null;
         }
 
@@ -62,6 +37,18 @@ namespace Host.Screen
         {
             if (dialogs.Any)
                 return "a dialog is open";
+            Element hit = Place(page, ref target, q => q is global::App.Controls.FrameAdvanced, "a long press", out string error);
+            if (hit == null)
+                return error;
+            ((global::App.Controls.FrameAdvanced)hit).LongPress();
+            return null;
+        }
+
+        /// <summary>Of the elements that match <paramref name="target"/>, each place that takes the
+        /// touch counts once (the innermost element around it that takes it); the n-th of them (the
+        /// first, unless "#n" ends the target) is the one, or null with the reason in error.</summary>
+        private Element Place(Page page, ref string target, Func<Element, bool> takes, string touch, out string error)
+        {
             int nth = 1;
             int mark = target.LastIndexOf('#');
             if (mark > 0 && int.TryParse(target.Substring(mark + 1), out int n) && n > 0)
@@ -69,26 +56,27 @@ namespace Host.Screen
                 nth = n;
                 target = target.Substring(0, mark).Trim();
             }
-            List<Element> found = Find(page, target, out string error);
+            List<Element> found = Find(page, target, out error);
             if (found == null)
-                return error;
-            var hits = new List<global::App.Controls.FrameAdvanced>();
+                return null;
+            var hits = new List<Element>();
             foreach (Element element in found)
             {
                 for (Element hit = element; hit != null && hit != page.Parent; hit = hit.Parent)
                 {
-                    if (hit is not global::App.Controls.FrameAdvanced frame)
+                    if (!takes(hit))
                         continue;
-                    if (!hits.Contains(frame))
-                        hits.Add(frame);
+                    if (!hits.Contains(hit))
+                        hits.Add(hit);
                     break;
                 }
             }
             if (hits.Count < nth)
-                return nth == 1 ? $"nothing takes a long press at \"{target}\"" : $"only {hits.Count} places take a long press at \"{target}\"";
-            if (IsDisabled(hits[nth - 1]))
-                return $"\"{target}\" is disabled";
-            hits[nth - 1].LongPress();
+                error = nth == 1 ? $"nothing takes {touch} at \"{target}\"" : $"only {hits.Count} places take {touch} at \"{target}\"";
+            else if (IsDisabled(hits[nth - 1]))
+                error = $"\"{target}\" is disabled";
+            else
+                return hits[nth - 1];
             return null;
         }
 
