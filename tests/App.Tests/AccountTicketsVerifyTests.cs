@@ -6,7 +6,6 @@ using System.Collections;
 using System.Linq;
 using System.Net.Http;
 using System.Text;
-using System.Threading;
 using App.Services;
 using Host.Screen;
 using Newtonsoft.Json.Linq;
@@ -14,56 +13,14 @@ using SharedLayer.Models;
 using Xamarin.Forms;
 using Xunit;
 using Tipo = SharedLayer.BusinessLogic.Enumeration.Tipo;
+using static App.Tests.Screen;
 
 namespace App.Tests
 {
     public class AccountTicketsVerifyTests
     {
-        private static T Within<T>(Func<T> read) where T : class
-        {
-            T value = null;
-            for (int i = 0; i < 100 && value == null; i++)
-            {
-                value = AppFixture.OnMainThread(read);
-                if (value == null)
-                    Thread.Sleep(100);
-            }
-            return value;
-        }
-
-        private static System.Collections.Generic.IEnumerable<Element> Descendants(Element element)
-        {
-            foreach (var child in ((IElementController)element).LogicalChildren)
-            {
-                yield return child;
-                foreach (var nested in Descendants(child))
-                    yield return nested;
-            }
-        }
-
         private static Element Shown(Element root, string name, string text = null) =>
             ScreenPrinter.VisibleElements(root).FirstOrDefault(q => name != null ? q.name == name : ScreenPrinter.TextOf(q.element) == text).element;
-
-        private static void LogIn()
-        {
-            _ = AppFixture.App;
-            NavigatorService.UserInfo = new DataService().Login("demo", "1234").GetAwaiter().GetResult();
-        }
-
-        private static void LogInWithTheForm()
-        {
-            _ = AppFixture.App;
-            AppFixture.OnMainThread(() =>
-            {
-                NavigatorService.CheckTicketsLiveEnabled();
-                var page = NavigatorService.MainPage;
-                page.FindByName<Entry>("txtUsername").Text = "demo";
-                page.FindByName<Entry>("txtPassword").Text = "1234";
-                page.FindByName<Button>("btnLogin").SendClicked();
-                return 0;
-            });
-            Assert.NotNull(Within(() => NavigatorService.UserInfo));
-        }
 
         // A 1€ single on the event's "1" by the logged user, placed as from another device; its id.
         private static string Bet(int codiceProgramma = 26001, int numeroAvvenimento = 101)

@@ -6,46 +6,18 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
 using System.Text;
-using System.Threading;
 using App.Services;
 using App.ViewModels;
 using Host.Screen;
 using SharedLayer.Models;
 using Xamarin.Forms;
 using Xunit;
+using static App.Tests.Screen;
 
 namespace App.Tests
 {
     public class AccountVerifyTests
     {
-        private static T Within<T>(Func<T> read) where T : class
-        {
-            T value = null;
-            for (int i = 0; i < 100 && value == null; i++)
-            {
-                value = AppFixture.OnMainThread(read);
-                if (value == null)
-                    Thread.Sleep(100);
-            }
-            return value;
-        }
-
-        private static IEnumerable<Element> Descendants(Element element)
-        {
-            foreach (var child in ((IElementController)element).LogicalChildren)
-            {
-                yield return child;
-                foreach (var nested in Descendants(child))
-                    yield return nested;
-            }
-        }
-
-        private static void LogIn()
-        {
-            _ = AppFixture.App;
-            NavigatorService.UserInfo = new DataService().Login("demo", "1234").GetAwaiter().GetResult();
-        }
-
         // Job: a row of the movements list opens the ticket's detail.
         [Fact]
         public void Movements_RowOpensTheTicketDetail()
@@ -107,21 +79,6 @@ namespace App.Tests
             {
                 NavigatorService.UserInfo = null;
             }
-        }
-
-        private static void LogInWithTheForm()
-        {
-            _ = AppFixture.App;
-            AppFixture.OnMainThread(() =>
-            {
-                NavigatorService.CheckTicketsLiveEnabled();
-                var page = NavigatorService.MainPage;
-                page.FindByName<Entry>("txtUsername").Text = "demo";
-                page.FindByName<Entry>("txtPassword").Text = "1234";
-                page.FindByName<Button>("btnLogin").SendClicked();
-                return 0;
-            });
-            Assert.NotNull(Within(() => NavigatorService.UserInfo));
         }
 
         // Job: an open ticket pushed by the server's ticket hub (here, a bet the same player places

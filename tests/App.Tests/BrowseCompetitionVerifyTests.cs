@@ -38,8 +38,7 @@ namespace App.Tests
         private static void Tap(string target)
         {
             Shown(new[] { target.Split('#')[0] });
-            string error = AppFixture.OnMainThread(() => new Finger(AppFixture.Dialogs).Tap(NavigatorService.MainPage, target));
-            Assert.True(error == null, error);
+            Screen.Tap(target);
         }
 
         private static void OpenSerieA()

@@ -4,7 +4,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Threading;
 using System.Threading.Tasks;
 using App.Controls;
 using App.Services;
@@ -15,24 +14,13 @@ using SharedLayer.Models;
 using SharedLayer.Models.Casino;
 using Xamarin.Forms;
 using Xunit;
+using static App.Tests.Screen;
 
 namespace App.Tests
 {
     public class CasinoMovementsVerifyTests
     {
         private static readonly CasinoGiocoItemModel Roulette = new CasinoGiocoItemModel { CodiceLancioMNorlerex = "roulette_europea" };
-
-        private static T Within<T>(Func<T> read) where T : class
-        {
-            T value = null;
-            for (int i = 0; i < 100 && value == null; i++)
-            {
-                value = AppFixture.OnMainThread(read);
-                if (value == null)
-                    Thread.Sleep(100);
-            }
-            return value;
-        }
 
         private static string GameShown() => AppFixture.OnMainThread(() => NavigatorService.PanelWebViewHomeFullScreen.IsVisible
             ? (NavigatorService.CasinoWebViewHomeFullScreen.Source as UrlWebViewSource)?.Url : null);

@@ -3,7 +3,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Threading.Tasks;
 using App.Models;
 using App.Services;
@@ -13,6 +12,7 @@ using SharedLayer.Models;
 using Xamarin.Forms;
 using Xunit;
 using Tipo = SharedLayer.BusinessLogic.Enumeration.Tipo;
+using static App.Tests.Screen;
 
 namespace App.Tests
 {
@@ -23,38 +23,8 @@ namespace App.Tests
             _ = AppFixture.App;
         }
 
-        // What work gives once the App has settled (null while it has not).
-        private static T Within<T>(Func<T> work, int tries = 50) where T : class
-        {
-            T result = null;
-            for (int i = 0; i < tries && result == null; i++)
-            {
-                result = AppFixture.OnMainThread(work);
-                if (result == null)
-                    Thread.Sleep(100);
-            }
-            return result;
-        }
-
-        // The host's finger taps on the App's page; a tap nothing takes fails the test.
-        private static void Tap(string target)
-        {
-            string error = AppFixture.OnMainThread(() => new Finger(AppFixture.Dialogs).Tap(NavigatorService.MainPage, target));
-            Assert.True(error == null, error);
-        }
-
-        private static async Task LoggedIn(Func<Task> body)
-        {
-            NavigatorService.UserInfo = await new DataService().Login("demo", "1234");
-            try
-            {
-                await body();
-            }
-            finally
-            {
-                NavigatorService.UserInfo = null;
-            }
-        }
+        // What work gives once the App has settled (null while it has not): this file waits 50 tries.
+        private static T Within<T>(Func<T> work, int tries = 50) where T : class => Screen.Within(work, tries);
 
         // Job: SPORT → PREFERITI lists the events of the favourite competitions (SERIE B's only).
         [Fact]

@@ -7,6 +7,7 @@ using SharedLayer.BusinessLogic.Enumeration;
 using SharedLayer.Models;
 using Xamarin.Forms;
 using Xunit;
+using static App.Tests.Screen;
 
 namespace App.Tests
 {
@@ -18,9 +19,6 @@ namespace App.Tests
     /// </summary>
     public class IppicaComboVerifyTests
     {
-        private static IEnumerable<Element> Descendants(Element element) =>
-            ((IElementController)element).LogicalChildren.SelectMany(q => new[] { q }.Concat(Descendants(q)));
-
         // The finger on a view that takes a tap.
         private static int Tap(View view)
         {

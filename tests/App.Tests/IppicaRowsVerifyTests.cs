@@ -2,7 +2,6 @@
 // button after a logout, and the odds of a live event's detail following the live feed.
 using System;
 using System.Linq;
-using System.Threading;
 using App.Services;
 using App.ViewModels;
 using App.Views.Evento.TipoIppica;
@@ -10,23 +9,12 @@ using Host.Screen;
 using SharedLayer.Models;
 using Xamarin.Forms;
 using Xunit;
+using static App.Tests.Screen;
 
 namespace App.Tests
 {
     public class IppicaRowsVerifyTests
     {
-        private static T Within<T>(Func<T> read, int tries = 100) where T : class
-        {
-            T value = null;
-            for (int i = 0; i < tries && value == null; i++)
-            {
-                value = AppFixture.OnMainThread(read);
-                if (value == null)
-                    Thread.Sleep(100);
-            }
-            return value;
-        }
-
         private static string[] Texts(Element root) =>
             ScreenPrinter.VisibleElements(root).Select(q => ScreenPrinter.TextOf(q.element)).Where(q => !string.IsNullOrEmpty(q)).ToArray();
 

@@ -2,7 +2,6 @@
 // the ticket check, the account top-up, the Totocalcio and Adrenalinik pages.
 using System;
 using System.Linq;
-using System.Threading;
 using App.Services;
 using Xamarin.Forms;
 using Xunit;
@@ -11,18 +10,8 @@ namespace App.Tests
 {
     public class MenuEntriesVerifyTests
     {
-        // What work gives once the App has settled (null while it has not).
-        private static T Within<T>(Func<T> work) where T : class
-        {
-            T result = null;
-            for (int i = 0; i < 50 && result == null; i++)
-            {
-                result = AppFixture.OnMainThread(work);
-                if (result == null)
-                    Thread.Sleep(100);
-            }
-            return result;
-        }
+        // What work gives once the App has settled (null while it has not): this file waits 50 tries.
+        private static T Within<T>(Func<T> work) where T : class => Screen.Within(work, 50);
 
         // The address the full-screen web view shows once it is open.
         private static string FullScreenUrl(string ending) => Within(() =>

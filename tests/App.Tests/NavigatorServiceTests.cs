@@ -11,6 +11,7 @@ using SharedLayer.Models;
 using Xamarin.Forms;
 using Xunit;
 using Tipo = SharedLayer.BusinessLogic.Enumeration.Tipo;
+using static App.Tests.Screen;
 
 namespace App.Tests
 {
@@ -177,26 +178,11 @@ namespace App.Tests
             Assert.Equal(new DateTime(2026, 12, 13, 18, 0, 0), NavigatorService.GetDataMinPrenotazione(prenotazione));
         }
 
-        // Runs body against the back-end stand-in with the player "demo" logged.
-        private static async Task WithServer(Func<Task> body)
-        {
-            _ = AppFixture.App;
-            NavigatorService.UserInfo = await new DataService().Login("demo", "1234");
-            try
-            {
-                await body();
-            }
-            finally
-            {
-                NavigatorService.UserInfo = null;
-            }
-        }
-
         // Job: a competition starred becomes a favourite on the server and heads its sport's groups.
         [Fact]
         public Task FavouriteCompetition_IsKeptAndGroupedFirst()
         {
-            return WithServer(async () =>
+            return LoggedIn(async () =>
             {
                 var sport = new SportModel { Codice = 1, DescrizioneDisciplina = "CALCIO" };
                 await NavigatorService.SetManifestazionePreferita(new ManifestazioneModel { Codice = 10, CodiceDisciplina = 1, Descrizione = "SERIE A" }, true);
@@ -219,7 +205,7 @@ namespace App.Tests
         [Fact]
         public Task CasinoSilentLogin_GetsTheGamesToken()
         {
-            return WithServer(async () =>
+            return LoggedIn(async () =>
             {
                 await NavigatorService.APIGADSilentLoginAsync();
                 Assert.False(string.IsNullOrEmpty(NavigatorService.APIGADAccessToken));

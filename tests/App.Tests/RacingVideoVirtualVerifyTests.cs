@@ -18,18 +18,8 @@ namespace App.Tests
 {
     public class RacingVideoVirtualVerifyTests
     {
-        // What work gives once the App has settled (null while it has not).
-        private static T Within<T>(Func<T> work, int tries = 50) where T : class
-        {
-            T result = null;
-            for (int i = 0; i < tries && result == null; i++)
-            {
-                result = AppFixture.OnMainThread(work);
-                if (result == null)
-                    Thread.Sleep(100);
-            }
-            return result;
-        }
+        // What work gives once the App has settled (null while it has not): this file waits 50 tries.
+        private static T Within<T>(Func<T> work, int tries = 50) where T : class => Screen.Within(work, tries);
 
         // The host's finger taps what shows target, once the App shows it.
         private static void Tap(string target)

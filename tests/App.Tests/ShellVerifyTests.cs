@@ -14,6 +14,7 @@ using Host.Screen;
 using Plugin.FirebasePushNotification;
 using Xamarin.Forms;
 using Xunit;
+using static App.Tests.Screen;
 
 namespace App.Tests
 {
@@ -38,26 +39,8 @@ namespace App.Tests
             return top;
         }
 
-        // What work gives once the App has settled (null while it has not).
-        private static T Within<T>(Func<T> work, int tries = 50) where T : class
-        {
-            T result = null;
-            for (int i = 0; i < tries && result == null; i++)
-            {
-                result = AppFixture.OnMainThread(work);
-                if (result == null)
-                    Thread.Sleep(100);
-            }
-            return result;
-        }
-
-        // The host's finger taps on the App's page; a tap nothing takes (or an open dialog) fails the test.
-        private static void Tap(string target)
-        {
-            string error = AppFixture.OnMainThread(() => new Finger(AppFixture.Dialogs).Tap(NavigatorService.MainPage, target) is string why
-                ? why + (AppFixture.Dialogs.Any ? "\n" + AppFixture.Dialogs.Render() : "") : null);
-            Assert.True(error == null, error);
-        }
+        // What work gives once the App has settled (null while it has not): this file waits 50 tries.
+        private static T Within<T>(Func<T> work, int tries = 50) where T : class => Screen.Within(work, tries);
 
         private static T Named<T>(string name) where T : Element =>
             AppFixture.OnMainThread(() => NavigatorService.MainPage.FindByName<T>(name));

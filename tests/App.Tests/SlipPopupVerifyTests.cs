@@ -13,6 +13,7 @@ using SharedLayer.Models;
 using Xamarin.Forms;
 using Xunit;
 using Tipo = SharedLayer.BusinessLogic.Enumeration.Tipo;
+using static App.Tests.Screen;
 
 namespace App.Tests
 {
@@ -22,27 +23,6 @@ namespace App.Tests
         {
             _ = AppFixture.App;
         }
-
-        private static T Within<T>(Func<T> read) where T : class
-        {
-            T value = null;
-            for (int i = 0; i < 100 && value == null; i++)
-            {
-                value = AppFixture.OnMainThread(read);
-                if (value == null)
-                    Thread.Sleep(100);
-            }
-            return value;
-        }
-
-        private static IEnumerable<Element> Descendants(Element element) =>
-            ((IElementController)element).LogicalChildren.SelectMany(q => new[] { q }.Concat(Descendants(q)));
-
-        private static MainPage Main => NavigatorService.MainPage;
-
-        private static CarrelloPopupView Popup => Main.FindByName<CarrelloPopupView>("carrelloPopup");
-
-        private static string Text(string name) => Popup.FindByName<Label>(name).Text;
 
         // One sport entry: one outcome (odds in hundredths) of an event's 1X2.
         private static ScommessaGroupModel Entry(int numeroAvvenimento, int quota)
@@ -55,60 +35,12 @@ namespace App.Tests
         // The slip of the popup filled and shown as the frameset's tap opens it, once it is bound.
         private static void OpenPopup(params ScommessaGroupModel[] entries)
         {
-            AppFixture.OnMainThread(() =>
-            {
-                NavigatorService.TipoCarrello = Tipo.Carrello.Reale;
-                NavigatorService.TipoCalcolo = Tipo.Calcolo.Multipla;
-                NavigatorService.Sistemi = null;
-                NavigatorService.SetScommessas(entries.ToList(), Tipo.Carrello.Reale);
-                var view = new CarrelloView();
-                Popup.Carrello = view;
-                NavigatorService.ViewCarrello = view;
-                Main.ShowCarrelloPopup();
-                return 0;
-            });
+            Screen.OpenPopup(Tipo.Calcolo.Multipla, entries);
             Within(() => Popup.FindByName<View>("panelTipoCalcolo").IsVisible ? "" : null);
             Thread.Sleep(300);
         }
 
-        private static void ClosePopup(Tipo.Carrello carrello = Tipo.Carrello.Reale)
-        {
-            Thread.Sleep(300);
-            AppFixture.OnMainThread(() =>
-            {
-                Main.HideCarrelloPopup();
-                NavigatorService.ClearCarrello(carrello);
-                NavigatorService.Sistemi = null;
-                NavigatorService.TipoCalcolo = Tipo.Calcolo.Multipla;
-                NavigatorService.TipoCarrello = Tipo.Carrello.Reale;
-                return 0;
-            });
-        }
-
-        // The finger: a tap on the view, or the first view inside it, that takes one.
-        private static void Tap(View view)
-        {
-            AppFixture.OnMainThread(() =>
-            {
-                var target = new[] { view }.Concat(Descendants(view).OfType<View>()).First(q => q.GestureRecognizers.OfType<TapGestureRecognizer>().Any());
-                target.GestureRecognizers.OfType<TapGestureRecognizer>().First().SendTapped(target);
-                return 0;
-            });
-        }
-
-        private static void Tap(string name) => Tap(AppFixture.OnMainThread(() => Popup.FindByName<View>(name)));
-
-        // The keys of the numeric keypad, then OK.
-        private static void Digita(string importo)
-        {
-            AppFixture.OnMainThread(() =>
-            {
-                var tasti = Descendants(Main.FindByName<StackLayout>("panelSoftKeyboard")).OfType<Button>().ToList();
-                foreach (var tasto in importo + "K")
-                    tasti.First(q => q.Text == (tasto == 'K' ? "OK" : tasto.ToString())).SendClicked();
-                return 0;
-            });
-        }
+        private static void Tap(string name) => Screen.Tap(AppFixture.OnMainThread(() => Popup.FindByName<View>(name)));
 
         private static void LogIn()
         {

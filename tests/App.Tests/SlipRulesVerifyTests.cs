@@ -17,6 +17,7 @@ using SharedLayer.Models;
 using Xamarin.Forms;
 using Xunit;
 using Tipo = SharedLayer.BusinessLogic.Enumeration.Tipo;
+using static App.Tests.Screen;
 
 namespace App.Tests
 {
@@ -25,28 +26,6 @@ namespace App.Tests
         public SlipRulesVerifyTests()
         {
             _ = AppFixture.App;
-        }
-
-        private static T Within<T>(Func<T> read) where T : class
-        {
-            T value = null;
-            for (int i = 0; i < 100 && value == null; i++)
-            {
-                value = AppFixture.OnMainThread(read);
-                if (value == null)
-                    Thread.Sleep(100);
-            }
-            return value;
-        }
-
-        private static IEnumerable<Element> Descendants(Element element)
-        {
-            foreach (var child in ((IElementController)element).LogicalChildren)
-            {
-                yield return child;
-                foreach (var nested in Descendants(child))
-                    yield return nested;
-            }
         }
 
         // One slip entry: the outcomes (numero evento, odds in hundredths) of one event of a bet type.
@@ -71,10 +50,6 @@ namespace App.Tests
             await view.BindView();
             return view;
         }
-
-        private static MainPage Main => NavigatorService.MainPage;
-
-        private static CarrelloPopupView Popup => Main.FindByName<CarrelloPopupView>("carrelloPopup");
 
         // Rule: the slip's win is the whole product of the odds times the stake, to the cent, as the
         // back end works it out for the ticket (2,10 x 1,85 = 3,885; 3 € win 11,66).

@@ -13,6 +13,7 @@ using SharedLayer.Models;
 using Xamarin.Forms;
 using Xunit;
 using Tipo = SharedLayer.BusinessLogic.Enumeration.Tipo;
+using static App.Tests.Screen;
 
 namespace App.Tests
 {
@@ -23,28 +24,6 @@ namespace App.Tests
             _ = AppFixture.App;
         }
 
-        private static T Within<T>(Func<T> read) where T : class
-        {
-            T value = null;
-            for (int i = 0; i < 100 && value == null; i++)
-            {
-                value = AppFixture.OnMainThread(read);
-                if (value == null)
-                    Thread.Sleep(100);
-            }
-            return value;
-        }
-
-        private static IEnumerable<Element> Descendants(Element element)
-        {
-            foreach (var child in ((IElementController)element).LogicalChildren)
-            {
-                yield return child;
-                foreach (var nested in Descendants(child))
-                    yield return nested;
-            }
-        }
-
         // One slip entry: the outcomes (numero evento, odds in hundredths) of one event of a bet type.
         private static ScommessaGroupModel Entry(int numeroAvvenimento, params (int numero, int quota)[] esiti)
         {
@@ -52,45 +31,6 @@ namespace App.Tests
             var eventi = esiti.Select(q => new EventoModel { CodiceProgramma = 26001, NumeroAvvenimento = numeroAvvenimento, CodiceDisciplina = 1, CodiceTipoScommessa = 3, NumeroEvento = q.numero, Quota = q.quota, QuotaSelected = q.quota }).ToList();
             return new ScommessaGroupModel { Avvenimento = avvenimento, TipoScommessas = new List<TipoScommessaModel> { new TipoScommessaModel { Codice = 3, Eventos = eventi } } };
         }
-
-        private static MainPage Main => NavigatorService.MainPage;
-
-        private static CarrelloPopupView Popup => Main.FindByName<CarrelloPopupView>("carrelloPopup");
-
-        // The slip of MainPage.InitCarrello (the popup's and NavigatorService's), filled and shown in
-        // the popup as the frameset's tap opens it.
-        private static void OpenPopup(Tipo.Calcolo calcolo, params ScommessaGroupModel[] entries)
-        {
-            AppFixture.OnMainThread(() =>
-            {
-                NavigatorService.TipoCarrello = Tipo.Carrello.Reale;
-                NavigatorService.TipoCalcolo = calcolo;
-                NavigatorService.Sistemi = null;
-                NavigatorService.SetScommessas(entries.ToList(), Tipo.Carrello.Reale);
-                var view = new CarrelloView();
-                Popup.Carrello = view;
-                NavigatorService.ViewCarrello = view;
-                Main.ShowCarrelloPopup();
-                return 0;
-            });
-        }
-
-        // Closed once the popup's own rebinding is done, leaving an empty multiple.
-        private static void ClosePopup()
-        {
-            Thread.Sleep(300);
-            AppFixture.OnMainThread(() =>
-            {
-                Main.HideCarrelloPopup();
-                NavigatorService.ClearCarrello(Tipo.Carrello.Reale);
-                NavigatorService.Sistemi = null;
-                NavigatorService.TipoCalcolo = Tipo.Calcolo.Multipla;
-                return 0;
-            });
-        }
-
-        // A popup label's text, read on the main thread (as Within reads).
-        private static string Text(string name) => Popup.FindByName<Label>(name).Text;
 
         // The system rows once the slip has worked its systems out (they are the slip's own).
         private static List<ItemSistema> Sistemi()
@@ -102,29 +42,6 @@ namespace App.Tests
                 righe = Within(() => NavigatorService.CarrelloSistemaView is { Count: >= 1 } r && r.All(q => NavigatorService.Sistemi?.Contains(q.Model) == true) ? r : null);
             }
             return righe;
-        }
-
-        // The finger: a tap on the view, or the first view inside it, that takes one.
-        private static void Tap(View view)
-        {
-            AppFixture.OnMainThread(() =>
-            {
-                var target = new[] { view }.Concat(Descendants(view).OfType<View>()).First(q => q.GestureRecognizers.OfType<TapGestureRecognizer>().Any());
-                target.GestureRecognizers.OfType<TapGestureRecognizer>().First().SendTapped(target);
-                return 0;
-            });
-        }
-
-        // The keys of the numeric keypad the stake fields open, then OK.
-        private static void Digita(string importo)
-        {
-            AppFixture.OnMainThread(() =>
-            {
-                var tasti = Descendants(Main.FindByName<StackLayout>("panelSoftKeyboard")).OfType<Button>().ToList();
-                foreach (var tasto in importo + "K")
-                    tasti.First(q => q.Text == (tasto == 'K' ? "OK" : tasto.ToString())).SendClicked();
-                return 0;
-            });
         }
 
         // A system row's stake field opened (which ticks the row) and its stake typed.
