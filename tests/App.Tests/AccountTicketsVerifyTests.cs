@@ -164,15 +164,7 @@ namespace App.Tests
             LogInWithTheForm();
             Assert.NotNull(Within(() => TicketLiveManagerService.IsConnected ? NavigatorService.TicketsLive : null));
             Bet(26002, 201);
-            var sport = new SportModel { Codice = 1 };
-            var avvenimento = new DataService().GetAvvenimentiLive(sport, null, null, null, null, null).GetAwaiter().GetResult()
-                .First(q => q.Avvenimento?.Descrizione == "ARSENAL - CHELSEA").Avvenimento;
-            var view = AppFixture.OnMainThread(() =>
-            {
-                NavigatorService.ShowDettaglioAvvenimento(sport, new GruppoManifestazioneModel { Codice = 0, Descrizione = "LIVE" }, null, avvenimento,
-                    new GruppoTipoScommessaModel { Codice = 0, Descrizione = "LIVE" }, false, true);
-                return NavigatorService.ViewDettaglioAvvenimento;
-            });
+            var view = OpenLiveDetail("ARSENAL - CHELSEA");
             Assert.NotNull(Within(() => Shown(view, "lblCounter")));
 
             var prima = AppFixture.OnMainThread(() => { NavigatorService.FunctionMappings["logout"](); return NavigatorService.Breadcrumbs; });

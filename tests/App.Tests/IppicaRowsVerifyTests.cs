@@ -54,14 +54,7 @@ namespace App.Tests
         {
             _ = AppFixture.App;
             var footer = AppFixture.OnMainThread(() => NavigatorService.MainPage.FindByName<View>("loginFooterView"));
-            AppFixture.OnMainThread(() =>
-            {
-                var page = NavigatorService.MainPage;
-                page.FindByName<Entry>("txtUsername").Text = "demo";
-                page.FindByName<Entry>("txtPassword").Text = "1234";
-                page.FindByName<Button>("btnLogin").SendClicked();
-                return 0;
-            });
+            SendLoginForm();
             Assert.NotNull(Within(() => NavigatorService.UserInfo != null && !footer.IsVisible ? "hidden" : null));
 
             var prima = AppFixture.OnMainThread(() => { NavigatorService.FunctionMappings["logout"](); return NavigatorService.Breadcrumbs; });
@@ -76,15 +69,7 @@ namespace App.Tests
         public void LiveDetail_OddsFollowTheFeed()
         {
             _ = AppFixture.App;
-            var sport = new SportModel { Codice = 1 };
-            var avvenimento = new DataService().GetAvvenimentiLive(sport, null, null, null, null, null).GetAwaiter().GetResult()
-                .First(q => q.Avvenimento?.Descrizione == "ARSENAL - CHELSEA").Avvenimento;
-            var view = AppFixture.OnMainThread(() =>
-            {
-                NavigatorService.ShowDettaglioAvvenimento(sport, new GruppoManifestazioneModel { Codice = 0, Descrizione = "LIVE" }, null, avvenimento,
-                    new GruppoTipoScommessaModel { Codice = 0, Descrizione = "LIVE" }, false, true);
-                return NavigatorService.ViewDettaglioAvvenimento;
-            });
+            var view = OpenLiveDetail("ARSENAL - CHELSEA");
             string[] Quote() => ScreenPrinter.VisibleElements(view).Where(q => q.name == "lblQuota").Select(q => ScreenPrinter.TextOf(q.element)).ToArray();
             var prima = Within(() => Quote() is var quote && quote.Length >= 1 ? quote : null);
 

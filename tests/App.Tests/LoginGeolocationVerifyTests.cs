@@ -9,6 +9,7 @@ using App.Services;
 using SharedLayer.Models;
 using Xamarin.Forms;
 using Xunit;
+using static App.Tests.Screen;
 
 namespace App.Tests
 {
@@ -27,14 +28,7 @@ namespace App.Tests
             Console.SetError(printed);
             try
             {
-                AppFixture.OnMainThread(() =>
-                {
-                    var page = NavigatorService.MainPage;
-                    page.FindByName<Entry>("txtUsername").Text = "demo";
-                    page.FindByName<Entry>("txtPassword").Text = "1234";
-                    page.FindByName<Button>("btnLogin").SendClicked();
-                    return 0;
-                });
+                SendLoginForm();
                 string Read() { lock (printed) return output.ToString(); }
                 for (int i = 0; i < 100 && !seen(Read()); i++)
                     Thread.Sleep(100);

@@ -13,6 +13,7 @@ using SharedLayer.BusinessLogic.Enumeration;
 using SharedLayer.Models;
 using Xamarin.Forms;
 using Xunit;
+using static App.Tests.Screen;
 
 namespace App.Tests
 {
@@ -136,14 +137,7 @@ namespace App.Tests
         public void MenuTipZone_PlaysTheLiveEventsStreams()
         {
             _ = AppFixture.App;
-            var page = NavigatorService.MainPage;
-            AppFixture.OnMainThread(() =>
-            {
-                page.FindByName<Entry>("txtUsername").Text = "demo";
-                page.FindByName<Entry>("txtPassword").Text = "1234";
-                page.FindByName<Button>("btnLogin").SendClicked();
-                return 0;
-            });
+            SendLoginForm();
             Assert.NotNull(Within(() => NavigatorService.UserInfo));
             try
             {

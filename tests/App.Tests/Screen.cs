@@ -7,8 +7,10 @@ using System.Threading.Tasks;
 using App.Models;
 using App.Services;
 using App.Views;
+using App.Views.AvvenimentoDetail;
 using App.Views.CarrelloPopup;
 using Host.Screen;
+using SharedLayer.Models;
 using Xamarin.Forms;
 using Xunit;
 using Tipo = SharedLayer.BusinessLogic.Enumeration.Tipo;
@@ -123,13 +125,37 @@ namespace App.Tests
             AppFixture.OnMainThread(() =>
             {
                 NavigatorService.CheckTicketsLiveEnabled();
+                return 0;
+            });
+            SendLoginForm();
+            Assert.NotNull(Within(() => NavigatorService.UserInfo));
+        }
+
+        // The user fills the login form with demo/1234 and taps its button.
+        public static void SendLoginForm()
+        {
+            AppFixture.OnMainThread(() =>
+            {
                 var page = NavigatorService.MainPage;
                 page.FindByName<Entry>("txtUsername").Text = "demo";
                 page.FindByName<Entry>("txtPassword").Text = "1234";
                 page.FindByName<Button>("btnLogin").SendClicked();
                 return 0;
             });
-            Assert.NotNull(Within(() => NavigatorService.UserInfo));
+        }
+
+        // The detail of the live event named descrizione, opened as the live list opens it.
+        public static AvvenimentoDetailView OpenLiveDetail(string descrizione)
+        {
+            var sport = new SportModel { Codice = 1 };
+            var avvenimento = new DataService().GetAvvenimentiLive(sport, null, null, null, null, null).GetAwaiter().GetResult()
+                .First(q => q.Avvenimento?.Descrizione == descrizione).Avvenimento;
+            return AppFixture.OnMainThread(() =>
+            {
+                NavigatorService.ShowDettaglioAvvenimento(sport, new GruppoManifestazioneModel { Codice = 0, Descrizione = "LIVE" }, null, avvenimento,
+                    new GruppoTipoScommessaModel { Codice = 0, Descrizione = "LIVE" }, false, true);
+                return NavigatorService.ViewDettaglioAvvenimento;
+            });
         }
 
         // Runs body against the back-end stand-in with the player "demo" logged.
