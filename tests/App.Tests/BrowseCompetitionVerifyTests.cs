@@ -11,6 +11,7 @@ using App.Models;
 using SharedLayer.BusinessLogic;
 using Carrello = SharedLayer.BusinessLogic.Enumeration.Tipo.Carrello;
 using Xunit;
+using static App.Tests.Screen;
 
 namespace App.Tests
 {
@@ -22,24 +23,9 @@ namespace App.Tests
         }
 
         // The texts on the App's page once they hold (and lack) the ones asked for; null if they never do.
-        private static List<string> Shown(string[] with, params string[] without)
-        {
-            for (int i = 0; i < 80; i++)
-            {
-                var texts = AppFixture.OnMainThread(() => ScreenPrinter.VisibleElements(NavigatorService.MainPage).Select(q => ScreenPrinter.TextOf(q.element)).ToList());
-                if (with.All(texts.Contains) && !without.Any(texts.Contains))
-                    return texts;
-                Thread.Sleep(100);
-            }
-            return null;
-        }
-
-        // The host's finger taps on the App's page once the target is shown; a tap nothing takes fails the test.
-        private static void Tap(string target)
-        {
-            Shown(new[] { target.Split('#')[0] });
-            Screen.Tap(target);
-        }
+        private static List<string> Shown(string[] with, params string[] without) =>
+            Within(() => ScreenPrinter.VisibleElements(NavigatorService.MainPage).Select(q => ScreenPrinter.TextOf(q.element)).ToList() is var texts
+                && with.All(texts.Contains) && !without.Any(texts.Contains) ? texts : null);
 
         private static void OpenSerieA()
         {

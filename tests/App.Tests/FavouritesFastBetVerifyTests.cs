@@ -23,9 +23,6 @@ namespace App.Tests
             _ = AppFixture.App;
         }
 
-        // What work gives once the App has settled (null while it has not): this file waits 50 tries.
-        private static T Within<T>(Func<T> work, int tries = 50) where T : class => Screen.Within(work, tries);
-
         // Job: SPORT → PREFERITI lists the events of the favourite competitions (SERIE B's only).
         [Fact]
         public Task Favourites_ListTheEventsOfTheFavouriteCompetitions()

@@ -5,13 +5,12 @@ using System.Linq;
 using App.Services;
 using Xamarin.Forms;
 using Xunit;
+using static App.Tests.Screen;
 
 namespace App.Tests
 {
     public class MenuEntriesVerifyTests
     {
-        // What work gives once the App has settled (null while it has not): this file waits 50 tries.
-        private static T Within<T>(Func<T> work) where T : class => Screen.Within(work, 50);
 
         // The address the full-screen web view shows once it is open.
         private static string FullScreenUrl(string ending) => Within(() =>

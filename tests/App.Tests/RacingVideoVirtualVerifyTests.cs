@@ -19,22 +19,6 @@ namespace App.Tests
 {
     public class RacingVideoVirtualVerifyTests
     {
-        // What work gives once the App has settled (null while it has not): this file waits 50 tries.
-        private static T Within<T>(Func<T> work, int tries = 50) where T : class => Screen.Within(work, tries);
-
-        // The host's finger taps what shows target, once the App shows it.
-        private static void Tap(string target)
-        {
-            string error = null;
-            for (int i = 0; i < 50 && (i == 0 || error != null); i++)
-            {
-                if (i > 0)
-                    Thread.Sleep(100);
-                error = AppFixture.OnMainThread(() => new Finger(AppFixture.Dialogs).Tap(NavigatorService.MainPage, target));
-            }
-            Assert.True(error == null, error);
-        }
-
         // Job: in a race, tapping a second runner's win odd replaces the first in the slip, with
         // fixed odds and with the totalizator.
         [Theory]

@@ -42,11 +42,12 @@ namespace App.Tests
             }
         }
 
-        // The host's finger taps on the App's page; a tap nothing takes (or an open dialog) fails the test.
+        // The host's finger taps on the App's page once it takes the tap, waiting as Within waits; a tap nothing takes (or an open dialog) fails the test.
         public static void Tap(string target)
         {
-            string error = AppFixture.OnMainThread(() => new Finger(AppFixture.Dialogs).Tap(NavigatorService.MainPage, target) is string why
-                ? why + (AppFixture.Dialogs.Any ? "\n" + AppFixture.Dialogs.Render() : "") : null);
+            string error = null;
+            Within(() => (error = new Finger(AppFixture.Dialogs).Tap(NavigatorService.MainPage, target) is string why
+                ? why + (AppFixture.Dialogs.Any ? "\n" + AppFixture.Dialogs.Render() : "") : null) == null ? target : null);
             Assert.True(error == null, error);
         }
 

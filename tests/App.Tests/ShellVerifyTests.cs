@@ -26,21 +26,9 @@ namespace App.Tests
         }
 
         // The view on top of the navigation once the App has settled.
-        private static Type TopViewWithin(Func<Type, bool> wanted)
-        {
-            Type top = null;
-            for (int i = 0; i < 50; i++)
-            {
-                top = AppFixture.OnMainThread(() => NavigatorService.Breadcrumbs?.LastOrDefault()?.View?.GetType());
-                if (top != null && wanted(top))
-                    break;
-                Thread.Sleep(100);
-            }
-            return top;
-        }
-
-        // What work gives once the App has settled (null while it has not): this file waits 50 tries.
-        private static T Within<T>(Func<T> work, int tries = 50) where T : class => Screen.Within(work, tries);
+        private static Type TopViewWithin(Func<Type, bool> wanted) =>
+            Within(() => NavigatorService.Breadcrumbs?.LastOrDefault()?.View?.GetType() is Type top && wanted(top) ? top : null)
+            ?? AppFixture.OnMainThread(() => NavigatorService.Breadcrumbs?.LastOrDefault()?.View?.GetType());
 
         private static T Named<T>(string name) where T : Element =>
             AppFixture.OnMainThread(() => NavigatorService.MainPage.FindByName<T>(name));
