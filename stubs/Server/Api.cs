@@ -238,7 +238,7 @@ public static class Api
     static object MovimentoJson(Store s, Biglietto b)
     {
         // a system wins at most all its combinations' wins and pays at least its lowest one (Min)
-        int vincita = b.Sistemi?.Sum(x => x.Massimo) ?? Store.Vincita(b.Importo, b.Eventi.Select(e => e.Quota)), pagabile = b.Sistemi?.Min(x => x.Minimo) ?? vincita;
+        int vincita = b.Sistemi?.Sum(x => x.Massimo) ?? Store.Vincita(b.Importo, b.Eventi.Select(e => e.Quota), s.BonusMultipla(b.Eventi)), pagabile = b.Sistemi?.Min(x => x.Minimo) ?? vincita;
         return new
         {
             Data = b.Emissione, Causale = "SCOMMESSA", Tipo = TipoGioco(s, b) switch { "4" => "IPPICA", "42" => "VIRTUAL", _ => "SPORT" }, Importo = b.Importo, IdTicket = b.IdBiglietto, Stato = b.Stato.ToString(),
@@ -271,12 +271,12 @@ public static class Api
         && (Req.S(Scelta(r, "STATO"), "Codice") is not string t || t == "0" || (t == "99" ? b.Stato == 1 : t == b.Stato.ToString()));
 
     /// <summary>The tickets in the filter's chosen ORDINAMENTO; newest first (DataOra) when none is chosen.</summary>
-    static IEnumerable<Biglietto> Ordina(JsonNode r, IEnumerable<Biglietto> biglietti) => Req.S(Scelta(r, "ORDINAMENTO"), "Codice") switch
+    static IEnumerable<Biglietto> Ordina(Store s, JsonNode r, IEnumerable<Biglietto> biglietti) => Req.S(Scelta(r, "ORDINAMENTO"), "Codice") switch
     {
         "Molteplicita" => biglietti.OrderBy(b => b.Eventi.Count),
         "ImportoGiocatoAsc" => biglietti.OrderBy(b => b.Importo),
         "ImportoGiocatoDesc" => biglietti.OrderByDescending(b => b.Importo),
-        "VincitaPotenziale" => biglietti.OrderBy(b => b.Sistemi?.Sum(x => x.Massimo) ?? Store.Vincita(b.Importo, b.Eventi.Select(e => e.Quota))),
+        "VincitaPotenziale" => biglietti.OrderBy(b => b.Sistemi?.Sum(x => x.Massimo) ?? Store.Vincita(b.Importo, b.Eventi.Select(e => e.Quota), s.BonusMultipla(b.Eventi))),
         "VincitaAsc" => biglietti.OrderBy(b => b.Accredito),
         "VincitaDesc" => biglietti.OrderByDescending(b => b.Accredito),
         _ => biglietti.OrderByDescending(b => b.Emissione)
@@ -313,7 +313,7 @@ public static class Api
     {
         esito = 0, num_carta = c.Carta, cod_tipo_gioco = 1, impo_emesso = b.Importo, quota = (double)b.Eventi.Aggregate(1m, (q, e) => q * e.Quota / 100),
         molteplicita = b.Eventi.Count, id_biglietto = b.IdBiglietto, sistema = b.Sistemi == null ? 0 : 1,
-        vincita_potenziale = b.Sistemi?.Sum(x => x.Massimo) ?? Store.Vincita(b.Importo, b.Eventi.Select(e => e.Quota)), min_pag_sist = b.Sistemi?.Min(x => x.Minimo), max_pag_sist = b.Sistemi?.Sum(x => x.Massimo),
+        vincita_potenziale = b.Sistemi?.Sum(x => x.Massimo) ?? Store.Vincita(b.Importo, b.Eventi.Select(e => e.Quota), s.BonusMultipla(b.Eventi)), min_pag_sist = b.Sistemi?.Min(x => x.Minimo), max_pag_sist = b.Sistemi?.Sum(x => x.Massimo),
         accredito = b.Accredito, stato = b.Stato, data_emissione = b.Emissione, data_modifica = b.Aggiornamento ?? b.Emissione, notify_type = "issuance",
         ticket = new
         {
@@ -686,7 +686,7 @@ public static class Api
                 bonus_multipla = s.Dati.BonusMultipla, bonus_sistema = s.Dati.BonusSistema })
             : Risposta(false, "Credenziali non valide", null, new { authenticated = false }),
         ["GetMovimenti"] = (r, s, h, n) => s.Utente(Req.N(r, "utente")) is Conto c
-            ? Ordina(r, c.Biglietti.Where(b => (!Req.B(r, "aperte") || b.Stato == 1) && InPeriodo(r, b.Emissione) && InFiltri(s, r, b))).Select(b => MovimentoJson(s, b)).ToList() : null,
+            ? Ordina(s, r, c.Biglietti.Where(b => (!Req.B(r, "aperte") || b.Stato == 1) && InPeriodo(r, b.Emissione) && InFiltri(s, r, b))).Select(b => MovimentoJson(s, b)).ToList() : null,
         ["GetCondivisioni"] = (r, s, h, n) => Biglietto(s, Req.S(r, "idticket"), out _) is Biglietto b ? new List<object> { MovimentoJson(s, b) } : new List<object>(),
         // a guest checking a ticket by its code (verifica ticket) gets it, as a shared ticket is given
         ["GetDettaglioMovimento"] = (r, s, h, n) => (Req.S(Req.N(r, "utente"), "carta") is null ? Biglietto(s, Req.S(r, "idticket"), out _)

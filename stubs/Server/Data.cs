@@ -193,8 +193,39 @@ public class Store
         return (int)(valore * Dati.CashoutPercentuale / 100);
     }
 
-    public static int Vincita(int importo, IEnumerable<int> quote) =>
-        (int)Math.Round(quote.Aggregate((decimal)importo, (v, q) => v * q / 100), MidpointRounding.AwayFromZero);
+    /// <summary>The stake times the odds, plus the bonus percentage on it, in cents.</summary>
+    public static int Vincita(int importo, IEnumerable<int> quote, decimal bonus = 0) =>
+        (int)Math.Round(quote.Aggregate((decimal)importo, (v, q) => v * q / 100) * (1 + bonus / 100), MidpointRounding.AwayFromZero);
+
+    /// <summary>
+    /// A multiple's bonus percentage, from the bands this stand-in sends, as the slip works it out (BindViewBonusMultipla):
+    /// sport (type 9), the outcomes at the lowest band's odds or more, of the bands' sports (0 all), once num_avv_bonus
+    /// of them; the band of their lowest odds, compounded once per such outcome beyond num_avv_bonus. Virtual, from
+    /// two slip entries (an event's bet type each), the band of their number. 0 for racing.
+    /// </summary>
+    public decimal BonusMultipla(IList<EventoGiocato> eventi)
+    {
+        decimal valore = 0; int ripetizioni = 1;
+        if (eventi.Count == 0 || Avv(eventi[0].CodProgramma, eventi[0].NumAvvenimento) is not Avvenimento a) return 0;
+        if (SportDi(ManifDi(a)).Virtual)
+        {
+            int giocate = eventi.Select(e => (e.CodProgramma, e.NumAvvenimento, e.CodTipoSco)).Distinct().Count();
+            if (giocate >= 2) valore = (Dati.BonusMultiplaVirtual.FirstOrDefault(f => Req.I(f, "molt_min") <= giocate && giocate <= Req.I(f, "molt_max")) is JsonNode fascia ? Req.I(fascia, "perc") ?? 0 : 0) / 100m;
+        }
+        else if (Req.I(Dati.BonusMultipla, "tipo_bonus") == 9)
+        {
+            var fasce = (Req.N(Dati.BonusMultipla, "fasce") as JsonArray ?? new JsonArray()).ToList();
+            var sport = (Req.N(Dati.BonusMultipla, "id_sport") as JsonArray)?.Select(x => (int)x).ToList();
+            int? soglia = fasce.Min(f => Req.I(f, "Quota"));
+            var valide = eventi.Where(e => e.Quota >= soglia && (sport == null || sport.All(x => x == 0) || sport.Contains(DisciplinaDi(Avv(e.CodProgramma, e.NumAvvenimento))))).ToList();
+            int richieste = Req.I(Dati.BonusMultipla, "num_avv_bonus") ?? 0;
+            if (valide.Count < richieste) return 0;
+            int minima = valide.Count >= 1 ? valide.Min(e => e.Quota) : 0;
+            valore = (fasce.Where(f => Req.I(f, "Quota") <= minima).OrderByDescending(f => Req.I(f, "Quota")).FirstOrDefault() is JsonNode fascia ? Req.I(fascia, "bonus") ?? 0 : 0) / 100m;
+            ripetizioni = valide.Count - richieste + 1;
+        }
+        return valore <= 0 ? 0 : Math.Round((((decimal)Math.Pow((double)(decimal.One + (valore / 100)), ripetizioni)) - 1) * 100, 2);
+    }
 
     /// <summary>
     /// The combinations of a system of k, as the slip counts them: k outcomes of k different events

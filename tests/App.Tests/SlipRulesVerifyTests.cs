@@ -170,14 +170,34 @@ namespace App.Tests
 
         // Rule: a multiple of five events at odds of 1,25 or more earns the operator's 5 % (the
         // band's 500 in hundredths of a percent), which the win takes: 10 € at 1,50^5 win 79,73.
+        // The back end's ticket on five events of its schedule wins what the slip shows for the
+        // ticket's odds (one event is live, its odds move), bonus included.
         [Fact]
         public async Task FiveEventMultiple_EarnsTheOperatorsBonus()
         {
-            await Slip(Tipo.Calcolo.Multipla, 10, Enumerable.Range(101, 5).Select(q => Sport(q, (1, 150))).ToArray());
-            NavigatorService.ClearCarrello(Tipo.Carrello.Reale);
+            // logged in, the slip has the operator's bands (the login's)
+            await LoggedIn(async () =>
+            {
+                await Slip(Tipo.Calcolo.Multipla, 10, Enumerable.Range(101, 5).Select(q => Sport(q, (1, 150))).ToArray());
+                NavigatorService.ClearCarrello(Tipo.Carrello.Reale);
 
-            Assert.Equal("5,00 %", NavigatorService.BonusCarrello);
-            Assert.Equal("79,73", NavigatorService.CarrelloVincitaPotenziale.Text);
+                Assert.Equal("5,00 %", NavigatorService.BonusCarrello);
+                Assert.Equal("79,73", NavigatorService.CarrelloVincitaPotenziale.Text);
+
+                var dataService = new DataService();
+                var scelte = new[] { Sport(101, (1, 0)), Sport(102, (1, 0)), Sport(103, (1, 0)), Entry(26004, 401, 110, (1, 0)), Entry(26005, 501, 3, (1, 0)) };
+                var carrello = new CarrelloModel { Importo = 2, Tipo = Tipo.Carrello.Reale.ToString(), Calcolo = Tipo.Calcolo.Multipla.ToString(),
+                    Scommessas = scelte.Select(q => new ScommessaModel(q.Avvenimento, q.TipoScommessas)).ToList() };
+                var id = (await dataService.SendScommessa(NavigatorService.UserInfo, carrello, "66")).IdTicket;
+                var biglietto = (await dataService.GetMovimenti(NavigatorService.UserInfo, "66", false, null)).Single(q => q.IdTicket == id);
+
+                await Slip(Tipo.Calcolo.Multipla, 2, biglietto.Dettaglio.Eventi.Select(e => Entry(e.CodiceProgramma, e.NumeroAvvenimento, e.CodiceTipoScommessa,
+                    (e.NumeroEvento, (int)(NavigatorService.GetNumeric(e.Quota) * 100)))).ToArray());
+                NavigatorService.ClearCarrello(Tipo.Carrello.Reale);
+
+                Assert.Equal("5,00 %", NavigatorService.BonusCarrello);
+                Assert.Equal(NavigatorService.GetNumeric(NavigatorService.CarrelloVincitaPotenziale.Text), biglietto.VincitaPotenziale);
+            });
         }
 
         // Job: a player with a bonus sees its balance in the header once logged in.
