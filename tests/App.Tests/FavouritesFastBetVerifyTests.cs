@@ -135,8 +135,8 @@ namespace App.Tests
         }
 
         // Job: Legabilità 3.0. With the operator's setting on, an outcome of a match in the slip takes
-        // another of a common combinability group (1X2 "1", then OVER) and refuses one of none
-        // (GOAL: the code's replace-or-system question).
+        // another of a common combinability group (1X2 "1", then OVER: a multiple of the two) and refuses
+        // one of none (GOAL: the code's replace-or-system question).
         [Fact]
         public async Task Legabilita_CombinesOnlyOutcomesOfACommonGroup()
         {
@@ -161,6 +161,10 @@ namespace App.Tests
                 await AppFixture.OnMainThread(() => NavigatorService.SelectQuota(over, Tile(over), null, Tipo.Carrello.Reale));
                 Assert.False(AppFixture.Dialogs.Any);
                 Assert.Equal(2, Eventi());
+                // the two bet types make a multiple of their odds: 2,10 x 1,80, at 5 € a win of 18,90
+                Assert.Equal("MULTIPLA A 2 X 3,78", AppFixture.OnMainThread(() => Main.FindByName<ContentView>("carrelloFrameset").FindByName<Label>("descrizioneTicket").Text));
+                AppFixture.OnMainThread(() => { NavigatorService.CarrelloImporto.Value = 5; NavigatorService.UpdateCarrello(); return 0; });
+                Assert.Equal("18,90", AppFixture.OnMainThread(() => NavigatorService.CarrelloVincitaPotenziale.Text));
 
                 var scelta = AppFixture.OnMainThread(() => NavigatorService.SelectQuota(goal, Tile(goal), null, Tipo.Carrello.Reale));
                 Assert.Contains("Vuoi attivare la modalità sistema o sostituire la quota?", Within(() => AppFixture.Dialogs.Any ? AppFixture.Dialogs.Render() : null));
@@ -170,7 +174,7 @@ namespace App.Tests
             }
             finally
             {
-                AppFixture.OnMainThread(() => { NavigatorService.ClearCarrello(Tipo.Carrello.Reale); (NavigatorService.TipoCarrello, NavigatorService.TipoCalcolo) = (carrello, calcolo); return 0; });
+                AppFixture.OnMainThread(() => { NavigatorService.ClearCarrello(Tipo.Carrello.Reale); NavigatorService.CarrelloImporto.Value = null; (NavigatorService.TipoCarrello, NavigatorService.TipoCalcolo) = (carrello, calcolo); return 0; });
             }
         }
     }

@@ -542,12 +542,21 @@ namespace App.Services
                             if (ExistScommessa(eventoItem) == false)
                             {
                                 AddScommessa(avvenimento, tipoScommessa, eventoItem, item, tipoCarrello);
+                                // Outside a system, an odd reaches here only when it may be combined
+                                // with those of its event: the multiple takes each bet type apart.
+                                if (TipoCalcolo != Tipo.Calcolo.Sistema)
+                                    PreparingBindViewMultipla();
                             }
                         }
                         else
                         {
                             RemoveScommessa(eventoItem, tipoCarrello);
                         }
+
+                        // The calculation mode is checked again after every add or remove, because
+                        // removing an odd may leave a slip that no longer needs system mode; before
+                        // the slip is drawn, so that the bar and the popup show the same mode.
+                        CheckTipoCalcolo();
 
                         UpdateCarrello(false, true, false, "SelectQuota");
 
@@ -578,10 +587,6 @@ namespace App.Services
                             //Aggiorno la view chiamante
                             view.UpdateView();
                         }
-
-                        // The calculation mode is checked again after every add or remove, because
-                        // removing an odd may leave a slip that no longer needs system mode.
-                        CheckTipoCalcolo();
                     }
 
                     // SostituzioneQuota or AttivazioneSistema is returned only when the bettor

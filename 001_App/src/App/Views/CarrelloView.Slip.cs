@@ -257,8 +257,9 @@ namespace App.Views
 
         /// <summary>
         /// The slip's total odds (the product of the chosen odds, which are held in hundredths;
-        /// of the outcomes of one event, which never win together, the highest) and the potential
-        /// win of the stake with the multiple's bonus.
+        /// of the outcomes of one entry, which never win together, the highest: a multiple keeps
+        /// the bet types of one event that may be combined in entries of their own) and the
+        /// potential win of the stake with the multiple's bonus.
         /// </summary>
         private void BindViewQuoteSelected()
         {
@@ -269,7 +270,7 @@ namespace App.Views
 
                 var quote = tipoCarrello == Tipo.Carrello.IppicaQF
                     ? NavigatorService.GetEventiIppica(scommesse)?.Select(q => q.QuotaVincenteQuotaFissa).ToList()
-                    : NavigatorService.GetEventi(scommesse)?.GroupBy(q => new { q.CodiceProgramma, q.NumeroAvvenimento }).Select(g => g.Max(q => q.Quota)).ToList();
+                    : scommesse?.Select(s => NavigatorService.GetEventi(new List<ScommessaGroupModel> { s })).Where(e => e.Count > 0).Select(e => e.Max(q => q.Quota)).ToList();
 
                 var quotaTotale = GetQuotaTotale(quote);
                 var importo = txtImportoMultipla.Value ?? 0;
