@@ -293,7 +293,7 @@ public static class Api
         Sistemi = b.Sistemi?.Select(x => new { x.Numero, Importo = x.Importo * x.Combinazioni, NumeroCombinazioni = x.Combinazioni }).ToList(),
         Eventi = b.Eventi.Select(e =>
         {
-            var a = s.Avv(e.CodProgramma, e.NumAvvenimento); var t = s.Tipo(e.CodTipoSco);
+            var a = s.Avv(e.CodProgramma, e.NumAvvenimento); var t = a == null ? null : s.Tipo(e.CodTipoSco);
             // a horse-racing event: the race, the runner and the bet type of the racing schedule
             var k = a == null ? s.Dati.Ippodromi.Where(i => i.CodProgramma == e.CodProgramma).SelectMany(i => i.Corse).FirstOrDefault(c => c.NumAvvenimento == e.NumAvvenimento) : null;
             var ti = k == null ? null : s.Dati.TipiScommesseIppica.FirstOrDefault(x => Req.I(x, "cod_tipo_sco") == e.CodTipoSco);

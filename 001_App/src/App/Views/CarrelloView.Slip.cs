@@ -268,7 +268,7 @@ namespace App.Views
                 var scommesse = NavigatorService.GetScommessas(tipoCarrello);
 
                 var quote = tipoCarrello == Tipo.Carrello.IppicaQF
-                    ? NavigatorService.GetEventiIppica(scommesse)?.Select(q => q.QuotaVincenteQuotaFissa).ToList()
+                    ? NavigatorService.GetEventiIppica(scommesse)?.Select(q => q.Quota).ToList()
                     : NavigatorService.GetEventi(scommesse)?.GroupBy(q => new { q.CodiceProgramma, q.NumeroAvvenimento }).Select(g => g.Max(q => q.Quota)).ToList();
 
                 var quotaTotale = GetQuotaTotale(quote);
