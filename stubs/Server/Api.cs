@@ -241,7 +241,7 @@ public static class Api
         int vincita = b.Sistemi?.Sum(x => x.Massimo) ?? Store.Vincita(b.Importo, b.Eventi.Select(e => e.Quota)), pagabile = b.Sistemi?.Min(x => x.Minimo) ?? vincita;
         return new
         {
-            Data = b.Emissione, Causale = "SCOMMESSA", Tipo = TipoGioco(s, b) switch { "4" => "IPPICA", "42" => "VIRTUAL", _ => "SPORT" }, Importo = b.Importo, IdTicket = b.IdBiglietto, Stato = b.Stato.ToString(),
+            Data = b.Emissione, Causale = "SCOMMESSA", Tipo = TipoGioco(s, b) switch { "3" or "4" => "IPPICA", "42" => "VIRTUAL", _ => "SPORT" }, Importo = b.Importo, IdTicket = b.IdBiglietto, Stato = b.Stato.ToString(),
             FlagCashout = b.Stato == 1 && b.Eventi.Count >= 1 && b.Sistemi == null, Sistema = b.Sistemi != null, Molteplicita = b.Eventi.Count, VincitaPotenziale = vincita / 100m,
             ImportoEmesso = b.Importo / 100m, Accredito = b.Accredito / 100m, CodiceTipoGioco = TipoGioco(s, b),
             Descrizione = b.Sistemi != null ? "Sistema" : b.Eventi.Count == 1 ? "Singola" : "Multipla da " + b.Eventi.Count, ImportoGiocato = Euro(b.Importo),
@@ -259,8 +259,8 @@ public static class Api
         return (Req.D(opzione, "Inizio") is not DateTime inizio || data.Date >= inizio.Date) && (Req.D(opzione, "Fine") is not DateTime fine || data.Date <= fine.Date);
     }
 
-    /// <summary>A ticket's game, coded as the movements filter's DISCIPLINA options: 4 fixed-odds racing (its events are races), 42 virtual, 2 sport.</summary>
-    static string TipoGioco(Store s, Biglietto b) => s.Avv(b.Eventi[0].CodProgramma, b.Eventi[0].NumAvvenimento) is not Avvenimento a ? "4" : s.SportDi(s.ManifDi(a)).Virtual ? "42" : "2";
+    /// <summary>A ticket's game, coded as the movements filter's DISCIPLINA options: racing (its events are races) 3 totalizator (its id "a0") or 4 fixed odds, 42 virtual, 2 sport.</summary>
+    static string TipoGioco(Store s, Biglietto b) => s.Avv(b.Eventi[0].CodProgramma, b.Eventi[0].NumAvvenimento) is not Avvenimento a ? (b.IdBiglietto.StartsWith("a0") ? "3" : "4") : s.SportDi(s.ManifDi(a)).Virtual ? "42" : "2";
 
     /// <summary>The option chosen in a group of the movements filter (DISCIPLINA, STATO, ORDINAMENTO); null when none is.</summary>
     static JsonNode Scelta(JsonNode r, string titolo) =>
@@ -384,7 +384,8 @@ public static class Api
         }).Where(x => x.Importo > 0 && x.Combinazioni > 0).ToList();
         if (sistemi?.Count > 0) importo = sistemi.Sum(x => x.Importo * x.Combinazioni);
         if (importo <= 0 || importo > c.Saldo) return Risposta(false, "Saldo insufficiente", c);
-        var b = new Biglietto { IdBiglietto = s.Nuovo("d"), Importo = importo, Emissione = DateTime.Now, Eventi = eventi, Sistemi = sistemi?.Count > 0 ? sistemi : null };
+        // a racing ticket's id holds its mode, the slip it was played in, as the App reads it: "a0" totalizator, "a1" fixed odds
+        var b = new Biglietto { IdBiglietto = s.Nuovo(s.Avv(eventi[0].CodProgramma, eventi[0].NumAvvenimento) != null ? "d" : Req.S(carrello, "Tipo") == "IppicaTOT" ? "a0" : "a1"), Importo = importo, Emissione = DateTime.Now, Eventi = eventi, Sistemi = sistemi?.Count > 0 ? sistemi : null };
         lock (c)
         {
             c.Saldo -= importo; c.Biglietti.Add(b);
@@ -692,7 +693,7 @@ public static class Api
         ["GetDettaglioMovimento"] = (r, s, h, n) => (Req.S(Req.N(r, "utente"), "carta") is null ? Biglietto(s, Req.S(r, "idticket"), out _)
             : s.Utente(Req.N(r, "utente"))?.Biglietti.FirstOrDefault(b => b.IdBiglietto == Req.S(r, "idticket"))) is Biglietto b ? DettaglioJson(s, b) : null,
         // the user's last five racing tickets
-        ["GetUltimiMovimentiIppica"] = (r, s, h, n) => s.Utente(Req.N(r, "utente"))?.Biglietti.Where(b => TipoGioco(s, b) == "4").OrderByDescending(b => b.Emissione).Take(5).Select(b => MovimentoJson(s, b)).ToList(),
+        ["GetUltimiMovimentiIppica"] = (r, s, h, n) => s.Utente(Req.N(r, "utente"))?.Biglietti.Where(b => TipoGioco(s, b) is "3" or "4").OrderByDescending(b => b.Emissione).Take(5).Select(b => MovimentoJson(s, b)).ToList(),
         ["Negotiate"] = (r, s, h, n) => s.Utente(Req.N(r, "utente")) is Conto c
             ? Risposta(true, null, null, new { Url = $"{h.Request.Scheme}://{h.Request.Host}/signalr/{Req.S(r, "hub") ?? "ticket"}", AccessToken = c.Token }) : Risposta(false, "Sessione non valida"),
         ["SendScommessa"] = (r, s, h, n) => Scommessa(s, r, n),

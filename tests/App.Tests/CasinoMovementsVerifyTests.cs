@@ -122,9 +122,9 @@ namespace App.Tests
                 Assert.Empty(await Lista("1734", "0", "DataOra"));
                 Assert.All(await Lista("99", "0", "DataOra"), q => Assert.Equal("1", q.Stato));
                 var corse = await Lista("0", "4", "DataOra");
-                Assert.Contains(corse, q => q.IdTicket == "a000000000001");
+                Assert.Contains(corse, q => q.IdTicket == "a100000000001");
                 Assert.All(corse, q => Assert.Equal(("4", "IPPICA"), (q.CodiceTipoGioco, q.Tipo)));
-                Assert.DoesNotContain(await Lista("0", "2", "DataOra"), q => q.IdTicket == "a000000000001");
+                Assert.DoesNotContain(await Lista("0", "2", "DataOra"), q => q.IdTicket == "a100000000001");
                 var importi = (await Lista("0", "0", "ImportoGiocatoAsc")).Select(q => q.Importo).ToList();
                 Assert.Equal(importi.OrderBy(q => q), importi);
             }
@@ -135,33 +135,43 @@ namespace App.Tests
             }
         }
 
-        // Job: a racing bet just placed is among the last five racing tickets, and its detail shows
-        // its race's date.
-        [Fact]
-        public async Task RacingBet_JustPlaced_IsAmongTheLastRacingTickets_WithItsRaceDate()
+        // Job: a racing bet just placed (a place pick) is among the last five racing tickets, and its
+        // detail shows its race's date, its bet type, runner and place odd; the ticket keeps its mode
+        // as the App reads it: its game (a totalizator ticket shows no odd) and its id, from which
+        // the shared ticket rebuilds its own slip.
+        [Theory]
+        [InlineData(Tipo.Carrello.IppicaQF, "4")]
+        [InlineData(Tipo.Carrello.IppicaTOT, "3")]
+        public async Task RacingBet_JustPlaced_IsAmongTheLastRacingTickets_WithItsRaceDate(Tipo.Carrello modo, string codice)
         {
             _ = AppFixture.ServerUrl;
             var dataService = new DataService();
             var user = await dataService.Login("demo", "1234");
             var corsa = new AvvenimentoModel { CodiceProgramma = 9002, NumeroAvvenimento = 1 };
-            var carrello = new CarrelloModel { Importo = 1, Tipo = Tipo.Carrello.IppicaQF.ToString(), Scommessas = new List<ScommessaModel> { new ScommessaModel(corsa,
-                new List<TipoScommessaModel> { new TipoScommessaModel { Codice = 1, Eventos = new List<EventoModel> { new EventoModel { CodiceProgramma = 9002, NumeroAvvenimento = 1, CodiceTipoScommessa = 1, NumeroEvento = 1 } } } }) } };
+            var carrello = new CarrelloModel { Importo = 1, Tipo = modo.ToString(), Scommessas = new List<ScommessaModel> { new ScommessaModel(corsa,
+                new List<TipoScommessaModel> { new TipoScommessaModel { Codice = 2, Eventos = new List<EventoModel> { new EventoModel { CodiceProgramma = 9002, NumeroAvvenimento = 1, CodiceTipoScommessa = 2, NumeroEvento = 1 } } } }) } };
             var esito = await dataService.SendScommessa(user, carrello, "66");
             NavigatorService.UserInfo = user;
             try
             {
                 var ultimi = new BigliettoViewModel();
                 await ultimi.Load();
-                Assert.Contains(ultimi.Models, q => q.IdTicket == esito.IdTicket);
+                var ticket = Assert.Single(ultimi.Models, q => q.IdTicket == esito.IdTicket);
+                Assert.Equal((codice, codice == "4"), (ticket.CodiceTipoGioco, ticket.QuotaVisible));
 
                 var dettaglio = new DettaglioMovimentoViewModel();
-                await dettaglio.Load(esito.IdTicket, "4");
+                await dettaglio.Load(esito.IdTicket, codice);
                 var data = (await dataService.GetCorse(null, null, null, null, null, null, null)).Select(q => q.Corsa)
                     .Single(q => q.CodiceProgramma == 9002 && q.NumeroAvvenimento == 1).DataOraAvvenimento;
-                Assert.Equal(data, dettaglio.Model.Eventi.Single().DataAvvenimento);
+                Assert.Equal((data, "PIAZZATO", "AURORA", "1,40"), dettaglio.Model.Eventi.Select(q => (q.DataAvvenimento, q.DescrizioneTipoScommessa, q.DescrizioneEvento, q.Quota)).Single());
+
+                AppFixture.OnMainThread(() => { NavigatorService.ClearCarrello(modo); return 0; });
+                Assert.True(await AppFixture.OnMainThread(() => NavigatorService.BuildSharedCarrello(esito.IdTicket, null)));
+                Assert.Single(AppFixture.OnMainThread(() => NavigatorService.GetScommessas(modo)));
             }
             finally
             {
+                AppFixture.OnMainThread(() => { NavigatorService.ClearCarrello(modo); NavigatorService.TipoCalcolo = Tipo.Calcolo.Multipla; return 0; });
                 NavigatorService.UserInfo = null;
             }
         }
