@@ -269,7 +269,7 @@ namespace App.Views
                 var scommesse = NavigatorService.GetScommessas(tipoCarrello);
 
                 var quote = tipoCarrello == Tipo.Carrello.IppicaQF
-                    ? NavigatorService.GetEventiIppica(scommesse)?.Select(q => q.QuotaVincenteQuotaFissa).ToList()
+                    ? NavigatorService.GetEventiIppica(scommesse)?.Select(q => q.Quota).ToList()
                     : scommesse?.Select(s => NavigatorService.GetEventi(new List<ScommessaGroupModel> { s })).Where(e => e.Count > 0).Select(e => e.Max(q => q.Quota)).ToList();
 
                 var quotaTotale = GetQuotaTotale(quote);
