@@ -1,6 +1,7 @@
-// The account's ticket jobs of issue 20 as a user meets them on the host: "Ultime scommesse" lists
-// every ticket of the period, a shared-ticket link opens its slip, the ticket popup and detail take
-// a cashout in both modes, logout clears the event page's open tickets and their counter.
+// The account's ticket jobs of issues 20 and 24 as a user meets them on the host: "Ultime scommesse"
+// lists every ticket of the period, a shared-ticket link opens its slip ready to stake, the ticket
+// popup and detail take a cashout in both modes (the list then showing it cashed out), logout clears
+// the event page's open tickets and their counter.
 using System;
 using System.Collections;
 using System.Linq;
@@ -60,22 +61,32 @@ namespace App.Tests
         }
 
         // Job: the app opened with a shared ticket's link ({URL_SHARE}?id=…, as MainPage replays the
-        // launch link) shows the slip popup holding that ticket's event.
+        // launch link) shows the slip popup holding that ticket's event, its stake field and total
+        // odds at once; a stake of 4 wins 8,40 and the bet is accepted.
         [Fact]
         public void SharedTicketLink_OpensItsSlip()
         {
-            _ = AppFixture.App;
-            AppFixture.OnMainThread(() => { NavigatorService.ClearCarrello(Tipo.Carrello.Reale); return 0; });
+            LogInWithTheForm();
+            AppFixture.OnMainThread(() => { while (AppFixture.Dialogs.Any) AppFixture.Dialogs.Dismiss(); NavigatorService.ClearCarrello(Tipo.Carrello.Reale); return 0; });
             try
             {
                 AppFixture.OnMainThread(() => { AppFixture.App.SendOnAppLinkRequestReceived(new Uri(ParameterService.URL_SHARE + "?id=d000000000002")); return 0; });
 
                 Assert.NotNull(Within(() => NavigatorService.MainPage.IsCarrelloPopupVisible
                     ? NavigatorService.GetScommessas(Tipo.Carrello.Reale)?.FirstOrDefault(q => q.Avvenimento?.Descrizione == "INTER - MILAN") : null));
+                Assert.NotNull(Within(() => Popup.FindByName<View>("panelInputMultipla").IsVisible && Text("lblQuotaTotale") == "2,10" ? "" : null));
+
+                Tap("IMPORTO");
+                Digita("4");
+                Assert.Equal("8,40", Within(() => Text("lblVincitaPotenziale") is "8,40" ? "8,40" : null));
+                Tap("btnSendScommessa");
+                Assert.Contains("SCOMMESSA ACCETTATA", Within(() => AppFixture.Dialogs.Any ? AppFixture.Dialogs.Render() : null));
+                AppFixture.OnMainThread(() => AppFixture.Dialogs.Tap("OK"));
             }
             finally
             {
                 AppFixture.OnMainThread(() => { NavigatorService.ClearCarrello(Tipo.Carrello.Reale); NavigatorService.MainPage.HideCarrelloPopup(); return 0; });
+                NavigatorService.UserInfo = null;
             }
         }
 
@@ -155,6 +166,41 @@ namespace App.Tests
                 NavigatorService.ShowViewMain(view);
                 return view;
             });
+        }
+
+        // Job: a real-time cashout confirmed in the ticket's detail (opened from the list) leaves the
+        // list's row, back from the detail, cashed out and without an offer.
+        [Fact]
+        public void TicketDetail_RealTimeCashoutLeavesTheListRowCashedOut()
+        {
+            var modo = NavigatorService.IsGetCashOutModeRealTime;
+            LogIn();
+            try
+            {
+                NavigatorService.IsGetCashOutModeRealTime = true;
+                string id = Bet();
+                AppFixture.OnMainThread(() => { NavigatorService.FunctionMappings["tickets"](); return 0; });
+                Func<CollectionView, MovimentoItemModel> row = list => (list.ItemsSource as IEnumerable)?.OfType<MovimentoItemModel>().FirstOrDefault(q => q.IdTicket == id);
+                var righe = Within(() => NavigatorService.ViewMovimento == null ? null : Descendants(NavigatorService.ViewMovimento).OfType<CollectionView>().FirstOrDefault(c => row(c) != null));
+                AppFixture.OnMainThread(() => righe.SelectedItem = row(righe));
+
+                var dettaglio = Within(() => NavigatorService.ViewMainContainer.Children.OfType<global::App.Views.Movimento.MovimentoDettaglioView>().FirstOrDefault());
+                foreach (var testo in new[] { "Cashout per", "Conferma" })
+                {
+                    var button = Within(() => Shown(dettaglio, "ButtonCashout") is Button b && b.Text.StartsWith(testo) ? b : null);
+                    AppFixture.OnMainThread(() => { button.SendClicked(); return 0; });
+                }
+                Assert.NotNull(Within(() => Shown(dettaglio, "LabelResult")));
+                Assert.True(AppFixture.OnMainThread(() => new Finger(AppFixture.Dialogs).Back(AppFixture.App)));
+
+                Assert.NotNull(Within(() => row(righe) is { DescrizioneStato: "Cashout", FlagCashout: false } r ? r : null));
+            }
+            finally
+            {
+                TaskManagerCashoutService.StopAllTasks();
+                NavigatorService.IsGetCashOutModeRealTime = modo;
+                NavigatorService.UserInfo = null;
+            }
         }
 
         // Job: logout at once takes the user's tickets and their counter off the live event's page.

@@ -184,6 +184,7 @@ namespace App.Controls
                         CashoutState = CashoutRealTimeState.CashOutOk;
                         SetCashoutOkState(cashoutResult);
                         NavigatorService.MainPage?.BindViewSaldoWagering(cashoutResult);
+                        NavigatorService.ViewMovimento?.BindView();
                         NavigatorService.HideWaiting(false);
                     }
                     else

@@ -80,8 +80,8 @@ namespace App.Services
                         }
 
                         // Any system on the ticket switches the whole slip to system calculation.
-                        // A null or empty Sistemi list gives a plain calculation.
-                        Calcolo semplice = dettaglio.Sistemi?.Count >= 1 ? Calcolo.Sistema : Calcolo.Semplice;
+                        // A null or empty Sistemi list gives a multiple (a single is a multiple of one event).
+                        Calcolo semplice = dettaglio.Sistemi?.Count >= 1 ? Calcolo.Sistema : Calcolo.Multipla;
                         IList<MovimentoModel.Evento> eventi = dettaglio.Eventi;
                         if (eventi != null)
                         {
