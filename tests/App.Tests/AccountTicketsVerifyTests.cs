@@ -67,7 +67,15 @@ namespace App.Tests
         public void SharedTicketLink_OpensItsSlip()
         {
             LogInWithTheForm();
-            AppFixture.OnMainThread(() => { while (AppFixture.Dialogs.Any) AppFixture.Dialogs.Dismiss(); NavigatorService.ClearCarrello(Tipo.Carrello.Reale); return 0; });
+            // The App's one slip view again (other tests give NavigatorService one of their own), no systems, no dialog.
+            AppFixture.OnMainThread(() =>
+            {
+                while (AppFixture.Dialogs.Any) AppFixture.Dialogs.Dismiss();
+                NavigatorService.ViewCarrello = Popup.Carrello;
+                NavigatorService.Sistemi = null;
+                NavigatorService.ClearCarrello(Tipo.Carrello.Reale);
+                return 0;
+            });
             try
             {
                 AppFixture.OnMainThread(() => { AppFixture.App.SendOnAppLinkRequestReceived(new Uri(ParameterService.URL_SHARE + "?id=d000000000002")); return 0; });
