@@ -67,15 +67,11 @@ namespace App.Tests
         public void SharedTicketLink_OpensItsSlip()
         {
             LogInWithTheForm();
-            // The App's one slip view again (other tests give NavigatorService one of their own), no systems, no dialog.
-            AppFixture.OnMainThread(() =>
-            {
-                while (AppFixture.Dialogs.Any) AppFixture.Dialogs.Dismiss();
-                NavigatorService.ViewCarrello = Popup.Carrello;
-                NavigatorService.Sistemi = null;
-                NavigatorService.ClearCarrello(Tipo.Carrello.Reale);
-                return 0;
-            });
+            // One slip view shared by the popup and NavigatorService (other tests leave views of their
+            // own), an empty sport slip without systems, the popup closed, no dialog.
+            OpenPopup(Tipo.Calcolo.Multipla);
+            ClosePopup();
+            AppFixture.OnMainThread(() => { while (AppFixture.Dialogs.Any) AppFixture.Dialogs.Dismiss(); return 0; });
             try
             {
                 AppFixture.OnMainThread(() => { AppFixture.App.SendOnAppLinkRequestReceived(new Uri(ParameterService.URL_SHARE + "?id=d000000000002")); return 0; });
