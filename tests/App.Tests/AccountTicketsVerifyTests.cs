@@ -67,11 +67,7 @@ namespace App.Tests
         public void SharedTicketLink_OpensItsSlip()
         {
             LogInWithTheForm();
-            // One slip view shared by the popup and NavigatorService (other tests leave views of their
-            // own), an empty sport slip without systems, the popup closed, no dialog.
-            OpenPopup(Tipo.Calcolo.Multipla);
-            ClosePopup();
-            AppFixture.OnMainThread(() => { while (AppFixture.Dialogs.Any) AppFixture.Dialogs.Dismiss(); return 0; });
+            FreshSlip();
             try
             {
                 AppFixture.OnMainThread(() => { AppFixture.App.SendOnAppLinkRequestReceived(new Uri(ParameterService.URL_SHARE + "?id=d000000000002")); return 0; });

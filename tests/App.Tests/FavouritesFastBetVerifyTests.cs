@@ -150,6 +150,7 @@ namespace App.Tests
             // the odd's tile, through which the slip reads the outcomes it holds
             global::App.Views.Evento.TipoNessuna.EventoItem Tile(EventoItemModel model) => new global::App.Views.Evento.TipoNessuna.EventoItem { Model = model };
             int Eventi() => AppFixture.OnMainThread(() => NavigatorService.GetEventi(NavigatorService.GetScommessas(Tipo.Carrello.Reale)).Count);
+            FreshSlip();
             var (carrello, calcolo) = (NavigatorService.TipoCarrello, NavigatorService.TipoCalcolo);
             AppFixture.OnMainThread(() => { NavigatorService.TipoCarrello = Tipo.Carrello.Reale; NavigatorService.TipoCalcolo = Tipo.Calcolo.Multipla; NavigatorService.ClearCarrello(Tipo.Carrello.Reale); return 0; });
             try

@@ -24,10 +24,9 @@ namespace App.Tests
             _ = AppFixture.App;
             var corsa = new DataService().GetCorse(null, null, null, null, null, null, null).GetAwaiter().GetResult()
                 .Select(q => q.Corsa).First(q => q.DescrizioneAvvenimento == "PREMIO DEL TEVERE");
-            // the popup's slip is the App's one slip view again (other tests set their own)
+            FreshSlip();
             AppFixture.OnMainThread(() =>
             {
-                NavigatorService.ViewCarrello = Popup.Carrello;
                 NavigatorService.ClearCarrello(Tipo.Carrello.IppicaQF);
                 NavigatorService.ShowDettaglioCorsa(corsa);
                 return 0;

@@ -99,6 +99,15 @@ namespace App.Tests
             });
         }
 
+        // One slip view shared by the popup and NavigatorService again (a slip view a test builds for itself
+        // takes the stake and odds labels the others read), an empty sport multiple, the popup closed, no dialog.
+        public static void FreshSlip()
+        {
+            OpenPopup(Tipo.Calcolo.Multipla);
+            ClosePopup();
+            AppFixture.OnMainThread(() => { while (AppFixture.Dialogs.Any) AppFixture.Dialogs.Dismiss(); return 0; });
+        }
+
         // Closed once the popup's own rebinding is done, leaving an empty multiple of the sport slip.
         public static void ClosePopup(Tipo.Carrello carrello = Tipo.Carrello.Reale)
         {
