@@ -50,11 +50,11 @@ namespace App.Tests
 
             var main = NavigatorService.MainPage;
             var popup = main.FindByName<global::App.Views.CarrelloPopup.CarrelloPopupView>("carrelloPopup");
+            FreshSlip();
             await AppFixture.OnMainThread(() =>
             {
                 NavigatorService.UserInfo = user;
                 NavigatorService.SetDettaglioBonus(user);
-                NavigatorService.ViewCarrello = popup.Carrello;
                 NavigatorService.Sistemi = null;
                 NavigatorService.ClearCarrello(Tipo.Carrello.IppicaSC);
                 NavigatorService.SetTipoCarrello(Tipo.Carrello.IppicaSC);
