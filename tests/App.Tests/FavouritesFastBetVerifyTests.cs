@@ -93,7 +93,9 @@ namespace App.Tests
                 return null;
             });
             Assert.Equal(10, view?.Manifestazione?.Codice);
+            // back home, once the home is shown (ShowHome goes on after it returns)
             AppFixture.OnMainThread(() => { NavigatorService.ShowHome(); return 0; });
+            Within(() => NavigatorService.Breadcrumbs?.LastOrDefault()?.View as global::App.Views.HomeViewAdvanced);
         }
 
         // Job: FastBet. A long press on an odd opens the quick bet; its stake is played as a single,
