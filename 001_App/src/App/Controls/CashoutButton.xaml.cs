@@ -143,11 +143,14 @@ namespace App.Controls
                         UpdateState(InfoCashOutModel);
 
                         // Returning false makes this a one-shot timer. When it fires, polling
-                        // resumes and an unconfirmed Conferma falls back to Pronto, so the next
-                        // tap must arm again.
+                        // resumes unless a cashout is in flight or done, and an unconfirmed Conferma
+                        // falls back to Pronto, so the next tap must arm again.
                         Device.StartTimer(TimeSpan.FromSeconds(5), () =>
                         {
                             IsTimerRunning = false;
+
+                            if (CashoutState == CashoutRealTimeState.ExecEsito || CashoutState == CashoutRealTimeState.CashOutOk)
+                                return false;
 
                             TaskManagerCashoutService.StartTask(IdTicket + "", async () =>
                             {
