@@ -86,6 +86,7 @@ namespace App.Controls
             set
             {
                 isChecked = value;
+                SetValue(IsCheckedProperty, value);
                 SetChecked();
             }
         }
