@@ -27,8 +27,8 @@ namespace App.Services
             {
                 //Asignar un gzip layer
                 Stream = new GZipStream(deflatedStream, CompressionMode.Decompress);
-                //Tamaño del contenido del Gzip
-                Headers.ContentLength = Stream?.BaseStream?.Length;
+                //El tamaño descomprimido no se conoce de antemano
+                Headers.ContentLength = null;
             }
             catch (Exception frm)
             {
