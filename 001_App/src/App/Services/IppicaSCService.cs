@@ -81,14 +81,15 @@ namespace App.Services {
 															.GroupBy(q => q.Mappa)
 															.Select(g => g.Select(q => q.NumeroCavallo).ToList())
 															.ToList();
-						// The check counts only selections without extra info, but the pairs below
-						// are built from all selections of this bet type, ordered by horse number.
+						// The check and the pairs below both use only selections without extra info;
+						// the pairs are built ordered by horse number.
 						if(mappaCavalliList != null && mappaCavalliList.FirstOrDefault() != null && mappaCavalliList.FirstOrDefault().Count() >= 2) {
 						} else {
 							return null;
 						} 
 						
-						mappaCavalliList = eventiNonNuliFiltrati?.Where(x => x.CodiceTipoScommessa == codiceTipoScommessa)
+						mappaCavalliList = eventiNonNuliFiltrati?.Where(x => x.InfoAggiuntiva == null)
+															.Where(x => x.CodiceTipoScommessa == codiceTipoScommessa)
 															.GroupBy(q => q.Mappa)
 															.Select(g => g.Select(q => q.NumeroCavallo).OrderBy(c => c).ToList())
 															.ToList();
@@ -121,7 +122,8 @@ namespace App.Services {
 						if(mappaCavalliList == null || mappaCavalliList.FirstOrDefault() == null || mappaCavalliList.FirstOrDefault()?.Count < 3) {
 							return null;
 						}
-						mappaCavalliList = eventiNonNuliFiltrati?.Where(x => x.CodiceTipoScommessa == codiceTipoScommessa)
+						mappaCavalliList = eventiNonNuliFiltrati?.Where(x => x.InfoAggiuntiva == null)
+															.Where(x => x.CodiceTipoScommessa == codiceTipoScommessa)
 															.GroupBy(q => q.Mappa)
 															.Select(g => g.Select(q => q.NumeroCavallo).OrderBy(c => c).ToList())
 															.ToList();
