@@ -340,9 +340,8 @@ namespace App.Services
                 return false;
             }
 
-            // Unlike the older version, an empty but non-null slip is not checked here; it falls
-            // through to the "not in slip" test, which gives the same result.
-            if (Scommessas == null)
+            // As in the older version, a null or empty slip is never blocked.
+            if (Scommessas == null || Scommessas.Count == 0)
             {
                 return false;
             }
