@@ -195,6 +195,7 @@ namespace App.Services
                                             }
                                             else if (action == "ANNULLA")
                                             {
+                                                eventoItem.Selected = oldValue;
                                                 return TipoSelezioneQuota.Nessuna;
                                             }
                                         }
