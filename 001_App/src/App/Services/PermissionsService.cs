@@ -29,8 +29,10 @@ namespace App.Services
                 {
                     var result = await CrossPermissions.Current.RequestPermissionsAsync(new[] { Permission.Camera });
                     status = result[Permission.Camera];
-                    // This dialog appears after the system request whatever its answer, even when
-                    // access was just granted.
+                    if (status == PermissionStatus.Granted)
+                        return true;
+                    // This dialog appears after the system request only when access was not
+                    // granted.
                     var needPermission = !await NavigatorService.ShowDialog(
                         "ATTENZIONE",
                         "Per utilizzare questa funzionalità, abbiamo bisogno dell’accesso alla tua fotocamera." +
