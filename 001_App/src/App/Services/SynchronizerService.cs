@@ -1195,7 +1195,7 @@ namespace App.Services
                             count += 1;
                         }
                         //remove not more existent
-                        navigationAllTipoScommesse.RemoveAll(q => models.All(r => r.Codice != q.Codice));
+                        navigationAllTipoScommesse.RemoveAll(q => models.All(r => r.Codice != q.Codice || r.InfoAggiuntiva?.ToLower() != q.InfoAggiuntiva?.ToLower()));
 
                         UpdateNavigationTipiScommesse(codiceDisciplina, codiceGruppoManifestazione, codiceManifestazione, codiceGruppoTipoScommessa, navigationAllTipoScommesse);
                     }
