@@ -243,7 +243,7 @@ namespace App.Services
             try
             {
                 // Controlli: id_biglietto già esistente
-                if (NavigatorService.TicketsLive.Any(t => t.IdTicket == message.id_biglietto))
+                if (NavigatorService.TicketsLive?.Any(t => t.IdTicket == message.id_biglietto) == true)
                     return;
 
                 // Converte il messaggio in MovimentoItemModel
@@ -256,7 +256,9 @@ namespace App.Services
                     // The collection is bound to the UI, so changes are marshalled to the main
                     // thread; the item appears only after the dispatcher runs, not when this
                     // method returns.
-                    NavigatorService.TicketsLive.Add(newTicket);
+                    NavigatorService.TicketsLive ??= new ObservableCollection<MovimentoItemModel>();
+                    if (!NavigatorService.TicketsLive.Any(t => t.IdTicket == newTicket.IdTicket))
+                        NavigatorService.TicketsLive.Add(newTicket);
                 });
             }
             catch (Exception ex)
