@@ -156,10 +156,13 @@ namespace App.Views.AvvenimentoLive
         {
             try
             {
+                // The handler is removed from the previous service before it is replaced, so
+                // only the current service raises updates for this view.
+                if (SignalRService != null)
+                {
+                    SignalRService.UpdatedEvento -= UpdatedEvento;
+                }
                 SignalRService = new SignalRService();
-                // Removing the handler before adding it keeps the handler from being attached
-                // twice to the same service.
-                SignalRService.UpdatedEvento -= UpdatedEvento;
                 SignalRService.UpdatedEvento += UpdatedEvento;
 
                 return await SignalRService.Start();
@@ -216,11 +219,11 @@ namespace App.Views.AvvenimentoLive
             try
             {
                 // When TimerSynchronizer was set to false from outside but the running timer has
-                // not ticked yet, isTimerRunning is still true. Clearing it here lets the next
-                // block start a fresh timer. The old timer stops itself on its next tick.
+                // not ticked yet, isTimerRunning is still true. Setting the flag back to true here
+                // keeps that timer running, so no second timer is started.
                 if (isTimerRunning && !TimerSynchronizer)
                 {
-                    isTimerRunning = false;
+                    TimerSynchronizer = true;
                 }
 
                 if (!TimerSynchronizer && !isTimerRunning)
