@@ -175,9 +175,9 @@ namespace App.Views.AvvenimentoRunner
             {
                 if (ViewModelAvvenimento != null)
                 {
-                    // Every path through the try reaches HideWaiting only when no exception is
-                    // thrown; a failure in Load or the checks leaves the waiting indicator as
-                    // ShowWaiting set it.
+                    // Every path through the try reaches HideWaiting when no exception is
+                    // thrown; a failure in Load or the checks hides the waiting indicator in
+                    // the catch below.
                     ShowWaiting(false, 30);
                     await ViewModelAvvenimento.Load(SubMenu);
                     var models = ViewModelAvvenimento.Models;
@@ -212,6 +212,7 @@ namespace App.Views.AvvenimentoRunner
             }
             catch (Exception ex)
             {
+                HideWaiting(true);
                 App.ManageException(ex);
             }
         }
