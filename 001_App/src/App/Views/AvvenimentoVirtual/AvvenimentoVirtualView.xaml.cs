@@ -330,14 +330,13 @@ namespace App.Views.AvvenimentoVirtual
                 {
                     if (this.Paging)
                     {
-                        this.Skip = count;
+                        this.Skip = this.Sport?.FlagLeague == 1 ? this.ItemsSourceCache?.Count ?? count : count;
 
                         ObservableCollection<DataItemModel> itemsSourceOld = this.ItemsSource;
                         ObservableCollection<DataItemModel> itemsSource = new ObservableCollection<DataItemModel>();
 
                         NavigatorService.ShowWaiting(false, 30);
-                        // Requests the next Take rows starting after the rows already shown (Skip
-                        // = count).
+                        // Requests the next Take rows starting after the rows already loaded.
                         await this.ViewModel.Load(this.Sport, this.TipoScommessa, true, this.Skip, this.Take);
 
                         var avvenimenti = this.ViewModel.Models;
@@ -356,7 +355,7 @@ namespace App.Views.AvvenimentoVirtual
                                 {
                                     itemsSource[0].Expanded = true;
                                 }
-                                this.ItemsSourceCache = itemsSource;
+                                this.ItemsSourceCache = this.ItemsSourceCache == null ? itemsSource : new ObservableCollection<DataItemModel>(this.ItemsSourceCache.Concat(itemsSource));
                                 itemsSource = this.FilterItemsSource(itemsSource);
                             }
                         }
@@ -397,9 +396,8 @@ namespace App.Views.AvvenimentoVirtual
                     var itemSourceOld = this.ItemsSource;
                     var itemsSourceRemove = this.ItemsSource?.Skip(this.Skip)?.Take(this.Take)?.ToList();
                     ObservableCollection<DataItemModel> itemsSource = new ObservableCollection<DataItemModel>(itemsSourceRemove);
-                    // The trimmed copy is assigned only to the backing field;
-                    // listAvvenimenti.ItemsSource is not reassigned here, so the property getter
-                    // will again read the list's existing collection.
+                    // The trimmed copy is assigned to the backing field first; the list itself is
+                    // rebound with the resulting rows further down.
                     this.ItemsSource = new ObservableCollection<DataItemModel>(itemsSource);
 
                     bool isLeague = this.Sport?.FlagLeague == 1 ? true : false;
@@ -423,6 +421,9 @@ namespace App.Views.AvvenimentoVirtual
                     await NavigatorService.CheckExistScommessa(this.ItemsSourceCache);
 
                     this.RegisterEventi(itemsSource);
+                    this.BindingContext = itemsSource;
+                    listAvvenimenti.ItemsSource = itemsSource;
+                    this.ItemsSource = itemsSource;
                     NavigatorService.AvvenimentoVirtualCount = isLeague == false ? this.ItemsSource?.Count ?? 0 : this.ItemsSourceCache?.Count ?? 0;
 
                     itemsSource = null;
@@ -689,6 +690,7 @@ namespace App.Views.AvvenimentoVirtual
                             // visible list is rebuilt from that cache so hidden rows can reappear.
                             var itemsSource = this.ItemsSourceCache;
                             itemsSource = this.FilterItemsSource(itemsSource);
+                            this.RegisterEventi(itemsSource);
                             this.BindingContext = itemsSource;
                             listAvvenimenti.ItemsSource = itemsSource;
                             this.ItemsSource = itemsSource;
