@@ -39,7 +39,14 @@ namespace App.Views.AvvenimentoVirtual
 
 				// A context that is not a DataItemModel leaves the previous date in place.
 				if (item != null)
+				{
 					DataManifestazione = item.DataManifestazione;
+					if (!TimerCountdownVirtual)
+					{
+						TimerCountdownVirtual = true;
+						InitView();
+					}
+				}
 				
 				// Call base method
 				base.OnBindingContextChanged();
@@ -54,7 +61,8 @@ namespace App.Views.AvvenimentoVirtual
         {
             try
             {
-                // One timer per cell, started at construction; it ticks every second until the
+                // One timer per cell, started at construction and again when the cell is rebound
+                // after its countdown ended; it ticks every second until the
                 // countdown ends, even with no date bound yet.
                 Device
 					.StartTimer(
