@@ -105,7 +105,7 @@ namespace App.Views.Biglietto
                 lblScommessa.Text = scommessa + ": " + Evento?.DescrizioneEvento + " " + totScommessa;
                 lblQuota.Text = Evento?.Quota?.Replace(",", ".");
                 lblStato.Text = GetStato(Evento);
-                lblStato.IsVisible = string.IsNullOrEmpty(lblStato.Text);
+                lblStato.IsVisible = !string.IsNullOrEmpty(lblStato.Text);
             }
             catch (Exception ex)
             {
