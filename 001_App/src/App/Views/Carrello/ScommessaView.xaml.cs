@@ -70,7 +70,7 @@ namespace App.Views.Carrello
                     // model always holds fresh data.
                     this.ViewModel.Load();
                     var models = this.ViewModel.Models;
-                    // With null models the cached key is left unchanged and the panel is still
+                    // With null models the cached key is reset and the panel is still
                     // cleared, so an empty cart never returns early.
                     if (models != null)
                     {
@@ -86,6 +86,10 @@ namespace App.Views.Carrello
                         {
                             this.lastElaboration = k;
                         }
+                    }
+                    else
+                    {
+                        this.lastElaboration = string.Empty;
                     }
 
                     this.panelScommesse.Children.Cast<ScommessaItemGroup>().ToList();
