@@ -75,7 +75,7 @@ public partial class CarrelloBottomsheetView : ContentView
                     descrizioneEvento = numeroEventi == 1 ?
                         (
                             !isIppica ?
-                            eventoItem.Descrizione :
+                            eventoItem?.Descrizione :
                             $"{eventoItemIppica?.NumeroCavallo} - {eventoItemIppica?.NomeCavallo}"
                         ) :
                         (
