@@ -75,9 +75,9 @@ namespace App.Views.CarrelloPopup
                 panelImportiIppica.IsVisible = tipoCarrelloMoltiplicatore;
                 panelInputMoltiplicatore.IsVisible = tipoCarrelloMoltiplicatore;
 
-                // Starts as an empty list, not null. For any cart other than IppicaSC that is not
-                // in Sistema mode, it stays empty and is still passed to the multi-event checks
-                // and event counts below.
+                // Starts as an empty list, not null. For an IppicaQF, IppicaTOT or IppicaNAZ cart
+                // that is not in Sistema mode, it stays empty and is still passed to the
+                // multi-event checks and event counts below.
                 IList<ScommessaGroupModel> scommesses = new List<ScommessaGroupModel>();
 
                 if (NavigatorService.TipoCarrello == Tipo.Carrello.IppicaSC)
@@ -105,6 +105,10 @@ namespace App.Views.CarrelloPopup
                         lblVincitaMinima.Text = (multiEvento) ? "Min Vinc. x Comb." : "Vincita minima";
                         panelVincitaMassima.IsVisible = !multiEvento;
                     }
+                }
+                else if (NavigatorService.TipoCarrello == Tipo.Carrello.Reale || NavigatorService.TipoCarrello == Tipo.Carrello.Virtuale)
+                {
+                    scommesses = NavigatorService.GetScommessas(NavigatorService.TipoCarrello);
                 }
 
                 bool tipoCalcoloMultiplaEnabled = false;
