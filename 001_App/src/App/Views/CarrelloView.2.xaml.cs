@@ -259,11 +259,10 @@ namespace App.Views
                                             else
                                             {
                                                 var quotaMinimaBonus = bonusSistema?.QuotaMinima;
-                                                // Events are grouped by Avvenimento Id. A group is
-                                                // kept when the configured minimum is not above its
-                                                // Id parsed as an integer, with 0 when parsing
-                                                // fails.
-                                                var ccc = eventi?.ToList().GroupBy(t => t.Avvenimento.Id).Where(a => quotaMinimaBonus <= a.Key.SafeParseInt(0)).Select(g => g.Key).Distinct().Count();
+                                                // Events whose quote is not below the configured
+                                                // minimum are grouped by Avvenimento Id, and the
+                                                // groups are counted.
+                                                var ccc = eventi?.ToList().Where(t => quotaMinimaBonus <= t.Quota).GroupBy(t => t.Avvenimento.Id).Select(g => g.Key).Distinct().Count();
                                                 var scommesseValideBonus = ccc as int? ?? 0;
                                                 var scommesseValide2 = numero - numeroQuoteValideScommesseFisse;
                                                 // The qualifying count is capped at the system size
