@@ -127,6 +127,10 @@ namespace App.Views
                                 var quantoManca = (numeroAvvenimenti - eventiBonusCount);
                                 strB = $"Aggiungi ancora {quantoManca} {(quantoManca == 1 ? "evento" : "eventi")} per usufruire del bonus";
                             }
+                            else
+                            {
+                                NavigatorService.Bonus = null;
+                            }
                         }
                         else
                         {
@@ -190,7 +194,7 @@ namespace App.Views
                                     {
                                         // With a non-zero discipline list, every played event must
                                         // belong to it, not just the qualifying ones.
-                                        var allDiscipline = eventiGiocati?.All(q => codiciDisciplina.Contains(q.CodiceDisciplina)) == true;
+                                        var allDiscipline = eventiGiocati?.All(q => codiciDisciplina?.Contains(q.CodiceDisciplina) == true) == true;
 
                                         if (!(allDiscipline || allZero))
                                         {
