@@ -153,6 +153,15 @@ namespace App.Views
             }
             catch (Exception ex)
             {
+                btnSendPrenotazioneMultipla.IsEnabled = true;
+                btnSendPrenotazioneSistema.IsEnabled = true;
+                btnDelete.IsEnabled = true;
+
+                panelScommesse.IsEnabled = true;
+                panelFilterBar.IsEnabled = true;
+
+                NavigatorService.HideWaiting(true);
+
                 App.ManageException(ex);
             }
         }
