@@ -754,6 +754,8 @@ namespace App.Views.CorsaDetail
                 }
 
                 this.panelEventi.IsVisible = true;
+                this.panelTipiScommesseContainer.IsVisible = true;
+                this.panelTipiScommesse.IsVisible = true;
             }
             catch (Exception ex)
             {
