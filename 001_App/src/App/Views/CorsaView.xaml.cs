@@ -516,12 +516,13 @@ namespace App.Views {
                     bool showingTipoCorsa = StorageService.GetValue<bool?>(ParameterService.ShowingTipoCorsa) ?? false;
                     bool paging = this.Paging;
                     
-                    // The refresh reloads from the start, as many rows as are currently shown, so
+                    // The refresh reloads from the start, as many rows as are currently shown (at
+                    // least one page), so
                     // rows already paged in stay listed. Example: with 60 rows loaded, it asks for
                     // skip 0 and take 60. With paging stopped or not optimized, both values are
                     // null.
                     int? skip = ParameterService.Optimized & paging ? default(int) : null;
-                    int? take = ParameterService.Optimized & paging ? NavigatorService.IppicaCorseCount : null;
+                    int? take = ParameterService.Optimized & paging ? Math.Max(NavigatorService.IppicaCorseCount, Take) : null;
                     
                     await this.ViewModel.Load(data, tipoOrdinamento, showingTipoCorsa, ippodromo, testo, true, skip, take);
 
