@@ -19,10 +19,10 @@ namespace App.Views.Evento.TipoCombo
         /// </summary>
         public static readonly BindableProperty ModelProperty = BindableProperty.Create("Model", typeof(EventoItemModel), typeof(EventoItem), null, BindingMode.TwoWay, propertyChanged: (bindable, oldValue, newValue) => ((EventoItem)bindable).Model = (EventoItemModel)newValue);
         /// <summary>
-        /// The owner type and the cast in the callback are EventoHeader, not EventoItem, so the
-        /// callback runs only on EventoHeader instances.
+        /// Setting the property copies the bound value into the plain ModelItem property on this
+        /// EventoItem.
         /// </summary>
-        public static readonly BindableProperty ModelItemProperty = BindableProperty.Create("ModelItem", typeof(DataItemModel), typeof(EventoHeader), null, BindingMode.TwoWay, propertyChanged: (bindable, oldValue, newValue) => ((EventoHeader)bindable).ModelItem = (DataItemModel)newValue);
+        public static readonly BindableProperty ModelItemProperty = BindableProperty.Create("ModelItem", typeof(DataItemModel), typeof(EventoItem), null, BindingMode.TwoWay, propertyChanged: (bindable, oldValue, newValue) => ((EventoItem)bindable).ModelItem = (DataItemModel)newValue);
         public Interfaces.IView View { get; set; }
 
         public DataItemModel ModelItem { get; set; }
