@@ -28,6 +28,8 @@ namespace App.Views.Evento.TipoIppica
             // constructor, so the caller still gets a cell back.
             try
             {
+                InitializeComponent();
+
                 itemEvento1.Corsa = corsa;
                 itemEvento1.FlagLista = 0;
                 itemEvento1.View = view;
