@@ -29,9 +29,9 @@ namespace App.Views.Evento.TipoMarcatore
         public static readonly BindableProperty ModelItemProperty = BindableProperty.Create(
             propertyName: nameof(EventoItem.ModelItem),
             returnType: typeof(Models.DataItemModel),
-            declaringType: typeof(EventoItem),
+            declaringType: typeof(EventoItemHeader),
             defaultBindingMode: BindingMode.TwoWay,
-            propertyChanged: (bindable, oldValue, newValue) => ((EventoItem)bindable).ModelItem = (Models.DataItemModel)newValue);
+            propertyChanged: (bindable, oldValue, newValue) => ((EventoItemHeader)bindable).ModelItem = (Models.DataItemModel)newValue);
 
         public Models.EventoItemModel Model { get; set; }
         public SharedLayer.Models.ManifestazioneModel Manifestazione { get; set; }
