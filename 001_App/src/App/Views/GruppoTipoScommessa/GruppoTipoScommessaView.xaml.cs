@@ -603,6 +603,8 @@ namespace App.Views.GruppoTipoScommessa
                     }
                     else
                     {
+                        var selectedModel = this.ItemSelected?.Model;
+
                         this.panelGruppiTipiScommesse.Children.Clear();
 
                         foreach (var model in models)
@@ -610,6 +612,11 @@ namespace App.Views.GruppoTipoScommessa
                             GruppoTipoScommessaItem gruppoTipoScommessaItem = new GruppoTipoScommessaItem(this, model, this.Detail);
 
                             this.panelGruppiTipiScommesse.Children.Add(gruppoTipoScommessaItem);
+                        }
+
+                        if (selectedModel != null)
+                        {
+                            Select(this.Items?.FirstOrDefault(q => q.Model?.Codice == selectedModel.Codice && q.Model?.CodiceDisciplina == selectedModel.CodiceDisciplina));
                         }
                     }
                 }
