@@ -89,11 +89,12 @@ namespace App.Views
                 panelLast5Tickets.IsVisible = visible;
 
                 // Columns are rebuilt on every bind because the last-5-tickets tab appears or
-                // disappears with login state. With it hidden only two columns are added, and its
+                // disappears with login state. With it hidden column 0 gets zero width, and its
                 // StackLayout at column 0 is invisible.
                 gridMenuTab.ColumnDefinitions.Clear();
                 if (!visible)
                 {
+                    gridMenuTab.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(0) });
                     gridMenuTab.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(0.33, GridUnitType.Star) });
                     gridMenuTab.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(0.33, GridUnitType.Star) });
                 }
