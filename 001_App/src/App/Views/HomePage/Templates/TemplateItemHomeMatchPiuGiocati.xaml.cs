@@ -161,6 +161,7 @@ namespace App.Views.HomePage.Templates
             catch (Exception ex)
             {
                 App.ManageException(ex);
+                NavigatorService.HideWaiting();
             }
         }
 
