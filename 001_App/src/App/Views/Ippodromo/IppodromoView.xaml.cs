@@ -302,6 +302,11 @@ namespace App.Views.Ippodromo
             {
                 syncing = false;
 
+                if (!synchronize)
+                {
+                    NavigatorService.HideWaiting(true);
+                }
+
                 App.ManageException(exception);
             }
         }
