@@ -299,6 +299,13 @@ namespace App.Views.Manifestazione
 
 							var itemsSource = this.ItemsSource;
 
+							if (itemsSource == null)
+							{
+								itemsSource = new ObservableCollection<ManifestazioneItemModel>();
+								this.BindingContext = itemsSource;
+								this.listManifestazioni.ItemsSource = itemsSource;
+							}
+
 							// Aggiungo le manifestazioni (non trovate nella lista attuale)
 							var countI = 0;
 							// The merge keeps the current ObservableCollection instance, so the
