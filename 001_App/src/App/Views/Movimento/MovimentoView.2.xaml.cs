@@ -327,6 +327,10 @@ namespace App.Views.Movimento
             }
             catch (Exception ex)
             {
+                NavigatorService.HideWaiting();
+
+                panelFooter.IsVisible = true;
+
                 App.ManageException(ex);
             }
         }
