@@ -763,8 +763,8 @@ namespace App.Views.Movimento
         public void OnResume()
         {
             Hide();
-            // This adds a subscription on every resume. Only OnDestroy and LoadCockpitData remove
-            // it, so repeated resumes without those calls stack handlers.
+            // Any earlier subscription is removed first, so repeated resumes keep a single handler.
+            Cockpit.Instance.DelegateCockpitItemsLoaded -= HandleCockpitLoadedDelegate;
             Cockpit.Instance.DelegateCockpitItemsLoaded += HandleCockpitLoadedDelegate;
 
             ShowPanelContainer();
@@ -872,6 +872,9 @@ namespace App.Views.Movimento
 
             if (newValueVisibility)
             {
+                panelFiltriPeriodoOpacity.IsVisible = true;
+                panelFiltroPeriodoContainer.IsVisible = true;
+                panelCalendar.IsVisible = true;
                 SlideInAnimation slideInAnimation = new SlideInAnimation();
                 slideInAnimation.Direction = SlideInAnimation.SlideInDirection.TOP_TO_BOTTOM;
                 slideInAnimation.Duration = App.AnimationSpeed;
@@ -930,6 +933,8 @@ namespace App.Views.Movimento
                 calendar.ShowNavigationButtons = false;
 
                 await animationTask;
+                panelFiltroPeriodoContainer.IsVisible = false;
+                panelFiltriPeriodoOpacity.IsVisible = false;
             }
         }
 
@@ -945,6 +950,8 @@ namespace App.Views.Movimento
             {
                 // The sort container is stretched to the full screen height before sliding in, so
                 // the scroll view has room to animate from the bottom.
+                panelOrdinamentoOpacity.IsVisible = true;
+                panelOrdinamentoContainer.IsVisible = true;
                 panelOrdinamentoContainer.HeightRequest = App.ScreenHeight;
 
                 SlideInAnimation animationScroll = new SlideInAnimation();
@@ -964,6 +971,8 @@ namespace App.Views.Movimento
                 animationScroll.EasingFunction = Easing.Linear;
                 Task animationTask = panelOrdinamentoScroll.RunAnimation(animationScroll);
                 await animationTask;
+                panelOrdinamentoContainer.IsVisible = false;
+                panelOrdinamentoOpacity.IsVisible = false;
             }
         }
 
@@ -994,6 +1003,8 @@ namespace App.Views.Movimento
             // would cut the animation short.
             await animationTask;
 
+            panelFiltroPeriodoContainer.IsVisible = false;
+            panelFiltriPeriodoOpacity.IsVisible = false;
             panelFiltroDisciplina.IsVisible = false;
             panelFiltroPeriodo.IsVisible = false;
             panelOrdinamento.IsVisible = false;
@@ -1010,6 +1021,8 @@ namespace App.Views.Movimento
             Task animationTask = panelOrdinamentoScroll.RunAnimation(animationScroll);
             await animationTask;
 
+            panelOrdinamentoContainer.IsVisible = false;
+            panelOrdinamentoOpacity.IsVisible = false;
             panelFiltroDisciplina.IsVisible = false;
             panelFiltroPeriodo.IsVisible = false;
             panelOrdinamento.IsVisible = false;
@@ -1224,7 +1237,7 @@ namespace App.Views.Movimento
                 if (isDisplayingOfflineData)
                     Cockpit.Instance.LoadCockpitItemsA(ViewItems);
                 else
-                    Cockpit.Instance.LoadMovimentoItems(isDisplayingOfflineData);
+                    Cockpit.Instance.LoadCockpitItemsA(ViewItems);
 
                 // Loading Legenda
                 Cockpit.Instance.LoadLegendData();
@@ -1233,9 +1246,9 @@ namespace App.Views.Movimento
                 // Mercato
                 if (ViewItems != null && ViewItems.Any())
                 {
-                    // This subscribes without unsubscribing first. Each successful load adds the
-                    // handler again, so one update can run the handler more than once unless
-                    // LoadCockpitData or OnDestroy removed it in between.
+                    // Any earlier subscription is removed first, so one update runs the handler
+                    // only once.
+                    Mercato.Instance.DelegateMatchesLoaded -= HandleMercatoUpdateDelegate;
                     Mercato.Instance.DelegateMatchesLoaded += HandleMercatoUpdateDelegate;
 
                     // Odds are requested only for the events now listed. For example, three bets
@@ -1310,6 +1323,8 @@ namespace App.Views.Movimento
                     // The list of cockpit rows is found by walking a fixed chain of parents from
                     // this view; any change to how this view is nested makes these casts throw
                     // inside the main-thread callback.
+                    if (!(Parent is StackLayout))
+                        return;
                     StackLayout loadMoreView = (StackLayout)((StackLayout)((Grid)((StackLayout)Parent).Parent).Parent).Parent;
                     foreach (View viewCockpitItem in loadMoreView.Children)
                     {
