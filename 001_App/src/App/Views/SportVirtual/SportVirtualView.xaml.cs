@@ -236,7 +236,7 @@ namespace App.Views.SportVirtual
 
                             // An entry's identity is the pair Sigla plus Channel, and the same
                             // pair is used when matching and selecting.
-                            var remItems = items.Where(q => ViewModel.Models.All(r => r.Sigla != q.Model?.Sigla && r.Channel != q.Model?.Channel));
+                            var remItems = items.Where(q => ViewModel.Models.All(r => r.Sigla != q.Model?.Sigla || r.Channel != q.Model?.Channel));
 
                             if (remItems != null)
                             {
@@ -358,6 +358,8 @@ namespace App.Views.SportVirtual
             catch (Exception ex)
             {
                 syncing = false;
+                if (!synchronize)
+                    NavigatorService.HideWaiting();
                 App.ManageException(ex);
             }
         }
