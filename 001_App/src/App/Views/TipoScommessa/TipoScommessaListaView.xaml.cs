@@ -112,7 +112,7 @@ namespace App.Views.TipoScommessa
                 {
                     if(view?.TipoScommessa?.Codice == sel?.Codice)
                     {
-                        if(view?.TipoScommessa?.InfoAggiuntiva.ToLower() == sel?.InfoAggiuntiva.ToLower())
+                        if(view?.TipoScommessa?.InfoAggiuntiva?.ToLower() == sel?.InfoAggiuntiva?.ToLower())
                         {
                             ignoreSelectionChanged =false;
                             return;
