@@ -207,6 +207,8 @@ namespace App.Views.TipoScommessaVirtual
             }
             catch (Exception ex)
             {
+                NavigatorService.HideWaiting();
+
                 App.ManageException(ex);
             }
         }
