@@ -24,6 +24,8 @@ namespace App.Views.VideoVirtual
         public ObservableCollection<VideoStreamingModel> ItemsSource { get; set; }
 
         public VideoStreamingModel SelectedItem { get; set; }
+
+        private bool isStreamingPageShown;
         #endregion
 
         #region Constructors
@@ -182,6 +184,7 @@ namespace App.Views.VideoVirtual
                 // never keeps the old one playing.
                 videoPlayer.Source = null;
                 videoPlayer.IsVisible = true;
+                isStreamingPageShown = false;
 
                 // Playback starts after a delay, 1000 ms on iOS and 500 ms elsewhere, so the
                 // Source cleared above takes effect before the new stream is assigned.
@@ -297,6 +300,11 @@ namespace App.Views.VideoVirtual
                 // copy plays.
                 if (orientation == DisplayOrientation.Landscape && isStreamingVisible == true)
                 {
+                    if (isStreamingPageShown)
+                    {
+                        return;
+                    }
+                    isStreamingPageShown = true;
                     videoPlayer.Stop();
                     videoPlayer.Source = new UriVideoSource();
 
@@ -308,6 +316,7 @@ namespace App.Views.VideoVirtual
                 }
                 else if (orientation == DisplayOrientation.Portrait && isStreamingVisible == true)
                 {
+                    isStreamingPageShown = false;
                     if (videoStreaming != null)
                     {
                         Device.StartTimer(TimeSpan.FromMilliseconds(250), () => 
