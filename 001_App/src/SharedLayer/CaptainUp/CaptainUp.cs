@@ -55,9 +55,10 @@ namespace SharedLayer.CaptainUp
 				public UserData User { get; set; }
 
 				/// <summary>
-				/// Has no JsonProperty attribute, so Newtonsoft serializes it under the name
-				/// "Secret".
+				/// Used only for signing and marked JsonIgnore, so Newtonsoft does not
+				/// serialize it.
 				/// </summary>
+				[JsonIgnore]
 				public string Secret { get; set; }
 
 				[JsonProperty(PropertyName = "inboxSync")]
