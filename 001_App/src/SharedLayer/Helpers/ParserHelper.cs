@@ -127,7 +127,17 @@ namespace SharedLayer.Helpers
                 else if (!prop.PropertyType.IsPrimitive && !prop.PropertyType.IsEnum && !prop.PropertyType.IsValueType)
                 {
                     // Può essere un oggetto complesso
-                    if (typeof(IEnumerable).IsAssignableFrom(prop.PropertyType))
+                    if (value is IList list && !list.IsReadOnly)
+                    {
+                        for (int i = 0; i < list.Count; i++)
+                        {
+                            if (list[i] is string s)
+                                list[i] = RemoveInvalidXmlChars(s);
+                            else
+                                CleanInvalidXmlChars(list[i]);
+                        }
+                    }
+                    else if (typeof(IEnumerable).IsAssignableFrom(prop.PropertyType))
                     {
                         foreach (var item in (IEnumerable)value)
                             CleanInvalidXmlChars(item);
