@@ -106,7 +106,7 @@ namespace SharedLayer.Models.Casino
                 // "0" is treated as no link.
                 if (Link == "0") return false;
                 // Only absolute URIs count, so a relative path like "/casino" is not external.
-                return Uri.TryCreate(Link, UriKind.Absolute, out Uri _);
+                return Uri.TryCreate(Link, UriKind.Absolute, out Uri uri) && !uri.IsFile;
             }
         }
 
