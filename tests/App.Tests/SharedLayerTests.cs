@@ -209,7 +209,7 @@ namespace App.Tests
             var item = new HomePageItemModel { AsyncLoad = true, RefreshTime = 30 };
             var inEvidenza = HomePageItemDataFactory.TemplateItemInEvidenza(item, new List<DataModel> { new DataModel() }, "s");
             Assert.Equal(30, inEvidenza.RefreshTime);
-            Assert.Null(inEvidenza.AvvenimentiDataModels);
+            Assert.Single(inEvidenza.AvvenimentiDataModels);
         }
 
         [Fact]

@@ -140,14 +140,14 @@ namespace SharedLayer.Models.HomePage
         }
 
         /// <summary>
-        /// avvenimentiDataModels is accepted but never assigned, so AvvenimentiDataModels on the
-        /// result stays null.
+        /// avvenimentiDataModels is assigned to AvvenimentiDataModels on the result.
         /// </summary>
         public static HomePageItemDataModel TemplateItemInEvidenza(HomePageItemModel item, List<DataModel> avvenimentiDataModels, string section)
         {
             return new HomePageItemDataModel
             {
                 TemplateName = "TemplateItemHomeInEvidenza",
+                AvvenimentiDataModels = avvenimentiDataModels,
                 AsyncLoad = item.AsyncLoad,
                 RefreshTime = item.RefreshTime,
                 Section = section
