@@ -82,7 +82,12 @@ namespace App.Droid.Renderer
             {
                 _activity.RunOnUiThread(() =>
                 {
-                    request.Grant(request.GetResources());
+                    new Android.App.AlertDialog.Builder(_activity)
+                        .SetMessage(request.Origin + "\n" + string.Join(", ", request.GetResources()))
+                        .SetPositiveButton("Allow", (s, a) => request.Grant(request.GetResources()))
+                        .SetNegativeButton("Deny", (s, a) => request.Deny())
+                        .SetCancelable(false)
+                        .Show();
                 });
             }
 

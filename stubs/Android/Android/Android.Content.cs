@@ -119,6 +119,10 @@ namespace Android.Content
         public ComponentName ResolveActivity(PM.PackageManager pm) => throw NoJavaVM.Fail("android.content.Intent.resolveActivity");
     }
 
+    public partial class DialogClickEventArgs : EventArgs
+    {
+    }
+
     [Register("android/content/BroadcastReceiver", DoNotGenerateAcw = true)]
     public abstract partial class BroadcastReceiver : Java.Lang.Object
     {
@@ -263,6 +267,25 @@ namespace Android.App
         public partial class Builder : Java.Lang.Object
         {
             protected Builder(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+        }
+    }
+
+    [Register("android/app/AlertDialog", DoNotGenerateAcw = true)]
+    public partial class AlertDialog : Java.Lang.Object
+    {
+        protected AlertDialog(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        /// <summary>Showing a dialog needs a window, so Show refuses here.</summary>
+        [Register("android/app/AlertDialog$Builder", DoNotGenerateAcw = true)]
+        public partial class Builder : Java.Lang.Object
+        {
+            public Builder(Android.Content.Context context) { }
+
+            public Builder SetMessage(string message) => this;
+            public Builder SetCancelable(bool cancelable) => this;
+            public Builder SetPositiveButton(string text, EventHandler<Android.Content.DialogClickEventArgs> handler) => this;
+            public Builder SetNegativeButton(string text, EventHandler<Android.Content.DialogClickEventArgs> handler) => this;
+            public AlertDialog Show() => throw NoJavaVM.Fail("android.app.AlertDialog$Builder.show");
         }
     }
 }

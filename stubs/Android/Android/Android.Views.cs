@@ -255,6 +255,8 @@ namespace Android.Webkit
 
         public virtual string[] GetResources() => resources;
 
+        public virtual Android.Net.Uri Origin => throw NoJavaVM.Fail("android.webkit.PermissionRequest.getOrigin");
+
         public virtual void Grant(string[] resources)
         {
             granted = resources;
