@@ -258,6 +258,7 @@ namespace App.Services
                                                     }
                                                     else if (action == "ANNULLA")
                                                     {
+                                                        eventoItem.Selected = oldValue;
                                                         return TipoSelezioneQuota.Nessuna;
                                                     }
                                                 }
@@ -311,6 +312,7 @@ namespace App.Services
                                                         }
                                                         else if (action == "ANNULLA")
                                                         {
+                                                            eventoItem.Selected = oldValue;
                                                             return TipoSelezioneQuota.Nessuna;
                                                         }
                                                     }
