@@ -69,6 +69,7 @@ namespace App.Controls
             {
                 Model = model;
                 Item = item;
+                this.IsToggled = model?.Selected ?? false;
                 InitView();
             }
             catch (Exception ex)
