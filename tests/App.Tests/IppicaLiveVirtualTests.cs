@@ -69,6 +69,19 @@ namespace App.Tests
             Assert.Equal(new[] { "1-2", "1-3", "2-3" }, combinazioni.Select(c => string.Join("-", c)).OrderBy(s => s));
         }
 
+        // A suggested pair already in the slip (it has extra info) brings no runner of its own.
+        [Fact]
+        public void UnorderedPairsLeaveOutASuggestedPair()
+        {
+            Pick(112, (1, 1), (1, 2));
+            NavigatorService.GetScommesseSCIncomplete()[0].TipoScommessaIppicas[0].Eventos
+                .Add(new EventoIppicaModel { CodiceTipoScommessa = 112, Mappa = 1, InfoAggiuntiva = IppicaSCService.GetInfoAggiuntivaByCavalli(1, 3, 0) });
+
+            var combinazioni = IppicaSCService.GetCombinazioniToAdd(112);
+
+            Assert.Equal(new[] { "1-2" }, combinazioni.Select(c => string.Join("-", c)));
+        }
+
         [Fact]
         public void UnorderedTriplesOfFourRunnersAreFour()
         {
