@@ -200,6 +200,22 @@ namespace App.Tests
             });
         }
 
+        // Rule: a multiple whose events are all below the bonus odds takes no bonus, also after a
+        // slip that earned it: 10 € at 1,20 x 1,10 win 13,20.
+        [Fact]
+        public async Task MultipleBelowTheBonusOdds_TakesNoEarlierBonus()
+        {
+            await LoggedIn(async () =>
+            {
+                await Slip(Tipo.Calcolo.Multipla, 10, Enumerable.Range(101, 5).Select(q => Sport(q, (1, 150))).ToArray());
+                NavigatorService.ClearCarrello(Tipo.Carrello.Reale);
+                await Slip(Tipo.Calcolo.Multipla, 10, Sport(101, (1, 120)), Sport(102, (1, 110)));
+                NavigatorService.ClearCarrello(Tipo.Carrello.Reale);
+
+                Assert.Equal("13,20", NavigatorService.CarrelloVincitaPotenziale.Text);
+            });
+        }
+
         // Job: a player with a bonus sees its balance in the header once logged in.
         [Fact]
         public async Task Login_ShowsTheBonusBalance()
