@@ -435,6 +435,8 @@ namespace App.Views.AvvenimentoLive
             }
             catch (Exception ex)
             {
+                NavigatorService.HideWaiting();
+
                 App.ManageException(ex);
             }
         }
