@@ -274,6 +274,8 @@ namespace App.Views.AvvenimentoVirtual
             }
             catch (Exception ex)
             {
+                NavigatorService.HideWaiting();
+
                 App.ManageException(ex);
             }
         }
