@@ -210,8 +210,14 @@ namespace App.Views.GruppoManifestazione
 
                         // RIMUOVO GLI ELEMENTI NON PIU' PRESENTI NEL SERVER
                         ObservableCollection<GruppoManifestazioneModel> itemsSource = ItemsSource;
-                        // When no list has been bound yet, a refresh loads the view model but
-                        // changes nothing on screen; only BindView creates the first collection.
+                        // When no list has been bound yet, the refresh binds a new collection
+                        // and fills it below.
+                        if (itemsSource == null)
+                        {
+                            itemsSource = new ObservableCollection<GruppoManifestazioneModel>();
+                            BindingContext = itemsSource;
+                            listGruppiManifestazioni.ItemsSource = itemsSource;
+                        }
                         if (itemsSource != null)
                         {
                             // VALORIZZO I GRUPPI SINCRONIZZATI
