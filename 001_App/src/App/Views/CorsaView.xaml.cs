@@ -383,6 +383,8 @@ namespace App.Views {
                 }
             }
             catch (Exception ex) {
+                NavigatorService.HideWaiting(true);
+
                 App.ManageException(ex);
             }
         }
