@@ -161,6 +161,8 @@ namespace App.Views.GruppoManifestazione
             }
             catch (Exception ex)
             {
+                NavigatorService.HideWaiting(true);
+
                 App.ManageException(ex);
             }
         }
