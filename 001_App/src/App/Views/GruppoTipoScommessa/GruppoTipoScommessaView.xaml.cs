@@ -384,6 +384,8 @@ namespace App.Views.GruppoTipoScommessa
             }
             catch (Exception ex)
             {
+                NavigatorService.HideWaiting(false);
+
                 App.ManageException(ex);
             }
         }
