@@ -269,6 +269,8 @@ namespace App.Views.Manifestazione
 			}
 			catch (Exception exception)
 			{
+				NavigatorService.HideWaiting(true);
+
 				App.ManageException(exception);
 			}
 		}
