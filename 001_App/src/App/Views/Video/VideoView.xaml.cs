@@ -32,6 +32,8 @@ namespace App.Views.Video
         /// </summary>
         public VideoStreamingIppicaModel SelectedItem { get; set; }
 
+        private bool isStreamingPageShown;
+
         /// <summary>
         /// Inizializza una nuova istanza della classe VideoView view.
         /// </summary>
@@ -344,6 +346,11 @@ namespace App.Views.Video
                 var videoStreaming = SelectedItem;
                 if (orientationCurrent == DisplayOrientation.Landscape && isRotating)
                 {
+                    if (isStreamingPageShown)
+                    {
+                        return;
+                    }
+                    isStreamingPageShown = true;
                     videoPlayer.Stop();
                     // An empty UriVideoSource replaces the stream so the embedded player does not
                     // keep loading while the full-screen page plays.
@@ -355,6 +362,7 @@ namespace App.Views.Video
                 }
                 else if (orientationCurrent == DisplayOrientation.Portrait && isRotating)
                 {
+                    isStreamingPageShown = false;
                     if (videoStreaming != null)
                     {
                         // The 250 ms wait runs before PlayVideo, which adds its own two delays, so
