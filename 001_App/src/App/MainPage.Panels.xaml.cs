@@ -26,7 +26,7 @@ namespace App
         private CarrelloView Carrello { get; set; }
         private Thickness portraitSafeArea;
 
-        // Picker state (MainPage.2)
+        // Picker state (MainPage.Pickers)
         private Views.Evento.TipoCombo.EventoHeader itemCombo;
         private IList<Views.Evento.TipoCombo.EventoLabel> items1;
         private IList<Views.Evento.TipoCombo.EventoLabel> items2;
@@ -38,7 +38,7 @@ namespace App
         private bool timer1Enabled;
         private bool timer2Enabled;
 
-        // Roulette drag origin (MainPage.2)
+        // Roulette drag origin (MainPage.Pickers)
         private double X0;
         private double Y0;
 
