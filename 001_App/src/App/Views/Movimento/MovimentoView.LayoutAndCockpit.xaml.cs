@@ -1,6 +1,6 @@
 // MOVIMENTOVIEW_COCKPIT: the members of this piece other than its code-built layout belong to a
 // different, foreign version of MovimentoView (Cockpit/Mercato/AppSettings/HomeViewEmbedded types that
-// no part of this project has; its 12 handlers repeat those of MovimentoView.2). They are left out of
+// no part of this project has; its 12 handlers repeat those of MovimentoView.ViewAndEvents). They are left out of
 // the build; the layout (InitializeComponent and the UI fields) is built.
 #if MOVIMENTOVIEW_COCKPIT
 using App.Animations;
