@@ -1,4 +1,4 @@
-// The account's ticket jobs of issues 20 and 24 as a user meets them on the host: "Ultime scommesse"
+// The account's ticket jobs as a user meets them on the host: "Ultime scommesse"
 // lists every ticket of the period, a shared-ticket link opens its slip ready to stake, the ticket
 // popup and detail take a cashout in both modes (the list then showing it cashed out), logout clears
 // the event page's open tickets and their counter.

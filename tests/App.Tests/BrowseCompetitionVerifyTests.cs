@@ -1,4 +1,4 @@
-// Sport browsing as a user meets it on the host (issue 18, points 1-4): a second competition on the
+// Sport browsing as a user meets it on the host: a second competition on the
 // events screen, the tabs of bet-type kinds and the scorers, the combo picker, the bet-type filter
 // list. Taps go through the host's finger (stubs/Host).
 using System;

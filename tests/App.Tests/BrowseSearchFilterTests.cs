@@ -70,7 +70,7 @@ namespace App.Tests
             Assert.Single(recent, "squadra5");
         }
 
-        // Job: search, through a stand-in control (issue 4): the tap the platform hands to the
+        // Job: search, through a stand-in control: the tap the platform hands to the
         // SfButton "CERCA" runs the search on the back end and shows its results.
         [Fact]
         public async Task SearchButtonTapShowsTheResults()

@@ -1,4 +1,4 @@
-// Tests of the jobs verified on the host by helper b (favourites, live filters, home shortcuts,
+// Tests of the jobs verified on the host (favourites, live filters, home shortcuts,
 // FastBet, Legabilità 3.0), with the real App and the back-end stand-in running (AppFixture).
 using System;
 using System.IO;

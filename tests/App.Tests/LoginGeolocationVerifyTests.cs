@@ -1,4 +1,4 @@
-// Login's checks and reports as a user meets them on the host (helper h's area): the geolocation
+// Login's checks and reports as a user meets them on the host: the geolocation
 // check asked at login on a fresh install, the attribution tracker's login event, and the racing
 // news each at its own time.
 using System;

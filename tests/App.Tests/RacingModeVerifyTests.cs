@@ -1,4 +1,4 @@
-// Jobs met on the host (helper b's area, issue 24 point 2): a fixed-odds racing pick is priced
+// Jobs met on the host: a fixed-odds racing pick is priced
 // with the odd of its own bet type.
 using System.Linq;
 using App.Services;

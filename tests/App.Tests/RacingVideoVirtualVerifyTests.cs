@@ -1,4 +1,4 @@
-// Jobs met on the host (helper g's area, issue 21 points 1-4): a second winner of a race replaces
+// Jobs met on the host: a second winner of a race replaces
 // the first, a live event's stream plays in its detail, the live video page plays the live
 // streams, and the virtual list shows its odds for a multiple.
 using System;

@@ -1,4 +1,4 @@
-// The slip popup's jobs of issue 19 as a user meets them: the stake keypad starting from empty with
+// The slip popup's jobs as a user meets them: the stake keypad starting from empty with
 // the stake shown in the popup, the calculation tabs, a totalizator slip staked and placed, and the
 // popup's balance after a cashout.
 using System;

@@ -1,4 +1,4 @@
-// The slip's rules as the ticket and the back end read them (helper d's area): the win worked out
+// The slip's rules as the ticket and the back end read them: the win worked out
 // on the whole product of the odds, outcomes of one event never winning together, the slip of the
 // section shown, the operator's bonus and the bonus balance, a booking's event date.
 using System;
