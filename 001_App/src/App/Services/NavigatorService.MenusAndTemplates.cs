@@ -47,10 +47,7 @@ namespace App.Services
 					}
 					else
 					{
-						// Passes a copy of the counter taken at this point rather than the shared
-						// static field.
-						var tmp = TimeBetreferral;
-						ViewCarrello.UpdateTimerBetreferral(tmp);
+						ViewCarrello.UpdateTimerBetreferral(TimeBetreferral);
 					}
 				}
 			}
