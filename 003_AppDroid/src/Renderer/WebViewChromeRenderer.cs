@@ -53,7 +53,7 @@ namespace App.Droid.Renderer
 
                 if (e.NewElement != null)
                 {
-                    var vertical = ((Xamarin.Forms.WebView)e.NewElement as global::App.Controls.WebViewChrome).VerticalScrolling;
+                    var vertical = (e.NewElement as global::App.Controls.WebViewChrome).VerticalScrolling;
                     if (!vertical)
                     {
                         Control.VerticalScrollBarEnabled = false;

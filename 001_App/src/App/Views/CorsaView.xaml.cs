@@ -771,9 +771,7 @@ namespace App.Views {
                 if (!visible)
                     this.TipoOrdinamento = (int)Tipo.OrdinamentoIppica.Cronologico;
 
-                // This compares the sort order as a boolean; the text round-trip through TryParse
-                // returns the same value.
-                bool.TryParse((this.TipoOrdinamento == ((int)Tipo.OrdinamentoIppica.Cronologico)).ToString(), out bool ordineCronologico);
+                bool ordineCronologico = this.TipoOrdinamento == (int)Tipo.OrdinamentoIppica.Cronologico;
                 this.imgOrdineCronologico.Source = "icon_ord_cronologico_" + (ordineCronologico ? "orange" : "white");
             }
             catch (Exception ex) {
