@@ -166,7 +166,7 @@ namespace Host
             Device.SetIdiom(TargetIdiom.Phone);
             DependencyService.RegisterSingleton<ISystemResourcesProvider>(new SystemResources());
             DependencyService.RegisterSingleton<IDeserializer>(new PropertiesStore(Path.Combine(dataFolder, "properties.bin")));
-            // What 003_AppDroid's MainActivity registers for the App's DependencyService calls.
+            // What AppDroid's MainActivity registers for the App's DependencyService calls.
             DependencyService.RegisterSingleton<global::App.Interfaces.IShare>(new HostShare());
             DependencyService.RegisterSingleton<global::App.Interfaces.IImageCapture>(new HostImageCapture());
             DependencyService.RegisterSingleton<global::App.Interfaces.IGalritec>(new HostGalritec());

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace App.Tests
 {
-    // 003_AppDroid: the event parameters the Galritec service hands to the Android SDK.
+    // AppDroid: the event parameters the Galritec service hands to the Android SDK.
     public class AppDroidTests
     {
         [Fact]

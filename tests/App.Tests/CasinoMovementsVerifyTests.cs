@@ -64,7 +64,7 @@ namespace App.Tests
             }
         }
 
-        // Job: the game page's messages (as 003's renderer raises them on the control): closeCasinoWeb
+        // Job: the game page's messages (as AppDroid's renderer raises them on the control): closeCasinoWeb
         // closes the game, login4casino asks for the login, casino4logout logs the user out.
         [Fact]
         public void GamePageMessages_CloseTheGame_AskForTheLogin_LogOut()

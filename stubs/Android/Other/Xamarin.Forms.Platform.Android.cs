@@ -1,5 +1,5 @@
 // Stands for Xamarin.Forms.Platform.Android (the Android platform of Xamarin.Forms, built on the
-// Android runtime, which these machines lack): the renderer bases and helpers that 003 derives
+// Android runtime, which these machines lack): the renderer bases and helpers that AppDroid derives
 // from and calls, over the real Xamarin.Forms core, and the activity base, Forms.Init and
 // ExportRenderer that the app's MainActivity uses. Renderers keep their element and native view
 // and register themselves per element; image decoding, Forms.Init and loading the app into an

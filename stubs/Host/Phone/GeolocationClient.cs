@@ -1,4 +1,4 @@
-// Stands for the geolocation service's client (on Android, 005_CynoTroWrapper's GCClientImp over the
+// Stands for the geolocation service's client (on Android, CynoTroWrapper's GCClientImp over the
 // service's SDK). Like a licence server here, the service refuses every licence: each geolocation
 // request and each IP check ends in the failure callback with the licence error. It keeps what the
 // App sets and hands it back; no position is ever produced.

@@ -1,4 +1,4 @@
-// What the phone supplies to the App through DependencyService (on Android, 003_AppDroid's
+// What the phone supplies to the App through DependencyService (on Android, AppDroid's
 // ShareService, CaptureImageService, GalritecService and AppsFlyerService): here the share sheet,
 // the view capture, the event tracker and the attribution tracker report to the host's console,
 // on standard error, beside the screen.
