@@ -40,7 +40,7 @@ namespace App.Services
                 if (allScommesseSCContainer?.Count >= 1)
                 {
                     var mappaCavalliList = allScommesseSCContainer?.Where(x => x.CodiceTipoScommessa == codiceTipoScommessa)?.GroupBy(q => q.Mappa)?.Select(g => g.Select(q => q.NumeroCavallo)?.ToList())?.ToList();
-                    if (codiceTipoScommessa == 116 || codiceTipoScommessa == 118)
+                    if (codiceTipoScommessa == (int)CodiceTipoScommessaIppicaSC_AccoppiataTrio.TRIO_SISTEMA || codiceTipoScommessa == (int)CodiceTipoScommessaIppicaSC_AccoppiataTrio.TRIO_SISTEMA_TOPPIO)
                     {
                         // Groups are ordered by Mappa so that group 0, 1 and 2 are the first,
                         // second and third positions. Without the OrderBy, the positions inside
@@ -91,7 +91,7 @@ namespace App.Services
                             return combinazioni;
                         }
                     }
-                    else if (codiceTipoScommessa == 113 || codiceTipoScommessa == 111)
+                    else if (codiceTipoScommessa == (int)CodiceTipoScommessaIppicaSC_AccoppiataTrio.ACCOPPIATA_PROPORZIONALE_TOPPIO || codiceTipoScommessa == (int)CodiceTipoScommessaIppicaSC_AccoppiataTrio.ACCOPPIATA_PROPORZIONALE)
                     {
                         mappaCavalliList = allScommesseSC?.Where(x => x.InfoAggiuntiva == null)?.Where(x => x.CodiceTipoScommessa == codiceTipoScommessa)?.GroupBy(q => q.Mappa)?.OrderBy(g => g.Key)?.Select(g => g.Select(q => q.NumeroCavallo)?.ToList())?.ToList();
 

@@ -21,7 +21,7 @@ namespace App.Services {
 
 					// For 116/118 the groups are sorted by Mappa, so index 0, 1 and 2 are the
 					// three positions of the ordered triple in map order.
-					if(codiceTipoScommessa == 116 || codiceTipoScommessa == 118) {
+					if(codiceTipoScommessa == (int)CodiceTipoScommessaIppicaSC_AccoppiataTrio.TRIO_SISTEMA || codiceTipoScommessa == (int)CodiceTipoScommessaIppicaSC_AccoppiataTrio.TRIO_SISTEMA_TOPPIO) {
 						// Cerco le mappe senza infoaggiuntiva
 						mappaCavalliList = result?.Where(x => x.InfoAggiuntiva == null)
 															.Where(x => x.CodiceTipoScommessa == codiceTipoScommessa)
@@ -49,7 +49,7 @@ namespace App.Services {
 							.ToList();
 
 						return combinazioniList = combinazioni;
-					} else if (codiceTipoScommessa == 113 || codiceTipoScommessa == 111) {
+					} else if (codiceTipoScommessa == (int)CodiceTipoScommessaIppicaSC_AccoppiataTrio.ACCOPPIATA_PROPORZIONALE_TOPPIO || codiceTipoScommessa == (int)CodiceTipoScommessaIppicaSC_AccoppiataTrio.ACCOPPIATA_PROPORZIONALE) {
 						// Cerco le mappe senza infoaggiuntiva
 						mappaCavalliList = result?.Where(x => x.InfoAggiuntiva == null)
 															.Where(x => x.CodiceTipoScommessa == codiceTipoScommessa)
