@@ -34,9 +34,9 @@ namespace SharedLayer.Helpers
 		}
 
 		/// <summary>
-		/// Tries Italian format first, so "1.234,5" reads as 1234.5. Only if that fails does it try
-		/// invariant culture. Beware that "1.5" succeeds under it-IT as 15, because '.' is the
-		/// group separator there.
+		/// Input with a comma tries Italian format first, so "1.234,5" reads as 1234.5; input
+		/// without one tries invariant culture first, so "1.5" reads as 1.5. The other culture is
+		/// the fallback.
 		/// </summary>
 		public static decimal SafeParseDecimal(string input, decimal defaultValue = 0)
 		{
@@ -45,6 +45,8 @@ namespace SharedLayer.Helpers
 
 			var styles = NumberStyles.Any;
 			var cultures = new[] { CultureInfo.GetCultureInfo("it-IT"), CultureInfo.InvariantCulture };
+			if (!input.Contains(","))
+				cultures = cultures.Reverse().ToArray();
 
 			foreach (var culture in cultures)
 			{
@@ -60,10 +62,11 @@ namespace SharedLayer.Helpers
 			if (string.IsNullOrWhiteSpace(input))
 				return defaultValue;
 
-			// Same culture order as SafeParseDecimal, with the same reading of '.' as a thousands
-			// separator.
+			// Same culture order as SafeParseDecimal.
 			var styles = NumberStyles.Any;
 			var cultures = new[] { CultureInfo.GetCultureInfo("it-IT"), CultureInfo.InvariantCulture };
+			if (!input.Contains(","))
+				cultures = cultures.Reverse().ToArray();
 
 			foreach (var culture in cultures)
 			{

@@ -26,10 +26,11 @@ namespace App.Tests
         }
 
         [Fact]
-        public void SafeParse_ReadsItalianFirst_ThenInvariant_ElseDefault()
+        public void SafeParse_ReadsItalianWithAComma_ElseInvariant_ElseDefault()
         {
             Assert.Equal(1234.5m, ParserHelper.SafeParseDecimal("1.234,5"));
-            Assert.Equal(15m, ParserHelper.SafeParseDecimal("1.5"));
+            Assert.Equal(1.5m, ParserHelper.SafeParseDecimal("1.5"));
+            Assert.Equal(1.85, ParserHelper.SafeParseDouble("1.85"));
             Assert.Equal(7m, ParserHelper.SafeParseDecimal("abc", 7m));
             Assert.Equal(3, ParserHelper.SafeParseInt(" ", 3));
         }
