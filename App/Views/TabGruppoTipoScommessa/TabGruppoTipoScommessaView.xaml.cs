@@ -90,11 +90,13 @@ namespace App.Views.TabGruppoTipoScommessa
         }
         public async Task BindView()
         {
+            bool waiting = false;
             try
             {
                 if (GruppoManifestazione?.Tipo == SharedLayer.BusinessLogic.Enumeration.Tipo.GruppoManifestazione.Reale.ToString() && ViewModel != null)
                 {
                     Services.NavigatorService.ShowWaiting();
+                    waiting = true;
 
                     // Aggregator sports load groups under their reference discipline code instead
                     // of their own code.
@@ -185,7 +187,7 @@ namespace App.Views.TabGruppoTipoScommessa
                             // In detail mode with no tab recorded yet, the recorded tab is taken
                             // from the model marked Selected; if no model is selected,
                             // codiceSelezionato is null and .Value throws, which lands in the
-                            // catch below and skips HideWaiting.
+                            // catch below.
                             if (Services.NavigatorService.TabGruppiTipiScommesse == TipoTabGruppiTipiScommesse.Nulla)
                             {
                                 int? codiceSelezionato = ItemsModel?.FirstOrDefault(x => x.Selected)?.Codice;
@@ -230,9 +232,9 @@ namespace App.Views.TabGruppoTipoScommessa
 
                             Select(tabTgts);
 
-                            // If the previous tab is no longer present, tabTgts is null and the
-                            // cast of a null Codice to the enum throws, ending in the catch.
-                            Services.NavigatorService.TabGruppiTipiScommesse = (TipoTabGruppiTipiScommesse)tabTgts?.Model?.Codice;
+                            // If the previous tab is no longer present, tabTgts is null and no tab
+                            // is recorded.
+                            Services.NavigatorService.TabGruppiTipiScommesse = (TipoTabGruppiTipiScommesse)(tabTgts?.Model?.Codice ?? (int)TipoTabGruppiTipiScommesse.Nulla);
                             PreviousTab = null;
                         }
                         else
@@ -259,7 +261,6 @@ namespace App.Views.TabGruppoTipoScommessa
                         }
                     }
 
-                    // HideWaiting runs only on this path and only when nothing above throws.
                     Services.NavigatorService.HideWaiting();
                 }
                 else if (this.GruppoManifestazione?.Tipo == SharedLayer.BusinessLogic.Enumeration.Tipo.GruppoManifestazione.PrimoPiano.ToString())
@@ -352,6 +353,8 @@ namespace App.Views.TabGruppoTipoScommessa
             }
             catch (Exception ex)
             {
+                if (waiting)
+                    Services.NavigatorService.HideWaiting();
                 App.ManageException(ex);
             }
         }
