@@ -754,6 +754,7 @@ namespace App.Views.Movimento
             }
             catch (Exception ex)
             {
+                NavigatorService.HideWaiting(false);
                 App.ManageException(ex);
             }
         }

@@ -124,7 +124,7 @@ namespace App.Views.Movimento
                     string tipoFrontEnd = Services.NavigatorService.GetTipoFrontEnd();
                     SharedLayer.Models.LoginModel userInfo = Services.NavigatorService.UserInfo;
                     // Each ShowWaiting is paired with HideWaiting right after the awaited call; if
-                    // the call throws, the catch below runs without hiding the indicator.
+                    // the call throws, the catch below hides the indicator.
                     Services.NavigatorService.ShowWaiting(true);
                     var service = new Services.DataService();
                     var response = await service.GetCashingOut(ticket, tipoFrontEnd, userInfo);
@@ -184,6 +184,7 @@ namespace App.Views.Movimento
             }
             catch (Exception e)
             {
+                Services.NavigatorService.HideWaiting();
                 App.ManageException(e);
             }
         }
